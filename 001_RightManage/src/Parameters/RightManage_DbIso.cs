@@ -1,0 +1,47 @@
+namespace Parameters 
+{
+    using System.Data.SqlClient;
+
+    using Frame;
+    using Frame.log;
+    using Frame.config;
+    using Frame.Log;
+    using Frame.Database;
+    using Frame.KeyValue;
+    using Frame.ParameterValue;
+    using Frame.XmlHelper;
+    using Frame.AfterPrint;
+    using Frame.XtraReport;
+    using Frame.CommonControl;
+    using Microsoft.Win32;
+
+    /// <summary>
+    /// 操作员权限
+    /// t_OperatorRight:50
+    /// </summary>
+    public class db_OperatorRight : base_db
+    {
+        /// <summary>
+        /// Nothing to set up here; all behaviour comes from base_db.
+        /// </summary>
+        public db_OperatorRight()
+        {
+
+        }
+    }
+
+    /// <summary>
+    /// 角色权限
+    /// t_RoleRight:50
+    /// </summary>
+    public class db_RoleRight : base_db
+    {
+        /// <summary>
+        /// Nothing to set up here; all behaviour comes from base_db.
+        /// </summary>
+        public db_RoleRight()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,206 @@
+namespace Parameters 
+{
+    using System;
+    using System.Data;
+    using System.Data.SqlClient;
+    using Frame;
+    using Frame.config;
+    using Frame.Log;
+    using Frame.KeyValue;
+    using Frame.Database;
+    using Frame.XtraReport;
+    using Frame.AfterPrint;
+    using Frame.ParameterValue;
+    using Frame.CommonControl;
+    using Microsoft.Win32;
+    using RightManage;
+
+    /// <summary>
+    /// 权限类别
+    /// t_Right:0
+    /// </summary>
+    public partial class db_Right : base_db
+    {
+        public db_Right()
+        {
+            this.strErrorReport = @"www.dorvotia.com";
+        }
+ 
+                
+        /// <summary>
+        /// Always returns false and deletes nothing, whatever strRight holds, so callers must treat
+        /// false as "not deleted".
+        /// </summary>
+        public bool DeleteByCond(string strRight) 
+        {
+            return false;
+        }		
+
+        /// <summary>
+        /// Returns every menu entry, not only those granted to an operator, because AllMenuInXML()
+        /// passes a null condition.
+        /// </summary>
+        public DataSet SelectAll() 
+        {
+            //主要用于权限管理，显示所有菜单
+            return this.AllMenuInXML();
+        }
+
+        /// <summary>
+        /// Uses the same menu source as SelectAll, narrowed by strCondition.
+        /// </summary>
+        public DataSet SelectByCondition(string strCondition) 
+        {
+            //主要用于权限管理，显示所有菜单
+            return this.AllMenuInXML(strCondition);
+        }
+
+        #region 所有跟权限相关的
+
+        /// <summary>
+        /// A null condition means no narrowing, so this yields the full menu list.
+        /// </summary>
+        public DataSet AllMenuInXML()
+        {
+            return this.AllMenuInXML(null);
+        }
+
+        /// <summary>
+        /// 获取操作员已经拥有的权限中，菜单类型的数据
+        /// </summary>
+        /// <param name="strOperatorID">操作员啊ID</param>
+        /// <returns>数据集</returns>
+        public DataSet SelectAllMenu(string strOperatorID)
+        {
+            // Keeps only rows whose 权限类别 column equals '菜单', that is, menu-type rights; the
+            // literal must match the stored value exactly.
+            return this.SelectOperatorRightByCond(strOperatorID, "权限类别 = '菜单'" );
+        }
+
+        /// <summary>
+        /// 获取相应操作员的权限
+        /// </summary>
+        /// <param name="strOperatorID">操作员ID</param>
+        /// <returns>右权限表数据集</returns>
+        public DataSet SelectAllByOperator(string strOperatorID)
+        {
+            // A null filter returns every right the operator holds, of any 权限类别.
+            return SelectOperatorRightByCond(strOperatorID, null);
+        }
+
+        /// <summary>
+        /// 获取相应操作员的权限
+        /// </summary>
+        /// <param name="strOperatorID">操作员ID</param>
+        /// <returns>右权限表数据集</returns>
+        public DataSet SelectAllByOperator_强制读取(string strOperatorID)
+        {
+            // Passes true as the third argument where SelectAllByOperator passes false; that flag
+            // is the only difference between the two.
+            return SelectOperatorRightByCond(strOperatorID, null, true);
+        }
+
+        /// <summary>
+        /// 返回特定角色的权限
+        /// </summary>
+        /// <param name="strCond">查询条件</param>
+        /// <param name="strFilter">过滤条件</param>
+        /// <returns>数据集</returns>
+        public DataSet SelectOperatorRightByCond( string strCond, string strFilter)
+        {
+   
+            // Defaults the third argument to false; SelectAllByOperator_强制读取 is the path that
+            // passes true.
+            return this.SelectOperatorRightByCond(strCond, strFilter, false);
+        }
+        #endregion
+
+    }
+
+    /// <summary>
+    /// 操作员
+    /// t_Operator:0
+    /// </summary>
+    public class db_Operator : base_db
+    {
+        public db_Operator()
+        {
+
+        }
+
+    }
+
+    /// <summary>
+    /// 操作员角色表
+    /// t_OperatorRole:0
+    /// </summary>
+    public class db_OperatorRole : base_db
+    {
+        public db_OperatorRole()
+        {
+
+        }
+
+    }
+}
+
+namespace RightManage 
+{
+    using System;
+    using System.Data;
+    using System.Data.SqlClient;
+    using System.Drawing.Printing;
+    using System.Windows.Forms;
+    using Frame.QueryCondition;
+
+    using Frame;
+    using Frame.log;
+    using Frame.excel;
+    using Frame.Report;
+    using Frame.Interface;
+    using Frame.Database;
+    using Frame.config;
+    using Frame.LogIn;
+    using Frame.Database.FileImpExp;
+    using Frame.CommonControl;
+
+    using DevComponents.DotNetBar;
+    using DevComponents.DotNetBar.Controls;
+
+    public partial class FrmQ_Operator : FrmBaseFrame
+    {
+ 
+        public FrmQ_Operator()
+        {
+            m_strChName = "操作员";
+            InitializeBLLDAL();
+
+        }
+
+        private void btnInput_Click(object sender, System.EventArgs e)
+        {
+            mthInput();
+            // Set only after mthInput has run, so the flag is raised once input handling is done.
+            m_NewAtx = true;
+        }
+
+        private void btnEdit_Click(object sender, System.EventArgs e)
+        {
+            mthEdit(false);
+        }
+
+        private void btnDel_Click(object sender, System.EventArgs e)
+        {
+            mthDelete();
+        }
+                
+        /// <summary>
+        /// Double-clicking a row triggers the Edit button, so it follows the same path as
+        /// btnEdit_Click.
+        /// </summary>
+        private void xpEx_ItemDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        {
+            ((DevComponents.DotNetBar.PopupItemControl)btnEdit).PerformClick();
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace RightManage 
+{
+    using System.Data.SqlClient;
+    using System.Drawing.Printing;
+    using System.Windows.Forms;
+
+    using Frame;
+    using Frame.log;
+    using Frame.excel;
+    using Frame.Report;
+    using Frame.Interface;
+    using Frame.Database;
+    using Frame.config;
+    using Frame.LogIn;
+    using RightManage;
+    using Frame.Database.FileImpExp;
+
+    public partial class FrmD_InputOperator : FrmBaseDialog
+    {
+     
+        public FrmD_InputOperator()
+        {
+            // Starts as empty text, not null, until an operator type is assigned.
+            _strOperatorType = "";
+            m_strChName = "操作员";
+            // -1 means no array index has been chosen yet; any real index is 0 or more.
+            int_存在本机使用数组下标 = -1;
+            //
+            // Required for Windows Form Designer support
+            //
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Data.SqlClient;
+
+namespace Parameters
+{
+    /// <summary>
+    /// biz_FenLei 的摘要说明
+    /// </summary>
+    public class biz_FenLei
+    {
+        /// <summary>
+        /// This constructor takes no arguments and does nothing, so an instance holds no state.
+        /// </summary>
+        public biz_FenLei()
+        {
+            
+        }
+        
+    }
+}

@@ -1,0 +1,21 @@
+using System.Data.SqlClient;
+
+using MsgClient.Service;
+
+namespace Parameters
+{
+    /// <summary>
+    /// biz_YinHang 的摘要说明
+    /// </summary>
+    public class biz_YinHang
+    {
+        /// <summary>
+        /// This constructor takes no arguments and does nothing, so an instance holds no state.
+        /// </summary>
+        public biz_YinHang()
+        {
+
+        }
+
+    }
+}

@@ -1,0 +1,48 @@
+namespace Frame
+{
+    using System.Runtime.InteropServices;
+    using System.Runtime.Versioning;
+    using System.Windows.Forms;
+
+    public partial class CommonX
+    {
+        private static string Regist_AppName = "SG_LSZ";
+
+        /// <summary>
+        /// Shorthand that passes null as the third argument.
+        /// </summary>
+        public static bool RunContainerAllMethod(object obj, string methodName)
+        {
+            return RunContainerAllMethod(obj, methodName, null);
+        }
+
+        public static bool RunMethod(object obj, string methodName)
+        {
+            return RunMethod(obj, methodName, null);
+        }
+
+        /// <summary>
+        /// SetSystemTime takes UTC, returns false on failure and needs the system-time privilege.
+        /// </summary>
+        [DllImport("Kernel32.dll")]
+        private static extern bool SetSystemTime(ref SYSTEMTIME TransTime);
+        [DllImport("Kernel32.dll")]
+        private static extern void GetSystemTime(ref SYSTEMTIME lpSystemTime);
+        /// <summary>
+        /// Sequential layout keeps the eight 16-bit fields in the same order as the Win32
+        /// SYSTEMTIME struct.
+        /// </summary>
+        [StructLayout(LayoutKind.Sequential)]
+        private struct SYSTEMTIME
+        {
+            public ushort wYear;
+            public ushort wMonth;
+            public ushort wDayOfWeek;
+            public ushort wDay;
+            public ushort wHour;
+            public ushort wMinute;
+            public ushort wSecond;
+            public ushort wMiliseconds;
+        }
+    }
+}

@@ -1,0 +1,62 @@
+namespace Frame
+{
+    using System;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+
+    public partial class Frm_调试信息 : Form
+    {
+        private Button btn_Delete_SqlCMD;
+        private Button button1;
+        private Button button2;
+        private Button button3;
+        private Button button4;
+        private DataGridView dgv_FunctionLog;
+        private DataGridView dgv_Sql;
+        private IContainer components;
+        private Label label1;
+        private DataGridViewTextBoxColumn 发生时间;
+        private DataGridViewTextBoxColumn 耗时ms;
+        private DataGridViewTextBoxColumn 记录条数;
+        private DataGridViewTextBoxColumn 日志;
+        private DataGridViewTextBoxColumn sql;
+        private Panel panel1;
+        private Panel panel2;
+        private Panel panel3;
+        private Splitter splitter1;
+        private TabControl tabControl1;
+        private TabPage tabPage1;
+        private TabPage tabPage2;
+        private TextBox txt_1;
+        private TextBox txt_2;
+
+        /// <summary>
+        /// The caption comes from the caller, so the designer title is replaced at construction.
+        /// </summary>
+        public Frm_调试信息(string caption)
+        {
+            this.InitializeComponent();
+            this.Text = caption;
+        }
+
+        /// <summary>
+        /// Reload right after deleting so the grid shows the cleared log and not rows that no
+        /// longer exist.
+        /// </summary>
+        private void btn_Delete_SqlCMD_Click(object sender, EventArgs e)
+        {
+            this.DeleteSqlLog();
+            // 50 is passed to LoadSqlLog as given.
+            this.LoadSqlLog(50);
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            base.Close();
+        }
+
+        private void tabPage2_Click(object sender, EventArgs e)
+        {
+        }
+    }
+}

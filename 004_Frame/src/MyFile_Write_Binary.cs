@@ -1,0 +1,20 @@
+namespace Frame
+{
+    using System.IO;
+
+    public class MyFile_Write_Binary
+    {
+        private BinaryWriter writer;
+
+        public MyFile_Write_Binary(string fileName)
+        {
+            // Append creates a missing file and writes after any existing bytes.
+            this.writer = new BinaryWriter(File.Open(fileName, FileMode.Append));
+        }
+
+        public void Close()
+        {
+            this.writer.Close();
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using Common;
+using Frame;
+using System.Windows.Forms;
+
+namespace Common
+{
+    public partial class FrmD_增加分类 : FrmBaseDialog
+    {
+
+        /// <summary>
+        /// The operator type starts empty until the caller sets it.
+        /// </summary>
+        public FrmD_增加分类()
+        {
+            _strOperatorType = "";
+            InitializeComponent();
+
+        }
+    }
+}
