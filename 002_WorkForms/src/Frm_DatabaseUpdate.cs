@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Function;
 using Parameters;
 using Frame;
 using Common;

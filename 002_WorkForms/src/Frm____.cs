@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Collections;
 using Frame;
 using Common;
-using Function;
 using Parameters;
 
 namespace WorkForms

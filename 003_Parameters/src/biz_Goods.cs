@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using System.Xml.Schema;
 
-using MsgClient.Service;
 
 namespace Parameters
 {

@@ -1,6 +1,4 @@
 using Frame.Database;
-using Frame.Lib;
-using Frame.Debug;
 
 namespace Parameters {
     //=========账户信息输入表=========================================

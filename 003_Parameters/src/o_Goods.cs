@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 
-using MsgClient.Service;
 
 namespace Parameters
 {

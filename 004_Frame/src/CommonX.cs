@@ -22,6 +22,39 @@ namespace Frame
         }
 
         /// <summary>
+        /// Calls obj's method of that name (public or not) with args by reflection; false when obj has
+        /// no such method.
+        /// </summary>
+        public static bool RunMethod(object obj, string methodName, object[] args)
+        {
+            System.Reflection.MethodInfo method = obj.GetType().GetMethod(methodName,
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
+            if (method == null)
+            {
+                return false;
+            }
+            method.Invoke(obj, args);
+            return true;
+        }
+
+        /// <summary>
+        /// RunMethod on obj and on every control inside it; true when it ran on any of them.
+        /// </summary>
+        public static bool RunContainerAllMethod(object obj, string methodName, object[] args)
+        {
+            bool ran = RunMethod(obj, methodName, args);
+            Control control = obj as Control;
+            if (control != null)
+            {
+                foreach (Control child in control.Controls)
+                {
+                    ran = RunContainerAllMethod(child, methodName, args) | ran;
+                }
+            }
+            return ran;
+        }
+
+        /// <summary>
         /// SetSystemTime takes UTC, returns false on failure and needs the system-time privilege.
         /// </summary>
         [DllImport("Kernel32.dll")]

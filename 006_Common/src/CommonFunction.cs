@@ -7,7 +7,6 @@ using Parameters;
 using System.Data.OleDb;
 using Microsoft.Win32;
 using System.Drawing;
-using DevComponents.DotNetBar.Super;
 using System.Drawing.Drawing2D;
 using RightManage;
 

@@ -1,14 +1,11 @@
 namespace Common
 {
     using Common.Controls;
-    using DevComponents.AdvTree;
     using DevComponents.Editors;
-    using Frame.SqlString;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
     using Parameters;
-    using DevComponents.DotNetBar.Rendering;
 
     public partial class ConditionBuilder : UserControl
     {

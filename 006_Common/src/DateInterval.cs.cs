@@ -1,14 +1,11 @@
 namespace Common
 {
-    using DevComponents.AdvTree;
     using DevComponents.DotNetBar;
     using DevComponents.Editors;
     using DevComponents.Editors.DateTimeAdv;
-    using Frame.SqlString;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using DevComponents.DotNetBar.Rendering;
 
     public partial class DateInterval : UserControl
     {

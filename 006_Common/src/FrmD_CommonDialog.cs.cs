@@ -1,11 +1,8 @@
 namespace Common
 {
-    using Frame.DataBase;
-    using Frame.DataBase.SqlBankDatabaseFunction;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using DevComponents.DotNetBar.Rendering;
 
     public partial class FrmD_CommonDialog : Form
     {

@@ -1,8 +1,6 @@
 using Common;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 using Frame;
 using System.Windows.Forms;
 

@@ -1,5 +1,4 @@
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid;
 using Frame;
 using System.Windows.Forms;
 

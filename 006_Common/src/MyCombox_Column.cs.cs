@@ -3,9 +3,7 @@ namespace Common
     using System.ComponentModel;
     using System.Windows.Forms;
     using DevComponents.DotNetBar.Controls;
-    using DevComponents.AdvTree;
     using DevComponents.Editors;
-    using DevComponents.Editors.Primitives;
     using DevComponents.DotNetBar;
 
     public partial class MyComboBox : DevComponents.DotNetBar.Controls.ComboBoxEx

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 namespace Common
 {
-    public enum DataSourceType {Type_传入SQL语句,Type_传入DataTable };
     public class o_DetailGrid
     {
 
@@ -19,8 +18,8 @@ namespace Common
         bool b是否显示;
 
         /// <summary>
-        /// With the parameterless constructor this stays at the first enum value, Type_传入SQL语句,
-        /// while the SQL is null.
+        /// With the parameterless constructor this stays at the enum's zero value, Type_未设置
+        /// (CommonTypes.cs), while the SQL is null.
         /// </summary>
         DataSourceType m_Type;
 

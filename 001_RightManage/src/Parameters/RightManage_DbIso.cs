@@ -3,16 +3,7 @@ namespace Parameters
     using System.Data.SqlClient;
 
     using Frame;
-    using Frame.log;
-    using Frame.config;
-    using Frame.Log;
     using Frame.Database;
-    using Frame.KeyValue;
-    using Frame.ParameterValue;
-    using Frame.XmlHelper;
-    using Frame.AfterPrint;
-    using Frame.XtraReport;
-    using Frame.CommonControl;
     using Microsoft.Win32;
 
     /// <summary>

@@ -4,14 +4,7 @@ namespace Parameters
     using System.Data;
     using System.Data.SqlClient;
     using Frame;
-    using Frame.config;
-    using Frame.Log;
-    using Frame.KeyValue;
     using Frame.Database;
-    using Frame.XtraReport;
-    using Frame.AfterPrint;
-    using Frame.ParameterValue;
-    using Frame.CommonControl;
     using Microsoft.Win32;
     using RightManage;
 
@@ -151,18 +144,9 @@ namespace RightManage
     using System.Data.SqlClient;
     using System.Drawing.Printing;
     using System.Windows.Forms;
-    using Frame.QueryCondition;
 
     using Frame;
-    using Frame.log;
-    using Frame.excel;
-    using Frame.Report;
-    using Frame.Interface;
     using Frame.Database;
-    using Frame.config;
-    using Frame.LogIn;
-    using Frame.Database.FileImpExp;
-    using Frame.CommonControl;
 
     using DevComponents.DotNetBar;
     using DevComponents.DotNetBar.Controls;

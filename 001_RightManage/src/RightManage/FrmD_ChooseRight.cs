@@ -3,11 +3,7 @@ namespace RightManage
     using System.Windows.Forms;
 
     using Frame;
-    using Frame.log;
-    using Frame.excel;
-    using Frame.Report;
     using Frame.Database;
-    using Frame.config;
     
     public partial class FrmD_ChooseRight : FrmBaseDialog
     {

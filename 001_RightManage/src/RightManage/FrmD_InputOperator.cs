@@ -5,15 +5,8 @@ namespace RightManage
     using System.Windows.Forms;
 
     using Frame;
-    using Frame.log;
-    using Frame.excel;
-    using Frame.Report;
-    using Frame.Interface;
     using Frame.Database;
-    using Frame.config;
-    using Frame.LogIn;
     using RightManage;
-    using Frame.Database.FileImpExp;
 
     public partial class FrmD_InputOperator : FrmBaseDialog
     {

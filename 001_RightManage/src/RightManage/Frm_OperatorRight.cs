@@ -6,19 +6,9 @@ namespace RightManage
     using System.Windows.Forms;
 
     using Frame;
-    using Frame.log;
-    using Frame.excel;
-    using Frame.Func;
-    using Frame.Report;
-    using Frame.Interface;
     using Frame.Database;
-    using Frame.config;
-    using Frame.LogIn;
     using RightManage;
     using Parameters;
-    using Frame.QueryCondition;
-    using Frame.Controls;
-    using Frame.UserControls;
 
     public partial class Frm_OperatorRight : FrmBaseFrame
     {

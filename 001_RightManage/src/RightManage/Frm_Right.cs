@@ -5,20 +5,13 @@ namespace RightManage
     using System.Windows.Forms;
 
     using Frame;
-    using Frame.log;
-    using Frame.excel;
-    using Frame.Report;
-    using Frame.Interface;
     using Frame.Database;
-    using Frame.config;
-    using Frame.LogIn;
     using RightManage;
-    using Frame.Database.FileImpExp;
 
     using DevComponents.DotNetBar;
 
 
-    public partial class Frm_Right : FrmEdit_QueryBase
+    public partial class Frm_Right : FrmEdit_Base
     {
  
         public Frm_Right()

@@ -5,18 +5,12 @@ namespace RightManage
     using System.Windows.Forms;
 
     using Frame;
-    using Frame.log;
-    using Frame.excel;
-    using Frame.Report;
     using Frame.Database;
-    using Frame.Function;
-    using Log;
-    using Frame.config;
  
     /// <summary>
     /// 权限类别输入窗口
     /// </summary>
-    public partial class Frm_Role : FrmEdit_QueryBase
+    public partial class Frm_Role : FrmEdit_Base
     {
         /// <summary>
         /// 权限类别输入窗口的构造函数

@@ -5,7 +5,6 @@ namespace Common.Controls
     using System.Windows.Forms;
     using System;
     using System.ComponentModel;
-    using DevComponents.DotNetBar.Rendering;
 
     public partial class MonthInterval : UserControl
     {

@@ -1,0 +1,32 @@
+namespace Frame
+{
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class TextBoxLine
+    {
+        /// <summary>
+        /// A borderless box whose underline in LineColor is drawn beneath it on its parent.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lineColor = Color.Black;
+            this.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.ParentChanged += (s, e) =>
+            {
+                if (this.Parent != null)
+                {
+                    this.Parent.Paint += this.Parent_Paint;
+                }
+            };
+        }
+
+        private void Parent_Paint(object sender, PaintEventArgs e)
+        {
+            using (Pen pen = new Pen(this.lineColor))
+            {
+                e.Graphics.DrawLine(pen, this.Left, this.Bottom, this.Right, this.Bottom);
+            }
+        }
+    }
+}
