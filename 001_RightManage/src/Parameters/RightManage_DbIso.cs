@@ -12,6 +12,11 @@ namespace Parameters
     /// </summary>
     public class db_OperatorRight : base_db
     {
+        static db_OperatorRight()
+        {
+            program.Startup();
+        }
+
         /// <summary>
         /// Nothing to set up here; all behaviour comes from base_db.
         /// </summary>
@@ -27,6 +32,11 @@ namespace Parameters
     /// </summary>
     public class db_RoleRight : base_db
     {
+        static db_RoleRight()
+        {
+            program.Startup();
+        }
+
         /// <summary>
         /// Nothing to set up here; all behaviour comes from base_db.
         /// </summary>

@@ -14,6 +14,11 @@ namespace Parameters
     /// </summary>
     public partial class db_Right : base_db
     {
+        static db_Right()
+        {
+            program.Startup();
+        }
+
         public db_Right()
         {
             this.strErrorReport = @"www.dorvotia.com";
@@ -21,12 +26,14 @@ namespace Parameters
  
                 
         /// <summary>
-        /// Always returns false and deletes nothing, whatever strRight holds, so callers must treat
-        /// false as "not deleted".
+        /// Deletes the grants (t_OperatorRight and t_RoleRight rows) that strRight names; true when one was deleted.
         /// </summary>
         public bool DeleteByCond(string strRight) 
         {
-            return false;
+            int n1 = 0, n2 = 0;
+            dbFunction.ExecuteSQL("DELETE FROM t_OperatorRight WHERE " + strRight, ref n1);
+            dbFunction.ExecuteSQL("DELETE FROM t_RoleRight WHERE " + strRight, ref n2);
+            return n1 + n2 > 0;
         }		
 
         /// <summary>
@@ -116,9 +123,23 @@ namespace Parameters
     /// </summary>
     public class db_Operator : base_db
     {
+        static db_Operator()
+        {
+            program.Startup();
+        }
+
         public db_Operator()
         {
 
+        }
+
+        /// <summary>
+        /// The operator's row when name and password match, else null.
+        /// </summary>
+        public DataRow CheckPassword(string strName, string strPassword)
+        {
+            DataSet ds = dbFunction.GetDataSet("SELECT * FROM t_Operator WHERE 操作员名称 = @p0 AND 密码 = @p1", strName, strPassword);
+            return ds == null || ds.Tables[0].Rows.Count == 0 ? null : ds.Tables[0].Rows[0];
         }
 
     }
@@ -129,6 +150,11 @@ namespace Parameters
     /// </summary>
     public class db_OperatorRole : base_db
     {
+        static db_OperatorRole()
+        {
+            program.Startup();
+        }
+
         public db_OperatorRole()
         {
 

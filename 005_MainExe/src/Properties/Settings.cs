@@ -6,7 +6,7 @@ namespace MainExe.Properties
 	[GeneratedCode("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "8.0.0.0")]
 	internal sealed class Settings : ApplicationSettingsBase
 	{
-		private static Settings defaultInstance;
+		private static Settings defaultInstance = (Settings)ApplicationSettingsBase.Synchronized(new Settings());
 
 		public static Settings Default
 		{

@@ -6,6 +6,7 @@ using System.ComponentModel.Design;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
@@ -384,7 +385,65 @@ namespace MainExe.bin.Debug.Documents
 			{
 				base.Rows.Remove(row);
 			}
+
+			/// <summary>
+			/// One column per property of RightRow, of the property's type.
+			/// </summary>
+			[DebuggerNonUserCode]
+			private void InitClass()
+			{
+				foreach (PropertyInfo p in typeof(NewSea.RightRow).GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
+				{
+					base.Columns.Add(p.Name, p.PropertyType);
+				}
+				this.InitVars();
+			}
+
+			/// <summary>
+			/// Each columnX field is the table's column X.
+			/// </summary>
+			[DebuggerNonUserCode]
+			internal void InitVars()
+			{
+				foreach (FieldInfo f in typeof(NewSea.RightDataTable).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+				{
+					if (f.FieldType == typeof(DataColumn))
+					{
+						f.SetValue(this, base.Columns[f.Name.Substring(6)]);
+					}
+				}
+			}
+
+			[DebuggerNonUserCode]
+			protected override void OnRowChanged(DataRowChangeEventArgs e)
+			{
+				base.OnRowChanged(e);
+				this.RightRowChanged?.Invoke(this, new NewSea.RightRowChangeEvent((NewSea.RightRow)e.Row, e.Action));
+			}
+
+			[DebuggerNonUserCode]
+			protected override void OnRowChanging(DataRowChangeEventArgs e)
+			{
+				base.OnRowChanging(e);
+				this.RightRowChanging?.Invoke(this, new NewSea.RightRowChangeEvent((NewSea.RightRow)e.Row, e.Action));
+			}
+
+			[DebuggerNonUserCode]
+			protected override void OnRowDeleted(DataRowChangeEventArgs e)
+			{
+				base.OnRowDeleted(e);
+				this.RightRowDeleted?.Invoke(this, new NewSea.RightRowChangeEvent((NewSea.RightRow)e.Row, e.Action));
+			}
+
+			[DebuggerNonUserCode]
+			protected override void OnRowDeleting(DataRowChangeEventArgs e)
+			{
+				base.OnRowDeleting(e);
+				this.RightRowDeleting?.Invoke(this, new NewSea.RightRowChangeEvent((NewSea.RightRow)e.Row, e.Action));
+			}
 		}
+
+		public delegate void RightRowChangeEventHandler(object sender, NewSea.RightRowChangeEvent e);
 
 		[GeneratedCode("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
 		public class RightRowChangeEvent : EventArgs
@@ -427,168 +486,314 @@ namespace MainExe.bin.Debug.Documents
 			[DebuggerNonUserCode]
 			public int 权限ID
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<int>(this.tableRight.权限IDColumn);
+				}
+				set
+				{
+					this[this.tableRight.权限IDColumn] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 权限类别
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.权限类别Column);
+				}
+				set
+				{
+					this[this.tableRight.权限类别Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 业务权限名称
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.业务权限名称Column);
+				}
+				set
+				{
+					this[this.tableRight.业务权限名称Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 多窗口限制
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.多窗口限制Column);
+				}
+				set
+				{
+					this[this.tableRight.多窗口限制Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public int 菜单层次
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<int>(this.tableRight.菜单层次Column);
+				}
+				set
+				{
+					this[this.tableRight.菜单层次Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public int 菜单顺序
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<int>(this.tableRight.菜单顺序Column);
+				}
+				set
+				{
+					this[this.tableRight.菜单顺序Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 菜单标题
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.菜单标题Column);
+				}
+				set
+				{
+					this[this.tableRight.菜单标题Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public int 上级菜单ID
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<int>(this.tableRight.上级菜单IDColumn);
+				}
+				set
+				{
+					this[this.tableRight.上级菜单IDColumn] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string DLL名称
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.DLL名称Column);
+				}
+				set
+				{
+					this[this.tableRight.DLL名称Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 程序访问名称
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.程序访问名称Column);
+				}
+				set
+				{
+					this[this.tableRight.程序访问名称Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public int 按钮坐标_X
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<int>(this.tableRight.按钮坐标_XColumn);
+				}
+				set
+				{
+					this[this.tableRight.按钮坐标_XColumn] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public int 按钮坐标_Y
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<int>(this.tableRight.按钮坐标_YColumn);
+				}
+				set
+				{
+					this[this.tableRight.按钮坐标_YColumn] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 按钮图片
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.按钮图片Column);
+				}
+				set
+				{
+					this[this.tableRight.按钮图片Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 按钮分类
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.按钮分类Column);
+				}
+				set
+				{
+					this[this.tableRight.按钮分类Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 附加信息
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.附加信息Column);
+				}
+				set
+				{
+					this[this.tableRight.附加信息Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 程序分类
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.程序分类Column);
+				}
+				set
+				{
+					this[this.tableRight.程序分类Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 系统功能
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.系统功能Column);
+				}
+				set
+				{
+					this[this.tableRight.系统功能Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public int 是否显示菜单
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<int>(this.tableRight.是否显示菜单Column);
+				}
+				set
+				{
+					this[this.tableRight.是否显示菜单Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public int 是否显示按钮
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<int>(this.tableRight.是否显示按钮Column);
+				}
+				set
+				{
+					this[this.tableRight.是否显示按钮Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public int 是否模式窗口
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<int>(this.tableRight.是否模式窗口Column);
+				}
+				set
+				{
+					this[this.tableRight.是否模式窗口Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public int 是否MDI窗口
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<int>(this.tableRight.是否MDI窗口Column);
+				}
+				set
+				{
+					this[this.tableRight.是否MDI窗口Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 按钮样式
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.按钮样式Column);
+				}
+				set
+				{
+					this[this.tableRight.按钮样式Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			public string 功能说明
 			{
-				get;
-				set;
+				get
+				{
+					return this.Get<string>(this.tableRight.功能说明Column);
+				}
+				set
+				{
+					this[this.tableRight.功能说明Column] = value;
+				}
 			}
 
 			[DebuggerNonUserCode]
 			internal RightRow(DataRowBuilder rb) : base(rb)
 			{
 				this.tableRight = (NewSea.RightDataTable)this.Table;
+			}
+
+			/// <summary>
+			/// An empty (DBNull) column reads as the type's default.
+			/// </summary>
+			private T Get<T>(DataColumn column)
+			{
+				return this.IsNull(column) ? default(T) : (T)Convert.ChangeType(this[column], typeof(T));
 			}
 		}
 
@@ -710,6 +915,34 @@ namespace MainExe.bin.Debug.Documents
 		private bool ShouldSerializeRight()
 		{
 			return false;
+		}
+
+		[DebuggerNonUserCode]
+		private void InitClass()
+		{
+			base.DataSetName = "NewSea";
+			base.EnforceConstraints = true;
+			this.tableRight = new NewSea.RightDataTable();
+			base.Tables.Add(this.tableRight);
+		}
+
+		[DebuggerNonUserCode]
+		internal void InitVars(bool initTable)
+		{
+			this.tableRight = (NewSea.RightDataTable)base.Tables["Right"];
+			if (initTable && this.tableRight != null)
+			{
+				this.tableRight.InitVars();
+			}
+		}
+
+		[DebuggerNonUserCode]
+		private void SchemaChanged(object sender, CollectionChangeEventArgs e)
+		{
+			if (e.Action == CollectionChangeAction.Remove)
+			{
+				this.InitVars();
+			}
 		}
 	}
 }

@@ -1,0 +1,24 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace MainSpace
+{
+	public partial class MainForm
+	{
+		private MenuStrip menuStrip1;
+
+		private void InitializeComponent()
+		{
+			this.menuStrip1 = new MenuStrip();
+			this.menuStrip1.Name = "menuStrip1";
+			this.menuStrip1.Dock = DockStyle.Top;
+			this.ClientSize = new Size(1000, 680);
+			this.Controls.Add(this.menuStrip1);
+			this.IsMdiContainer = true;
+			this.MainMenuStrip = this.menuStrip1;
+			this.Name = "MainForm";
+			this.StartPosition = FormStartPosition.CenterScreen;
+			this.Text = "记账";
+		}
+	}
+}
