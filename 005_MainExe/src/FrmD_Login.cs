@@ -21,6 +21,7 @@ namespace MainSpace
 				this.cmb_Operator.Items.Add(row["操作员名称"].ToString());
 			}
 			this.cmb_Operator.Text = name != "" || this.cmb_Operator.Items.Count == 0 ? name : this.cmb_Operator.Items[0].ToString();
+			this.ActiveControl = this.txt_Password;
 		}
 
 		/// <summary>
