@@ -5,7 +5,7 @@ namespace Parameters.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "8.0.0.0")]
     internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase {
         
-        private static Settings defaultInstance;
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
         
         public static Settings Default {
             get {
@@ -18,7 +18,9 @@ namespace Parameters.Properties {
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://www.usage-stats.example/UsedInfoService.asmx")]
         public string Parameters_ObnoNo_MyService {
-            get;
+            get {
+                return ((string)(this["Parameters_ObnoNo_MyService"]));
+            }
         }
         
         public Settings() {
