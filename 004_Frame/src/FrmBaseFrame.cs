@@ -32,6 +32,23 @@ namespace Frame
         /// Close goes through the normal closing path, so FormClosing handlers in derived forms
         /// still run.
         /// </summary>
+        /// <summary>
+        /// Double buffering for the form and every control in it, so what it draws does not flicker.
+        /// </summary>
+        protected void SetAll_双缓存()
+        {
+            this.SetDoubleBuffered(this);
+        }
+
+        private void SetDoubleBuffered(Control control)
+        {
+            typeof(Control).GetProperty("DoubleBuffered", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(control, true, null);
+            foreach (Control child in control.Controls)
+            {
+                this.SetDoubleBuffered(child);
+            }
+        }
+
         private void btn_Close_Click(object sender, EventArgs e)
         {
             base.Close();

@@ -1,0 +1,63 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WorkForms
+{
+    public partial class Frm_欠款管理
+    {
+        private FrmQ_欠款查询 frm_还我钱;
+        private FrmQ_欠款查询 frm_我还钱;
+        private Button btn_付款;
+
+        /// <summary>
+        /// Both directions as two debt lists side by side; 付款 opens FrmD_付款 for the chosen row.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            frm_还我钱 = new FrmQ_欠款查询();
+            frm_我还钱 = new FrmQ_欠款查询();
+            frm_我还钱._str_我还or还我 = "我还钱\t";
+            frm_还我钱.Text = "别人欠我";
+            frm_我还钱.Text = "我欠别人";
+            foreach (FrmQ_欠款查询 frm in new[] { frm_我还钱, frm_还我钱 })
+            {
+                frm.TopLevel = false;
+                frm.FormBorderStyle = FormBorderStyle.None;
+                frm.Dock = DockStyle.Left;
+                frm.Width = 390;
+                frm.dgv_Main.CellDoubleClick += (s, e) => btn_付款.PerformClick();
+                panel_Main.Controls.Add(frm);
+                frm.Show();
+            }
+            btn_付款 = new Button();
+            btn_付款.Name = "btn_付款";
+            btn_付款.Text = "付款";
+            btn_付款.Location = new Point(4, 4);
+            btn_付款.Click += new EventHandler(btn_付款_Click);
+            panel_Top.Controls.Add(btn_付款);
+            btn_付款.BringToFront();
+            ClientSize = new Size(800, 500);
+            Name = "Frm_欠款管理";
+            Text = "欠款管理";
+        }
+
+        private void btn_付款_Click(object sender, EventArgs e)
+        {
+            FrmQ_欠款查询 frm = frm_我还钱.ContainsFocus ? frm_我还钱 : frm_还我钱;
+            if (frm.dgv_Main.CurrentRow == null)
+            {
+                MessageBox.Show("请先选择一行欠款");
+                return;
+            }
+            FrmD_付款 dlg = new FrmD_付款();
+            dlg._str_往来 = frm.dgv_Main.CurrentRow.Cells["往来"].Value.ToString();
+            dlg._str_我还or还我 = frm._str_我还or还我;
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                frm_还我钱.Refresh_dgv();
+                frm_我还钱.Refresh_dgv();
+            }
+        }
+    }
+}

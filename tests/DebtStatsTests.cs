@@ -1,0 +1,83 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Frame.Database;
+using Parameters;
+using WorkForms;
+using Xunit;
+
+namespace Tests
+{
+    public class DebtStatsTests
+    {
+        private readonly db_Piao_In piaoDb = new db_Piao_In();
+        private readonly int cash;
+
+        public DebtStatsTests()
+        {
+            TestDb.Use("debts");
+            o_YinHang account = new o_YinHang { 银行名称 = "现金" };
+            new db_YinHang().Insert(account);
+            this.cash = account.银行ID;
+        }
+
+        private void Voucher(string day, string 分类, string 往来, decimal 收入, decimal 支出, decimal 别人欠我, string 商品增减 = "", string 商品 = null, decimal 数量 = 0)
+        {
+            o_Piao_In piao = new o_Piao_In { 银行ID = this.cash, 日期 = DateTime.Parse(day), 分类 = 分类, 往来 = 往来, 收入 = 收入, 支出 = 支出, 别人欠我 = 别人欠我, 商品增减 = 商品增减 };
+            Assert.True(this.piaoDb.Insert(piao));
+            if (商品 != null)
+            {
+                Assert.True(new db_Zhang_In().Insert(new o_Zhang_In { 记录票ID = piao.记录票ID, 商品 = 商品, 单价 = 1, 数量 = 数量, 金额 = 数量 }));
+            }
+            Assert.True(this.piaoDb.ReCalc余额());
+        }
+
+        private static T Open<T>() where T : Form, new()
+        {
+            T form = new T();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        private static DataGridView Grid(Form form, string name = "dgv_Main")
+        {
+            return (DataGridView)form.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void PaymentLowersTheDebtAndMovesTheMoney()
+        {
+            this.Voucher("2026-01-05", "借出", "张三", 0, 100, 100);
+            Frm_欠款管理 frm = Open<Frm_欠款管理>();
+            DataGridView owedToMe = frm.Controls.Find("dgv_Main", true).Cast<DataGridView>().First(g => g.Rows.Count == 1);
+            Assert.Equal(100m, Convert.ToDecimal(owedToMe.Rows[0].Cells["余欠"].Value));
+            owedToMe.Focus();
+            TestUi.Answer(() => ((Button)frm.Controls.Find("btn_付款", true)[0]).PerformClick(), f =>
+            {
+                ((FrmD_付款)f).txt_金额.Text = "30";
+                TestUi.Ok(f);
+            });
+            Assert.Equal(70m, Convert.ToDecimal(owedToMe.Rows[0].Cells["余欠"].Value));
+            Assert.Equal(30m, Convert.ToDecimal(owedToMe.Rows[0].Cells["已还"].Value));
+            DataSet last = base_db.dbFunction.GetDataSet("SELECT 收入, 余额 FROM t_Piao_In ORDER BY 记录票ID DESC LIMIT 1");
+            Assert.Equal(30m, Convert.ToDecimal(last.Tables[0].Rows[0]["收入"]));
+            Assert.Equal(-70m, Convert.ToDecimal(last.Tables[0].Rows[0]["余额"]));
+            frm.Close();
+        }
+
+        [Fact]
+        public void NonPositiveAmountIsRefused()
+        {
+            FrmD_付款 dlg = new FrmD_付款 { _str_往来 = "张三" };
+            dlg.Show();
+            dlg.txt_金额.Text = "0";
+            string boxes = TestUi.Answer(() => ((Button)dlg.Controls.Find("btn_Ok", true)[0]).PerformClick(), f => TestUi.Ok(f));
+            Assert.Contains("金额", boxes);
+            Assert.Equal(DialogResult.None, dlg.DialogResult);
+            Assert.Equal(0, base_db.dbFunction.GetDataSet("SELECT * FROM t_Piao_In").Tables[0].Rows.Count);
+            dlg.Close();
+        }
+    }
+}
