@@ -84,15 +84,61 @@ namespace Frame
         }
 
         /// <summary>
-        /// The hooks below do nothing in the base form; derived forms override them to reach their
-        /// own tables.
+        /// Shows record i (an index past the end stays on the last record, below 0 on the first).
+        /// </summary>
+        public void MoveTo(int i)
+        {
+            if (i >= this.itemCount_base)
+            {
+                i = this.itemCount_base - 1;
+            }
+            if (i < 0)
+            {
+                i = 0;
+            }
+            this.iNowPoint_base = i;
+            if (this.itemCount_base == 0)
+            {
+                return;
+            }
+            this.ShowTexts(i);
+            if (this.dg_Main.DataSource != null && this.dg_Main.CurrentRowIndex != i)
+            {
+                this.dg_Main.CurrentRowIndex = i;
+            }
+        }
+
+        /// <summary>
+        /// Runs Biz_QueryAll with the current condition, counts the records, shows record n, then SumInfo.
+        /// </summary>
+        public void Load_AllData(int n)
+        {
+            if (!this.isSetUp)
+            {
+                this.isSetUp = true;
+                this.Load_AllFieldTo(this.cb_Find);
+                this.Load_GroupList();
+            }
+            this.itemCount_base = 0;
+            this.Biz_QueryAll(this.sQuery);
+            while (this.GetItem(this.itemCount_base) != null)
+            {
+                this.itemCount_base++;
+            }
+            this.SetState("浏览");
+            this.MoveTo(n);
+            this.SumInfo();
+        }
+
+        /// <summary>
+        /// Loads the records matching condition (a WHERE fragment, "" = all) and shows them in dg_Main.
         /// </summary>
         protected virtual void Biz_QueryAll(string condition)
         {
         }
 
         /// <summary>
-        /// Delete and SaveAll report success without doing anything unless they are overridden.
+        /// Deletes the current record (iNowPoint_base); true on success.
         /// </summary>
         protected virtual bool Delete()
         {
@@ -100,28 +146,222 @@ namespace Frame
         }
 
         /// <summary>
-        /// Returns null unless overridden, so callers get no row by default.
+        /// Record i as a DataRow; null past the end.
         /// </summary>
         protected virtual DataRow GetItem(int i)
         {
             return null;
         }
 
+        /// <summary>
+        /// Fills comboBox (cb_Find) with the field names that can be searched.
+        /// </summary>
         protected virtual void Load_AllFieldTo(ComboBox comboBox)
         {
         }
 
+        /// <summary>
+        /// Saves the edit controls: status "新增" inserts, "修改" updates; true on success.
+        /// </summary>
         protected virtual bool SaveAll(string status)
         {
             return true;
         }
 
+        /// <summary>
+        /// Shows record index in the derived form's edit controls (in panel_Edit).
+        /// </summary>
         protected virtual void ShowTexts(int index)
         {
         }
 
+        /// <summary>
+        /// Writes a summary of the records into txt_Sum.
+        /// </summary>
         protected virtual void SumInfo()
         {
+        }
+
+        private bool isSetUp;
+
+        private void SetState(string state)
+        {
+            this.lb_State.Text = state;
+            bool browsing = state == "浏览";
+            this.btn_AddNew.Enabled = browsing;
+            this.btn_Edit.Enabled = browsing;
+            this.btn_Delete.Enabled = browsing;
+            this.btn_NewOne.Enabled = browsing;
+            this.btn_Save.Enabled = !browsing;
+            this.btn_Cancel.Enabled = !browsing;
+        }
+
+        private void btn_AddNew_Click(object sender, EventArgs e)
+        {
+            this.SetState("新增");
+            this.ClearTexts(this.panel_Edit);
+        }
+
+        private void btn_Edit_Click(object sender, EventArgs e)
+        {
+            if (this.itemCount_base > 0)
+            {
+                this.SetState("修改");
+            }
+        }
+
+        private void btn_Cancel_Click(object sender, EventArgs e)
+        {
+            this.SetState("浏览");
+            this.MoveTo(this.iNowPoint_base);
+        }
+
+        private void btn_Save_Click(object sender, EventArgs e)
+        {
+            string status = this.lb_State.Text;
+            string failed = this.CheckFields(status == "修改");
+            if (failed != null)
+            {
+                MessageBox.Show(failed, this.Text);
+                return;
+            }
+            if (this.SaveAll(status))
+            {
+                this.Load_AllData(status == "新增" ? int.MaxValue : this.iNowPoint_base);
+            }
+        }
+
+        private void btn_Delete_Click(object sender, EventArgs e)
+        {
+            if (this.itemCount_base > 0
+                && MessageBox.Show("确定删除当前记录吗?", this.Text, MessageBoxButtons.YesNo) == DialogResult.Yes
+                && this.Delete())
+            {
+                this.Load_AllData(this.iNowPoint_base);
+            }
+        }
+
+        private void btn_Seek_Click(object sender, EventArgs e)
+        {
+            this.sQuery = this.cb_Find.Text == "" || this.txt_Find.Text == "" ? ""
+                : this.cb_Find.Text + " like '%" + this.txt_Find.Text.Replace("'", "''") + "%'";
+            this.Load_AllData(0);
+        }
+
+        private void dg_Main_CurrentCellChanged(object sender, EventArgs e)
+        {
+            if (this.lb_State.Text == "浏览" && this.dg_Main.CurrentRowIndex != this.iNowPoint_base)
+            {
+                this.MoveTo(this.dg_Main.CurrentRowIndex);
+            }
+        }
+
+        /// <summary>
+        /// A list in panel_cb filled by 分组列表填充SQL; choosing an entry shows the records whose
+        /// 分组字段名 holds it.
+        /// </summary>
+        private void Load_GroupList()
+        {
+            if (this.s分组字段 == "" || this.s分组列表填充SQL == "")
+            {
+                return;
+            }
+            DataSet ds = base_db.dbFunction.GetDataSet(this.s分组列表填充SQL);
+            ListBox list = new ListBox { Dock = DockStyle.Fill, Name = "lst_分组" };
+            foreach (DataRow row in ds.Tables[0].Rows)
+            {
+                list.Items.Add(row[this.s分组字段].ToString());
+            }
+            list.SelectedIndexChanged += (s, e) =>
+            {
+                this.sQuery = this.s分组字段 + " = '" + list.Text.Replace("'", "''") + "'";
+                this.Load_AllData(0);
+            };
+            this.panel_cb.Controls.Add(list);
+            this.panel_cb.Visible = true;
+        }
+
+        /// <summary>
+        /// The text of the control in panel_Edit whose Tag is field (searched through nested controls).
+        /// </summary>
+        private static Control FindTagged(Control parent, string field)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                Control found = c.Tag as string == field ? c : FindTagged(c, field);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        private void ClearTexts(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.Tag is string && (string)c.Tag != "")
+                {
+                    c.Text = "";
+                }
+                this.ClearTexts(c);
+            }
+        }
+
+        private string FieldText(string field)
+        {
+            Control c = FindTagged(this.panel_Edit, field);
+            return c == null ? "" : c.Text;
+        }
+
+        /// <summary>
+        /// 非空字段 none empty, 唯一字段 and 联合唯一字段 held by no other record; the message naming the
+        /// failed field, or null when all pass.
+        /// </summary>
+        private string CheckFields(bool isEdit)
+        {
+            foreach (string field in this.this_非空字段)
+            {
+                if (this.FieldText(field).Trim() == "")
+                {
+                    return field + " 不能为空";
+                }
+            }
+            foreach (string field in this.this_唯一字段)
+            {
+                if (this.IsHeldByOther(new string[] { field }, isEdit))
+                {
+                    return field + " 的值已存在: " + this.FieldText(field);
+                }
+            }
+            if (this.this_联合唯一字段.Length > 0 && this.IsHeldByOther(this.this_联合唯一字段, isEdit))
+            {
+                return string.Join("+", this.this_联合唯一字段) + " 的组合已存在";
+            }
+            return null;
+        }
+
+        private bool IsHeldByOther(string[] fields, bool isEdit)
+        {
+            DataRow row;
+            for (int i = 0; (row = this.GetItem(i)) != null; i++)
+            {
+                if (isEdit && i == this.iNowPoint_base)
+                {
+                    continue;
+                }
+                bool same = true;
+                foreach (string field in fields)
+                {
+                    same = same && row[field].ToString() == this.FieldText(field);
+                }
+                if (same)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         [Description("分多行设置联合唯一的多个字段,只能检测一组联合唯一")]
