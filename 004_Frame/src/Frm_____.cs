@@ -58,5 +58,26 @@ namespace Frame
         private void tabPage2_Click(object sender, EventArgs e)
         {
         }
+
+        /// <summary>
+        /// Shows the last n statements of SaveLog, newest last.
+        /// </summary>
+        public void LoadSqlLog(int n)
+        {
+            this.dgv_Sql.Rows.Clear();
+            for (int i = System.Math.Max(0, SaveLog.listSql.Count - n); i < SaveLog.listSql.Count; i++)
+            {
+                object[] t = (object[])SaveLog.listTime[i];
+                int row = this.dgv_Sql.Rows.Add(((DateTime)t[0]).ToString("yyyy-MM-dd HH:mm:ss.fff"), t[1], t[2], SaveLog.listSql[i]);
+                this.dgv_Sql.Rows[row].Tag = SaveLog.listStack[i];
+            }
+        }
+
+        public void DeleteSqlLog()
+        {
+            SaveLog.listSql.Clear();
+            SaveLog.listTime.Clear();
+            SaveLog.listStack.Clear();
+        }
     }
 }

@@ -4,7 +4,6 @@ namespace Frame
     using System;
     using System.Windows.Forms;
     public partial class CommFun { public static string ToChineseMoney(decimal money, bool b) { throw new NotImplementedException(); } }
-    public partial class Frm_调试信息 { private void InitializeComponent() { } public void LoadSqlLog(int n) { } public void DeleteSqlLog() { } }
     public partial class TextNumBox { private void TextNumBox_KeyPress(object s, KeyPressEventArgs e) { } private void TextNumBox_KeyDown(object s, KeyEventArgs e) { } }
 }
 namespace Frame.MyControls
