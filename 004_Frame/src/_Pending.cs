@@ -3,7 +3,6 @@ namespace Frame
 {
     using System;
     using System.Windows.Forms;
-    public partial class CommFun { public static string ToChineseMoney(decimal money, bool b) { throw new NotImplementedException(); } }
     public partial class TextNumBox { private void TextNumBox_KeyPress(object s, KeyPressEventArgs e) { } private void TextNumBox_KeyDown(object s, KeyEventArgs e) { } }
 }
 namespace Frame.MyControls
