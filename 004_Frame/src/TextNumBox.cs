@@ -1,6 +1,7 @@
 namespace Frame
 {
     using DevComponents.DotNetBar.Controls;
+    using System.Text.RegularExpressions;
     using System.Windows.Forms;
 
     public partial class TextNumBox : TextBoxX
@@ -30,6 +31,44 @@ namespace Frame
             base.Border.Class = "TextBoxBorder";
             this.KeyPress += new KeyPressEventHandler(this.TextNumBox_KeyPress);
             this.KeyDown += new KeyEventHandler(this.TextNumBox_KeyDown);
+        }
+
+        /// <summary>
+        /// 不限制 takes any key; 整数 digits only, 小数 also one point with at most DecimalPlaces
+        /// decimals; a leading minus only when AllowNegative. The text the key would make is checked.
+        /// </summary>
+        private void TextNumBox_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (this.inputType == enumInputType.不限制 || char.IsControl(e.KeyChar))
+            {
+                return;
+            }
+            string next = this.Text.Remove(this.SelectionStart, this.SelectionLength).Insert(this.SelectionStart, e.KeyChar.ToString());
+            string pattern = (this.isAllowNegative ? "^-?" : "^") + "[0-9]*"
+                + (this.inputType == enumInputType.小数 && this.decimalPlaces > 0 ? "(\\.[0-9]{0," + this.decimalPlaces + "})?$" : "$");
+            e.Handled = !Regex.IsMatch(next, pattern);
+        }
+
+        /// <summary>
+        /// Enter and Down move to the next control, Up to the previous one, each when allowed.
+        /// </summary>
+        private void TextNumBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            MoveFocus(this, e, this.isAllowEnter, this.isAllowDown, this.isAllowUp);
+        }
+
+        /// <summary>
+        /// Shared with MyDateBox: focus to the next (Enter, Down) or previous (Up) control of the parent.
+        /// </summary>
+        internal static void MoveFocus(Control box, KeyEventArgs e, bool allowEnter, bool allowDown, bool allowUp)
+        {
+            bool forward = (e.KeyCode == Keys.Enter && allowEnter) || (e.KeyCode == Keys.Down && allowDown);
+            if ((forward || (e.KeyCode == Keys.Up && allowUp)) && box.Parent != null)
+            {
+                box.Parent.SelectNextControl(box, forward, true, true, true);
+                e.Handled = true;
+                e.SuppressKeyPress = true;
+            }
         }
 
         public bool allowDown

@@ -27,7 +27,7 @@ namespace Frame.MyControls
             this.KeyDown += new KeyEventHandler(this.MyDateBox_KeyDown);
             // The value starts as today, and the yyyy-MM-dd format fills every mask position
             // exactly.
-            this.Text = DateTime.Now.ToString("yyyy-MM-dd");
+            this.value = DateTime.Now.Date;
         }
 
         private void InitializeComponent()
@@ -35,8 +35,39 @@ namespace Frame.MyControls
             this.components = new Container();
         }
 
+        /// <summary>
+        /// On leaving, a valid date in the text becomes value; an invalid one is replaced by value.
+        /// </summary>
         private void MyDateBox_Leave(object sender, EventArgs e)
         {
+            if (!this.ReadText())
+            {
+                this.value = this.dateValue;
+            }
+        }
+
+        /// <summary>
+        /// value follows the text while typing, once the text is a whole date.
+        /// </summary>
+        private void MyDateBox_KeyUp(object sender, KeyEventArgs e)
+        {
+            this.ReadText();
+        }
+
+        private void MyDateBox_KeyDown(object sender, KeyEventArgs e)
+        {
+            Frame.TextNumBox.MoveFocus(this, e, this.this_allowEnter, this.this_allowDown, this.this_allowUp);
+        }
+
+        private bool ReadText()
+        {
+            DateTime d;
+            bool ok = DateTime.TryParseExact(this.Text, "yyyy-MM-dd", null, System.Globalization.DateTimeStyles.None, out d);
+            if (ok)
+            {
+                this.dateValue = d;
+            }
+            return ok;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -81,9 +112,20 @@ namespace Frame.MyControls
         }
 
         /// <summary>
-        /// This auto-property is separate from Text and dateValue, and nothing shown keeps them in
-        /// step.
+        /// The date shown: kept in dateValue; setting it writes the text, and KeyUp and Leave read
+        /// the text back into it.
         /// </summary>
-        public DateTime value { get; set; }
+        public DateTime value
+        {
+            get
+            {
+                return this.dateValue;
+            }
+            set
+            {
+                this.dateValue = value;
+                this.Text = value.ToString("yyyy-MM-dd");
+            }
+        }
     }
 }
