@@ -22,5 +22,26 @@ namespace Frame
             this.reader = new StreamReader(fileName, Encoding.Default);
             this.sFileName = fileName;
         }
+
+        /// <summary>
+        /// The next line, or null at the end of the file.
+        /// </summary>
+        public string ReadLine()
+        {
+            return this.reader.ReadLine();
+        }
+
+        /// <summary>
+        /// The rest of the file from the current position.
+        /// </summary>
+        public string ReadAll()
+        {
+            return this.reader.ReadToEnd();
+        }
+
+        public void Close()
+        {
+            this.reader.Close();
+        }
     }
 }

@@ -15,5 +15,23 @@ namespace Frame
             this.writer.AutoFlush = false;
             this.sFileName = fileName;
         }
+
+        public void Write(string text)
+        {
+            this.writer.Write(text);
+        }
+
+        public void WriteLine(string text)
+        {
+            this.writer.WriteLine(text);
+        }
+
+        /// <summary>
+        /// Flushes the text to the file and closes it.
+        /// </summary>
+        public void Close()
+        {
+            this.writer.Close();
+        }
     }
 }

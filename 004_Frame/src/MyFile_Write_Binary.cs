@@ -12,6 +12,19 @@ namespace Frame
             this.writer = new BinaryWriter(File.Open(fileName, FileMode.Append));
         }
 
+        public void Write(byte[] bytes)
+        {
+            this.writer.Write(bytes);
+        }
+
+        /// <summary>
+        /// A length-prefixed string, read back by MyFile_read_Binary.ReadString.
+        /// </summary>
+        public void Write(string text)
+        {
+            this.writer.Write(text);
+        }
+
         public void Close()
         {
             this.writer.Close();

@@ -32,6 +32,31 @@ namespace Frame
         }
 
         /// <summary>
+        /// Fills the tree from table: a node per row (Text from textField, Tag the row), placed under the
+        /// row whose idField is its parentField, or at the root when there is none.
+        /// </summary>
+        public void LoadNodes(DataTable table, string idField, string parentField, string textField)
+        {
+            this.idt_FilterNode = table;
+            this.Nodes.Clear();
+            this.nodeTable.Clear();
+            ArrayList relations = new ArrayList();
+            foreach (DataRow row in table.Rows)
+            {
+                NodeRelation r;
+                r.Chilid = System.Convert.ToInt32(row[idField]);
+                r.Parant = row[parentField] == System.DBNull.Value ? 0 : System.Convert.ToInt32(row[parentField]);
+                this.nodeTable[r.Chilid] = new TreeNode(row[textField].ToString()) { Tag = row };
+                relations.Add(r);
+            }
+            foreach (NodeRelation r in relations)
+            {
+                TreeNode parent = this.nodeTable[r.Parant] as TreeNode;
+                (parent == null || r.Parant == r.Chilid ? this.Nodes : parent.Nodes).Add((TreeNode)this.nodeTable[r.Chilid]);
+            }
+        }
+
+        /// <summary>
         /// Pairs a Parant key with a Chilid key.
         /// </summary>
         private struct NodeRelation

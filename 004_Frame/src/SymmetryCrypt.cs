@@ -1,6 +1,7 @@
 namespace Frame
 {
     using System.Security.Cryptography;
+    using System.Text;
 
     public sealed class SymmetryCrypt
     {
@@ -43,6 +44,41 @@ namespace Frame
                     break;
             }
             this.key = "KEY_PLACEHOLDER";
+        }
+
+        /// <summary>
+        /// Key and IV bytes are hashes of the key text (SHA-256 and MD5), cut to the algorithm's sizes.
+        /// </summary>
+        private void SetKey()
+        {
+            byte[] k = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(this.key));
+            byte[] iv = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(this.key));
+            this.algorithm.Key = Sub(k, this.algorithm.KeySize / 8);
+            this.algorithm.IV = Sub(iv, this.algorithm.BlockSize / 8);
+        }
+
+        private static byte[] Sub(byte[] bytes, int length)
+        {
+            byte[] result = new byte[length];
+            System.Array.Copy(bytes, result, length);
+            return result;
+        }
+
+        /// <summary>
+        /// The text encrypted with key, as Base64.
+        /// </summary>
+        public string Encrypt(string text)
+        {
+            this.SetKey();
+            byte[] input = Encoding.UTF8.GetBytes(text);
+            return System.Convert.ToBase64String(this.algorithm.CreateEncryptor().TransformFinalBlock(input, 0, input.Length));
+        }
+
+        public string Decrypt(string base64)
+        {
+            this.SetKey();
+            byte[] input = System.Convert.FromBase64String(base64);
+            return Encoding.UTF8.GetString(this.algorithm.CreateDecryptor().TransformFinalBlock(input, 0, input.Length));
         }
 
         /// <summary>
