@@ -8,6 +8,20 @@ namespace Frame
 
     public partial class FrmEdit_Base
     {
+        /// <summary>
+        /// Mono's DataGrid fails when it takes the focus with no row to show; it then skips entering a cell.
+        /// </summary>
+        private class RecordGrid : DataGrid
+        {
+            protected override void OnEnter(EventArgs e)
+            {
+                if (this.DataSource != null && this.BindingContext[this.DataSource, this.DataMember].Count > 0)
+                {
+                    base.OnEnter(e);
+                }
+            }
+        }
+
         private ButtonX btn_NewOne;
         private ButtonX btn_Exit;
 
@@ -19,7 +33,7 @@ namespace Frame
         {
             this.components = new System.ComponentModel.Container();
             this.panel_Grid = new Panel();
-            this.dg_Main = new DataGrid();
+            this.dg_Main = new RecordGrid();
             this.panel_Edit = new Panel();
             this.panel_Button = new Panel();
             this.panel_搜索 = new Panel();

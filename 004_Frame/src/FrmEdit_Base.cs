@@ -227,6 +227,7 @@ namespace Frame
             }
             if (this.SaveAll(status))
             {
+                this.Load_GroupList();
                 this.Load_AllData(status == "新增" ? int.MaxValue : this.iNowPoint_base);
             }
         }
@@ -237,6 +238,7 @@ namespace Frame
                 && MessageBox.Show("确定删除当前记录吗?", this.Text, MessageBoxButtons.YesNo) == DialogResult.Yes
                 && this.Delete())
             {
+                this.Load_GroupList();
                 this.Load_AllData(this.iNowPoint_base);
             }
         }
@@ -256,9 +258,12 @@ namespace Frame
             }
         }
 
+        private ListBox lst_分组;
+        private bool isFilling;
+
         /// <summary>
-        /// A list in panel_cb filled by 分组列表填充SQL; choosing an entry shows the records whose
-        /// 分组字段名 holds it.
+        /// A list in panel_cb filled by 分组列表填充SQL (again after each save and delete); choosing an
+        /// entry shows the records whose 分组字段名 holds it.
         /// </summary>
         private void Load_GroupList()
         {
@@ -266,19 +271,29 @@ namespace Frame
             {
                 return;
             }
-            DataSet ds = base_db.dbFunction.GetDataSet(this.s分组列表填充SQL);
-            ListBox list = new ListBox { Dock = DockStyle.Fill, Name = "lst_分组" };
-            foreach (DataRow row in ds.Tables[0].Rows)
+            if (this.lst_分组 == null)
             {
-                list.Items.Add(row[this.s分组字段].ToString());
+                this.lst_分组 = new ListBox { Dock = DockStyle.Fill, Name = "lst_分组" };
+                this.lst_分组.SelectedIndexChanged += (s, e) =>
+                {
+                    if (!this.isFilling && this.lst_分组.SelectedIndex >= 0)
+                    {
+                        this.sQuery = this.s分组字段 + " = '" + this.lst_分组.Text.Replace("'", "''") + "'";
+                        this.Load_AllData(0);
+                    }
+                };
+                this.panel_cb.Controls.Add(this.lst_分组);
+                this.panel_cb.Visible = true;
             }
-            list.SelectedIndexChanged += (s, e) =>
+            this.isFilling = true;
+            string chosen = this.lst_分组.Text;
+            this.lst_分组.Items.Clear();
+            foreach (DataRow row in base_db.dbFunction.GetDataSet(this.s分组列表填充SQL).Tables[0].Rows)
             {
-                this.sQuery = this.s分组字段 + " = '" + list.Text.Replace("'", "''") + "'";
-                this.Load_AllData(0);
-            };
-            this.panel_cb.Controls.Add(list);
-            this.panel_cb.Visible = true;
+                this.lst_分组.Items.Add(row[this.s分组字段].ToString());
+            }
+            this.lst_分组.SelectedIndex = this.lst_分组.Items.IndexOf(chosen);
+            this.isFilling = false;
         }
 
         /// <summary>
