@@ -54,7 +54,8 @@ namespace Frame
 
         /// <summary>
         /// Record-editing base form with a grid, a search box and add, edit, save, delete and
-        /// cancel buttons.
+        /// cancel buttons. A derived form puts its edit controls in panel_Edit, each with Tag = its
+        /// field name (the 非空/唯一/联合唯一 checks read their Text), and overrides the hooks below.
         /// </summary>
         public FrmEdit_Base()
         {
@@ -117,6 +118,7 @@ namespace Frame
             {
                 this.isSetUp = true;
                 this.Load_AllFieldTo(this.cb_Find);
+                this.cb_Find.SelectedIndex = this.cb_Find.Items.Count > 0 ? 0 : -1;
                 this.Load_GroupList();
             }
             this.itemCount_base = 0;
