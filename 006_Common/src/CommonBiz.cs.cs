@@ -11,5 +11,21 @@ namespace Common
             // returned, so callers only get the filtered form.
             return To_过滤特殊字符(Parameters.Biz_Common.ShuRuMa(Code));
         }
+
+        /// <summary>
+        /// 过滤掉不能用作编码的字符（只留字母和数字）
+        /// </summary>
+        public static string To_过滤特殊字符(string Code)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            foreach (char c in Code ?? "")
+            {
+                if (c < 128 && char.IsLetterOrDigit(c))
+                {
+                    sb.Append(c);
+                }
+            }
+            return sb.ToString();
+        }
     }
 }

@@ -45,8 +45,11 @@ namespace Common
         /// <param name="msg"></param>
         public static void MessageBox(string msg)
         {
-            // FrmD_Msg is never assigned in this class, so this call depends on it being set
-            // elsewhere before use.
+            // A new message window is made when there is none or the last one was closed.
+            if (FrmD_Msg == null || FrmD_Msg.IsDisposed)
+            {
+                FrmD_Msg = new FrmD_CommonDialog();
+            }
             FrmD_Msg.ShowMsg(msg);
 
         }

@@ -12,10 +12,20 @@ namespace Common
 
         public FrmD_CommonDialog()
         {
-            // InitializeComponent creates label1 and timer1. The timer only ticks if it is enabled
-            // there or later.
+            // InitializeComponent creates label1 and timer1; ShowMsg starts the timer.
             this.InitializeComponent();
 
+        }
+
+        /// <summary>
+        /// 显示消息，timer1到时后自动关闭
+        /// </summary>
+        public void ShowMsg(string msg)
+        {
+            this.label1.Text = msg;
+            this.Show();
+            this.timer1.Stop();
+            this.timer1.Start();
         }
 
         /// <summary>
@@ -23,7 +33,8 @@ namespace Common
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-
+            this.timer1.Stop();
+            this.Close();
         }    
     }
 }

@@ -80,8 +80,13 @@ namespace Common
         {
             get
             {
-                // The content type can only be set inside the class, since there is no setter.
                 return this.contentType;
+            }
+            set
+            {
+                // Choosing the content type loads its items from the database.
+                this.contentType = value;
+                this.LoadData();
             }
         }
 
@@ -96,6 +101,54 @@ namespace Common
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+        }
+
+        /// <summary>
+        /// 按ContentType从数据库装入选项（Add_Space时首项为空）
+        /// </summary>
+        public void LoadData()
+        {
+            System.Data.DataRow[] rows;
+            string column;
+            switch (this.contentType)
+            {
+                case EnumContentType.付款账户:
+                    rows = new Parameters.db_YinHang().SelectAll().Tables[0].Select("", "排序");
+                    column = "银行名称";
+                    break;
+                case EnumContentType.分类:
+                    rows = new Parameters.db_FenLei().SelectAll().Tables[0].Select();
+                    column = "分类名称";
+                    break;
+                case EnumContentType.SmallDoc:
+                    rows = new Parameters.db_ZhaiYao().SelectAll().Tables[0].Select();
+                    column = "摘要";
+                    break;
+                default:
+                    return;
+            }
+            this.Items.Clear();
+            if (this.addSpace)
+            {
+                this.Items.Add("");
+            }
+            foreach (System.Data.DataRow row in rows)
+            {
+                this.Items.Add(row[column].ToString());
+            }
+        }
+
+        /// <summary>
+        /// 回车、下、上键按allowEnter/allowDown/allowUp移动焦点
+        /// </summary>
+        private void Cb_Month_KeyDown(object sender, KeyEventArgs e)
+        {
+            bool forward = (e.KeyCode == Keys.Enter && this.allowEnterValue) || (e.KeyCode == Keys.Down && this.allowDownValue);
+            if (forward || (e.KeyCode == Keys.Up && this.allowUpValue))
+            {
+                e.Handled = true;
+                this.FindForm().SelectNextControl(this, forward, true, true, true);
+            }
         }
 
         public void refresh_data()

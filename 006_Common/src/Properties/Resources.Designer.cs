@@ -32,6 +32,15 @@ namespace Common.Properties
             }
         }
 
+        internal static Bitmap check
+        {
+            get
+            {
+                object obj2 = ResourceManager.GetObject("check", resourceCulture);
+                return (Bitmap) obj2;
+            }
+        }
+
         internal static Bitmap 中行
         {
             get
