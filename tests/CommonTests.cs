@@ -78,5 +78,55 @@ namespace Tests
             CommonFunction.SetDgvCell(dgv, 0, true, true);
             Assert.IsAssignableFrom<Image>(dgv.Rows[1].Cells[0].Value);
         }
+
+        static Form Host(Control c)
+        {
+            Form f = new Form();
+            f.Controls.Add(c);
+            f.Show();
+            return f;
+        }
+
+        [Fact]
+        public void DateIntervalShowsThePreviousMonthAcrossYearEnd()
+        {
+            DateInterval di = new DateInterval();
+            Host(di);
+            int changes = 0;
+            di.ValueChanged += (s, e) => changes++;
+            di._CurrentDate = new DateTime(2026, 1, 15);
+            ((Button)di.Controls["lb_PreMonth"]).PerformClick();
+            Assert.Equal("2025-12-01 00:00:00", di._strBeginDate);
+            Assert.Equal("2025-12-31 23:59:59", di._strEndDate);
+            Assert.True(changes > 0);
+        }
+
+        [Fact]
+        public void DateIntervalMenuPicksAMonthThroughItsDialog()
+        {
+            DateInterval di = new DateInterval();
+            Host(di);
+            di._CurrentDate = new DateTime(2026, 3, 9);
+            var menu = (ContextMenuStrip)typeof(DateInterval).GetField("contextMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(di);
+            ToolStripItem item = menu.Items[menu.Items.Count - 1];
+            TestUi.Answer(() => item.PerformClick(), f => { ((FrmD_MonthSelected)f).SelectedMonth = new DateTime(2024, 2, 1); TestUi.Ok(f); });
+            Assert.Equal(new DateTime(2024, 2, 1), di._BeginDate.Date);
+            Assert.Equal(new DateTime(2024, 2, 29), di._EndDate.Date);
+            menu.Items[2].PerformClick();
+            Assert.Equal("2026-12-31 23:59:59", di._strEndDate);
+        }
+
+        [Fact]
+        public void MonthIntervalSwitchesBetweenMonthAndYear()
+        {
+            Common.Controls.MonthInterval mi = new Common.Controls.MonthInterval();
+            Host(mi);
+            mi._CurrentDate = new DateTime(2025, 12, 10);
+            Assert.Equal(new DateTime(2025, 12, 1), mi._BeginMonth);
+            Assert.Equal(new DateTime(2025, 12, 31), mi._EndMonth);
+            ((Button)mi.Controls["btn_Switch"]).PerformClick();
+            Assert.Equal(new DateTime(2025, 1, 1), mi._BeginMonth);
+            Assert.Equal("2025-12-31 23:59:59", mi._strEndDate);
+        }
     }
 }

@@ -38,6 +38,16 @@ namespace Common
         Type_只输出对象GridppReport = 4,
     }
 
+    /// <summary>
+    /// DateInterval / MonthInterval 的 ValueChanged
+    /// </summary>
+    public delegate void ValueChangeHanlder(object sender, EventArgs e);
+
+    /// <summary>
+    /// MagicQuery 的 MagicQuery查询事件（条件改变后）
+    /// </summary>
+    public delegate void NewCondQueryHanlder(object sender, EventArgs e);
+
     public struct columnMsg
     {
         public string db_name;

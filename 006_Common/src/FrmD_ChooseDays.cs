@@ -11,6 +11,15 @@ namespace Common
         }
 
         /// <summary>
+        /// 选中的日期
+        /// </summary>
+        public System.DateTime SelectedDate
+        {
+            get { return this.monthCalendar1.SelectionStart.Date; }
+            set { this.monthCalendar1.SetDate(value); }
+        }
+
+        /// <summary>
         /// Picking a date confirms the dialog at once through the OK button, so one click chooses
         /// the day.
         /// </summary>

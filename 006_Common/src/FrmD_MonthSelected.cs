@@ -9,5 +9,14 @@ namespace Common
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// 选中月份的第一天
+        /// </summary>
+        public System.DateTime SelectedMonth
+        {
+            get { return this.dtp_Month.Value.Date.AddDays(1 - this.dtp_Month.Value.Day); }
+            set { this.dtp_Month.Value = value; }
+        }
     }
 }

@@ -44,10 +44,59 @@ namespace Common.Controls
             this.RefreshMonths();
         }
 
+        /// <summary>
+        /// 切换显示：一个月（intervalMode 2）与全年（intervalMode 1），以当前日期为准
+        /// </summary>
+        public void RefreshMonths()
+        {
+            this.intervalMode = 3 - this.intervalMode;
+            this.ShowMonths();
+        }
+
+        private void ShowMonths()
+        {
+            DateTime month = new DateTime(this.currentDate.Year, this.currentDate.Month, 1);
+            this.btn_Switch.Text = this.intervalMode == 2 ? "全年" : "单月";
+            this.dtp_From.Value = this.intervalMode == 2 ? month : month.AddMonths(1 - month.Month);
+            this.dtp_To.Value = this.intervalMode == 2 ? month : month.AddMonths(12 - month.Month);
+        }
+
+        public void SetCurrentDate(DateTime date)
+        {
+            this.currentDate = date;
+            this.ShowMonths();
+        }
+
+        public void SetHorizontal(bool horizontal)
+        {
+            this.isHorizontal = horizontal;
+            this.lb_To.Location = horizontal ? new System.Drawing.Point(82, 6) : new System.Drawing.Point(0, 34);
+            this.dtp_To.Location = horizontal ? new System.Drawing.Point(100, 2) : new System.Drawing.Point(18, 30);
+            this.btn_Switch.Location = horizontal ? new System.Drawing.Point(184, 1) : new System.Drawing.Point(102, 1);
+            this.Size = horizontal ? new System.Drawing.Size(234, 28) : new System.Drawing.Size(152, 56);
+        }
+
+        private void dtp_ValueChanged(object sender, EventArgs e)
+        {
+            this.beginMonth = this._BeginMonth;
+            this.endMonth = this._EndMonth;
+            if (this.ValueChanged != null)
+            {
+                this.ValueChanged(this, e);
+            }
+        }
+
         public event ValueChangeHanlder ValueChanged;
 
+        /// <summary>
+        /// 开始月的第一天
+        /// </summary>
         [Description("返回值：开始日期")]
-        public DateTime _BeginMonth { get; set; }
+        public DateTime _BeginMonth
+        {
+            get { return this.dtp_From.Value.Date.AddDays(1 - this.dtp_From.Value.Day); }
+            set { this.dtp_From.Value = value; }
+        }
 
         [Description("可传入参数：当前日期")]
         public DateTime _CurrentDate
@@ -62,8 +111,15 @@ namespace Common.Controls
             }
         }
 
+        /// <summary>
+        /// 结束月的最后一天
+        /// </summary>
         [Description("返回值：结束日期")]
-        public DateTime _EndMonth { get; set; }
+        public DateTime _EndMonth
+        {
+            get { return this.dtp_To.Value.Date.AddDays(1 - this.dtp_To.Value.Day).AddMonths(1).AddDays(-1); }
+            set { this.dtp_To.Value = value; }
+        }
 
         [Description("可传入参数：是否为横向排列")]
         public bool _IsHorizontal         
@@ -78,8 +134,14 @@ namespace Common.Controls
             }
         }
 
-        public string _strBeginDate { get; private set; }
+        public string _strBeginDate
+        {
+            get { return this._BeginMonth.ToString("yyyy-MM-dd 00:00:00"); }
+        }
 
-        public string _strEndDate { get; private set; }
+        public string _strEndDate
+        {
+            get { return this._EndMonth.ToString("yyyy-MM-dd 23:59:59"); }
+        }
     }
 }
