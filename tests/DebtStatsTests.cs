@@ -79,5 +79,46 @@ namespace Tests
             Assert.Equal(0, base_db.dbFunction.GetDataSet("SELECT * FROM t_Piao_In").Tables[0].Rows.Count);
             dlg.Close();
         }
+    
+        private static DataGridView Query(Form form, string from, string to)
+        {
+            ((DateTimePicker)form.Controls.Find("dtp_FromTime", true)[0]).Value = DateTime.Parse(from);
+            ((DateTimePicker)form.Controls.Find("dtp_ToTime", true)[0]).Value = DateTime.Parse(to);
+            ((Button)form.Controls.Find("btn_查询", true)[0]).PerformClick();
+            return Grid(form);
+        }
+
+        [Fact]
+        public void MonthTotalsMatchTheVouchersAndAnEmptyRangeIsEmpty()
+        {
+            this.Voucher("2026-01-05", "工资", "", 500, 0, 0);
+            this.Voucher("2026-01-20", "餐饮", "", 0, 30, 0);
+            this.Voucher("2026-02-03", "餐饮", "", 0, 20, 0);
+            FrmQ_收支统计 frm = Open<FrmQ_收支统计>();
+            DataGridView grid = Query(frm, "2026-01-01", "2026-02-28");
+            Assert.Equal(new[] { "2026-01 500 30", "2026-02 0 20" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + Convert.ToDecimal(r.Cells[1].Value) + " " + Convert.ToDecimal(r.Cells[2].Value)));
+            Assert.Equal(0, Query(frm, "2025-01-01", "2025-12-31").Rows.Count);
+            frm.Close();
+        }
+
+        [Fact]
+        public void EachCategoryStatisticsType()
+        {
+            new db_FenLei().Insert(new o_FenLei { 分类名称 = "进货", 商品增减 = "增" });
+            new db_FenLei().Insert(new o_FenLei { 分类名称 = "销售", 商品增减 = "减" });
+            new db_Goods().Insert(new o_Goods { 品名 = "苹果" });
+            this.Voucher("2026-01-05", "进货", "", 0, 10, 0, "增", "苹果", 10);
+            this.Voucher("2026-02-05", "销售", "", 12, 0, 0, "减", "苹果", 4);
+            FrmQ_分类收支 frm = Open<FrmQ_分类收支>();
+            ComboBox type = (ComboBox)frm.Controls.Find("cb_统计类型", true)[0];
+            string[] expected = { "销售 12", "进货 10", "苹果 10", "苹果 4", "苹果 6" };
+            for (int i = 0; i < expected.Length; i++)
+            {
+                type.SelectedIndex = i;
+                DataGridView grid = Query(frm, "2026-01-01", "2026-02-28");
+                Assert.Equal(expected[i], string.Join(";", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + Convert.ToDecimal(r.Cells[1].Value))));
+            }
+            frm.Close();
+        }
     }
 }

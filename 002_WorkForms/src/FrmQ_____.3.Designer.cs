@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Frame.Database;
 using Common;
+using Parameters;
 
 namespace WorkForms
 {
@@ -68,30 +69,20 @@ namespace WorkForms
         }
 
         /// <summary>
-        /// 统计收支／进销存: income or expense per category, goods in or out per goods in the range
-        /// (by the voucher's 商品增减), or the stock of each goods at the end of the range.
+        /// 统计收支／进销存: income or expense per category in the range, goods in or out per goods in the range
+        /// (the goods ledger's rule: the 商品增减 of the voucher's category), or each goods' stock at the range's end.
         /// </summary>
         public DataTable Get统计()
         {
-            string sql;
-            object[] range = { dateInterval1._BeginDate.Date, dateInterval1._EndDate.Date.AddDays(1) };
-            switch (cb_统计类型.SelectedIndex)
+            DateTime from = dateInterval1._BeginDate.Date, to = dateInterval1._EndDate.Date.AddDays(1);
+            if (cb_统计类型.SelectedIndex >= 2)
             {
-                case 0:
-                case 1:
-                    string col = cb_统计类型.SelectedIndex == 0 ? "收入" : "支出";
-                    sql = "SELECT 分类 AS 名称, SUM(" + col + ") AS 金额 FROM t_Piao_In WHERE 日期 >= @p0 AND 日期 < @p1 GROUP BY 分类 HAVING SUM(" + col + ") <> 0 ORDER BY 分类";
-                    break;
-                case 4:
-                    sql = "SELECT z.商品 AS 名称, SUM(CASE p.商品增减 WHEN '增' THEN z.数量 WHEN '减' THEN -z.数量 ELSE 0 END) AS 数量 FROM t_Zhang_In z JOIN t_Piao_In p ON p.记录票ID = z.记录票ID WHERE p.日期 < @p0 GROUP BY z.商品 ORDER BY z.商品";
-                    range = new object[] { range[1] };
-                    break;
-                default:
-                    sql = "SELECT z.商品 AS 名称, SUM(z.数量) AS 数量 FROM t_Zhang_In z JOIN t_Piao_In p ON p.记录票ID = z.记录票ID WHERE p.日期 >= @p0 AND p.日期 < @p1 AND p.商品增减 = '"
-                        + (cb_统计类型.SelectedIndex == 2 ? "增" : "减") + "' GROUP BY z.商品 ORDER BY z.商品";
-                    break;
+                DataTable goods = new db_Zhang_In().Select库存(cb_统计类型.SelectedIndex == 4 ? DateTime.MinValue : from, to).Tables[0];
+                return goods.DefaultView.ToTable(false, "商品", new[] { "入库数量", "出库数量", "库存" }[cb_统计类型.SelectedIndex - 2]);
             }
-            DataSet ds = base_db.dbFunction.GetDataSet(sql, range);
+            string col = cb_统计类型.SelectedIndex == 0 ? "收入" : "支出";
+            DataSet ds = base_db.dbFunction.GetDataSet("SELECT 分类, SUM(" + col + ") AS " + col + " FROM t_Piao_In WHERE 日期 >= @p0 AND 日期 < @p1 GROUP BY 分类 HAVING SUM("
+                + col + ") <> 0 ORDER BY 分类", from, to);
             return ds == null ? new DataTable() : ds.Tables[0];
         }
 
@@ -103,7 +94,7 @@ namespace WorkForms
         private void grid_view_Paint(object sender, PaintEventArgs e)
         {
             DataTable dt = Get统计();
-            FrmQ_收支统计.DrawChart(e.Graphics, grid_view.ClientRectangle, dt, new[] { dt.Columns.Count > 1 ? dt.Columns[1].ColumnName : "金额" }, cb_图形状.SelectedIndex == 1, 1);
+            FrmQ_收支统计.DrawChart(e.Graphics, grid_view.ClientRectangle, dt, new[] { dt.Columns[1].ColumnName }, cb_图形状.SelectedIndex == 1, 1);
         }
     }
 }
