@@ -1,3 +1,5 @@
+using System;
+using System.Data;
 using Frame.Database;
 
 namespace Parameters {
@@ -10,6 +12,29 @@ namespace Parameters {
         /// </summary>
         static db_Zhang_In() {
             program.Startup();
+        }
+
+        /// <summary>
+        /// The goods lines of the vouchers dated from (inclusive) to (exclusive), with the voucher's 日期, 分类 and 往来.
+        /// </summary>
+        public DataSet SelectByDate(DateTime from, DateTime to) {
+            return dbFunction.GetDataSet("SELECT z.*, p.日期, p.分类, p.往来 FROM t_Zhang_In z JOIN t_Piao_In p ON p.记录票ID=z.记录票ID"
+                + " WHERE p.日期>=@p0 AND p.日期<@p1 ORDER BY p.日期, z.记录票ID, z.记录帐ID", from, to);
+        }
+
+        public bool Delete(int 记录帐ID) {
+            int count = 0;
+            return dbFunction.ExecuteSQL("DELETE FROM t_Zhang_In WHERE 记录帐ID=@p0", ref count, 记录帐ID);
+        }
+
+        /// <summary>
+        /// Per goods: quantity in (lines of vouchers whose category's 商品增减 is 增), out (减) and the stock.
+        /// </summary>
+        public DataSet Select库存() {
+            const string 入 = "SUM(CASE WHEN f.商品增减 LIKE '增%' THEN z.数量 ELSE 0 END)", 出 = "SUM(CASE WHEN f.商品增减 LIKE '减%' THEN z.数量 ELSE 0 END)";
+            return dbFunction.GetDataSet("SELECT g.品名 AS 商品, IFNULL(" + 入 + ",0) AS 入库数量, IFNULL(" + 出 + ",0) AS 出库数量, IFNULL(" + 入 + "-" + 出 + ",0) AS 库存"
+                + " FROM t_Goods g LEFT JOIN t_Zhang_In z ON z.商品=g.品名 LEFT JOIN t_Piao_In p ON p.记录票ID=z.记录票ID"
+                + " LEFT JOIN t_FenLei f ON f.分类名称=p.分类 GROUP BY g.商品ID, g.品名 ORDER BY g.品名");
         }
     }
 }

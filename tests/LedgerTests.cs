@@ -1,0 +1,106 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Parameters;
+using WorkForms;
+using Xunit;
+
+namespace Tests
+{
+    public class LedgerTests
+    {
+        public LedgerTests()
+        {
+            TestDb.Use("ledger");
+            new db_YinHang().Insert(new o_YinHang { 银行名称 = "工行" });
+            new db_YinHang().Insert(new o_YinHang { 银行名称 = "现金" });
+            new db_FenLei().Insert(new o_FenLei { 分类名称 = "进货", 收入或支出 = "支出", 商品增减 = "增" });
+            new db_FenLei().Insert(new o_FenLei { 分类名称 = "销售", 收入或支出 = "收入", 商品增减 = "减" });
+            new db_Goods().Insert(new o_Goods { 品名 = "苹果" });
+        }
+
+        static T C<T>(Control f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        static DataGridView Grid(Form f)
+        {
+            return C<DataGridView>(f, "dgv_Main");
+        }
+
+        static Frm_资金帐 Open()
+        {
+            Frm_资金帐 f = new Frm_资金帐();
+            f.Show();
+            return f;
+        }
+
+        /// <summary>Double-clicks the cell and types into the entry control shown over it.</summary>
+        static void Type(Frm_资金帐 f, int row, string col, string text)
+        {
+            Grid(f).CurrentCell = Grid(f).Rows[row].Cells[col];
+            f.Edit_当前单元格();
+            if (col == "商品")
+            {
+                ListBox lst = C<ListBox>(f, "lst_商品");
+                Assert.True(C<Panel>(f, "panel_商品列表").Visible);
+                lst.SelectedItem = text;
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lst, new object[] { EventArgs.Empty });
+                return;
+            }
+            Control ctl = Grid(f).Controls.Cast<Control>().Single(c => c.Visible && c.Name != "");
+            ctl.Text = text;
+        }
+
+        /// <summary>A new voucher (date given as day of the shown month, or today) with an optional goods line.</summary>
+        static int Voucher(Frm_资金帐 f, int day, string bank, string cat, string inc, string outg, string price = null, string qty = null)
+        {
+            C<Button>(f, "btn_新增").PerformClick();
+            int r = Grid(f).CurrentRow.Index;
+            if (day > 0)
+            {
+                Type(f, r, "日期", DateTime.Now.ToString("yyyy-MM-") + day.ToString("00"));
+            }
+            Type(f, r, "银行", bank);
+            Type(f, r, "分类", cat);
+            Type(f, r, inc == "" ? "支出" : "收入", inc == "" ? outg : inc);
+            if (price != null)
+            {
+                C<Button>(f, "btn_增加商品").PerformClick();
+                Type(f, r + 1, "商品", "苹果");
+                Type(f, r + 1, "单价", price);
+                Type(f, r + 1, "数量", qty);
+            }
+            f.set_隐藏录入控件(true);
+            return r;
+        }
+
+        static string Cell(Form f, int row, string col)
+        {
+            return Convert.ToString(Grid(f).Rows[row].Cells[col].Value);
+        }
+
+        [Fact]
+        public void VouchersWithGoodsSaveAndReloadWithBalancesAndStock()
+        {
+            Frm_资金帐 f = Open();
+            Voucher(f, 0, "工行", "进货", "", "100", "10", "10");
+            Voucher(f, 0, "工行", "销售", "60", "", "15", "4");
+            Assert.Equal("60", Cell(f, 3, "金额"));
+            C<Button>(f, "btn_保存").PerformClick();
+            f.Close();
+            f = Open();
+            Assert.Equal(4, Grid(f).Rows.Count);
+            Assert.Equal(new[] { "-100", "100", "-40", "60" }, new[] { Cell(f, 0, "余额"), Cell(f, 1, "金额"), Cell(f, 2, "余额"), Cell(f, 3, "金额") });
+            Assert.Equal("苹果", Cell(f, 3, "商品"));
+            Frm_商品帐 g = new Frm_商品帐();
+            g.Show();
+            C<Button>(g, "btn_查询").PerformClick();
+            Assert.Equal(new[] { "苹果", "10", "4", "6" }, Grid(g).Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value is string ? (string)c.Value : Convert.ToDecimal(c.Value).ToString("0.##")).ToArray());
+            C<Button>(g, "btn_查询流水帐").PerformClick();
+            Assert.Equal(2, Grid(g).Rows.Count);
+            Assert.Equal("销售", Convert.ToString(Grid(g).Rows[1].Cells["分类"].Value));
+        }
+    }
+}
