@@ -9,9 +9,11 @@ namespace Tests
 {
     public class LedgerTests
     {
+        static int run;
+
         public LedgerTests()
         {
-            TestDb.Use("ledger");
+            TestDb.Use("ledger" + ++run);
             new db_YinHang().Insert(new o_YinHang { 银行名称 = "工行" });
             new db_YinHang().Insert(new o_YinHang { 银行名称 = "现金" });
             new db_FenLei().Insert(new o_FenLei { 分类名称 = "进货", 收入或支出 = "支出", 商品增减 = "增" });
@@ -101,6 +103,56 @@ namespace Tests
             C<Button>(g, "btn_查询流水帐").PerformClick();
             Assert.Equal(2, Grid(g).Rows.Count);
             Assert.Equal("销售", Convert.ToString(Grid(g).Rows[1].Cells["分类"].Value));
+        }
+        static int Count(string table)
+        {
+            return Frame.Database.base_db.dbFunction.GetDataSet("SELECT * FROM " + table).Tables[0].Rows.Count;
+        }
+
+        [Fact]
+        public void DeletedVoucherIsGoneAfterSaveNotBefore()
+        {
+            Frm_资金帐 f = Open();
+            Voucher(f, 0, "工行", "进货", "", "100", "10", "10");
+            Voucher(f, 0, "工行", "销售", "60", "", "15", "4");
+            C<Button>(f, "btn_保存").PerformClick();
+            Grid(f).CurrentCell = Grid(f).Rows[0].Cells["日期"];
+            C<Button>(f, "btn_删除").PerformClick();
+            Assert.Equal(2, Grid(f).Rows.Count);
+            Assert.Equal(2, Count("t_Piao_In"));
+            Assert.Equal(2, Count("t_Zhang_In"));
+            C<Button>(f, "btn_保存").PerformClick();
+            Assert.Equal(1, Count("t_Piao_In"));
+            Assert.Equal(1, Count("t_Zhang_In"));
+            Assert.Equal("60", Cell(f, 0, "余额"));
+        }
+
+        [Fact]
+        public void GoodsLineAmountIsPriceTimesQuantity()
+        {
+            Frm_资金帐 f = Open();
+            Voucher(f, 0, "工行", "进货", "", "100", "2.5", "4");
+            Assert.Equal("10", Cell(f, 1, "金额"));
+            C<Button>(f, "btn_保存").PerformClick();
+            Type(f, 1, "数量", "6");
+            f.set_隐藏录入控件(true);
+            Assert.Equal("15", Cell(f, 1, "金额"));
+            C<Button>(f, "btn_保存").PerformClick();
+            Assert.Equal(15m, new db_Zhang_In().SelectObjs<o_Zhang_In>(null)[0].金额);
+        }
+
+        [Fact]
+        public void RunningBalancePerAccountFollowsAMovedBackDate()
+        {
+            Frm_资金帐 f = Open();
+            Voucher(f, 2, "工行", "销售", "100", "");
+            Voucher(f, 3, "现金", "销售", "50", "");
+            Voucher(f, 4, "工行", "进货", "", "30");
+            C<Button>(f, "btn_保存").PerformClick();
+            Assert.Equal(new[] { "100", "50", "70" }, new[] { Cell(f, 0, "余额"), Cell(f, 1, "余额"), Cell(f, 2, "余额") });
+            Type(f, 2, "日期", DateTime.Now.ToString("yyyy-MM-01"));
+            C<Button>(f, "btn_保存").PerformClick();
+            Assert.Equal(new[] { "-30", "70", "50" }, new[] { Cell(f, 0, "余额"), Cell(f, 1, "余额"), Cell(f, 2, "余额") });
         }
     }
 }
