@@ -2,6 +2,7 @@ namespace WorkForms
 {
     using System.Drawing;
     using System.Windows.Forms;
+    using Common;
     using Frame;
     using Frame.MyControls;
 
@@ -129,12 +130,12 @@ namespace WorkForms
             this.dgv_Main.Scroll += new ScrollEventHandler(this.dgv_Main_Scroll);
             this.txt_日期.Name = "txt_日期";
             this.cb_银行.Name = "cb_银行";
-            this.cb_银行.ContentType = Common.EnumContentType.付款账户;
+            this.cb_银行.ContentType = EnumContentType.付款账户;
             this.cb_分类.Name = "cb_分类";
-            this.cb_分类.ContentType = Common.EnumContentType.分类;
+            this.cb_分类.ContentType = EnumContentType.分类;
             this.cb_往来.Name = "cb_往来";
             this.cb_摘要.Name = "cb_摘要";
-            this.cb_摘要.ContentType = Common.EnumContentType.SmallDoc;
+            this.cb_摘要.ContentType = EnumContentType.SmallDoc;
             this.txt_数值.Name = "txt_数值";
             this.txt_数值.InputType = TextNumBox.enumInputType.小数;
             this.txt_数值.DecimalPlaces = 2;
@@ -149,6 +150,13 @@ namespace WorkForms
             this.lst_商品.Dock = DockStyle.Fill;
             this.lst_商品.Name = "lst_商品";
             this.lst_商品.Click += new System.EventHandler(this.lst_商品_Click);
+            this.txt_日期.allowEnter = this.txt_日期.allowDown = this.txt_日期.allowUp = false;
+            this.cb_银行.allowEnter = this.cb_银行.allowDown = this.cb_银行.allowUp = false;
+            this.cb_分类.allowEnter = this.cb_分类.allowDown = this.cb_分类.allowUp = false;
+            this.cb_往来.allowEnter = this.cb_往来.allowDown = this.cb_往来.allowUp = false;
+            this.cb_摘要.allowEnter = this.cb_摘要.allowDown = this.cb_摘要.allowUp = false;
+            this.txt_数值.allowEnter = this.txt_数值.allowDown = this.txt_数值.allowUp = false;
+            this.txt_单价.allowEnter = this.txt_单价.allowDown = this.txt_单价.allowUp = false;
             foreach (Control c in new Control[] { this.txt_日期, this.cb_银行, this.cb_分类, this.cb_往来, this.cb_摘要, this.txt_数值, this.txt_单价, this.txt_文本, this.lst_商品 })
             {
                 c.Leave += new System.EventHandler(this.录入_Leave);
