@@ -34,7 +34,7 @@ namespace WorkForms
         /// </summary>
         public void Refresh_库存()
         {
-            dgv_Main.DataSource = new db_Zhang_In().Select库存().Tables[0];
+            dgv_Main.DataSource = new db_Zhang_In().Select库存(DateTime.MinValue, DateTime.MaxValue).Tables[0];
         }
 
         /// <summary>
