@@ -1,10 +1,18 @@
 using Frame;
+using Parameters;
+using System;
 using System.Windows.Forms;
 
 namespace Common
 {
     public partial class FrmD_增加摘要 : FrmBaseDialog
-    { 
+    {
+        public string _strOperatorType;
+        /// <summary>
+        /// The record entered: a new one, or the one to edit that the caller sets.
+        /// </summary>
+        public o_ZhaiYao obj = new o_ZhaiYao();
+ 
 
         public FrmD_增加摘要()
         {
@@ -14,6 +22,24 @@ namespace Common
             _strOperatorType = "";
             InitializeComponent();
 
+        }
+
+        private void FrmD_增加摘要_Load(object sender, EventArgs e)
+        {
+            this.Text = _strOperatorType + "摘要";
+            this.txt_摘要.Text = obj.摘要;
+        }
+
+        /// <summary>
+        /// Saves the entry, or refuses an empty or existing name and keeps the dialog open.
+        /// </summary>
+        private void btn_Ok_Click(object sender, EventArgs e)
+        {
+            obj.摘要 = this.txt_摘要.Text.Trim();
+            obj.摘要拼音码 = CommonBiz.ShuRuMa(obj.摘要);
+            db_ZhaiYao db = new db_ZhaiYao();
+            BasicData.保存(this, obj.摘要, () => db.isExist(obj.摘要, obj.摘要ID),
+                () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
         }
     }
 }

@@ -1,0 +1,23 @@
+using Frame;
+using System.Windows.Forms;
+
+namespace Common
+{
+    partial class FrmD_增加往来
+    {
+        private TextBox txt_名称, txt_联系方式, txt_备注;
+
+        private void InitializeComponent()
+        {
+            this.txt_名称 = new TextBox { Name = "txt_名称" };
+            this.txt_联系方式 = new TextBox { Name = "txt_联系方式" };
+            this.txt_备注 = new TextBox { Name = "txt_备注" };
+            BasicData.行(this.panel_Main, 0, "名称", this.txt_名称);
+            BasicData.行(this.panel_Main, 1, "联系方式", this.txt_联系方式);
+            BasicData.行(this.panel_Main, 2, "备注", this.txt_备注);
+            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            this.Load += new System.EventHandler(this.FrmD_增加往来_Load);
+            this.Name = "FrmD_增加往来";
+        }
+    }
+}
