@@ -11,28 +11,27 @@ namespace Common
     internal static class BasicData
     {
         /// <summary>
-        /// Lays out a list screen: p_top (shown when isShow) with txt_查找 and the buttons, each titled
-        /// by its name after "btn_", over dgvList.
+        /// Makes a list screen's controls: p_top (shown when isShow) with txt_查找 and the buttons, each
+        /// titled by its name after "btn_", over dgvList.
         /// </summary>
-        public static void 布局列表(Control parent, bool isShow, Panel p_top, TextBox txt_查找, DataGridView dgvList, params Button[] buttons)
+        public static void 布局列表(Control parent, bool isShow, out Panel p_top, out TextBox txt_查找, out DataGridView dgvList,
+            out Button btn_刷新, out Button btn_新增, out Button btn_修改, out Button btn_删除)
         {
-            p_top.Dock = DockStyle.Top;
-            p_top.Size = new Size(800, 36);
-            p_top.Visible = isShow;
-            txt_查找.Location = new Point(8, 7);
-            txt_查找.Size = new Size(160, 24);
+            p_top = new Panel { Name = "p_top", Dock = DockStyle.Top, Size = new Size(800, 36), Visible = isShow };
+            txt_查找 = new TextBox { Name = "txt_查找", Location = new Point(8, 7), Size = new Size(160, 24) };
             p_top.Controls.Add(txt_查找);
+            Button[] buttons = { btn_刷新 = new Button(), btn_新增 = new Button(), btn_修改 = new Button(), btn_删除 = new Button() };
+            string[] names = { "刷新", "新增", "修改", "删除" };
             for (int i = 0; i < buttons.Length; i++)
             {
-                buttons[i].Text = buttons[i].Name.Substring(4);
+                buttons[i].Name = "btn_" + names[i];
+                buttons[i].Text = names[i];
                 buttons[i].Location = new Point(180 + i * 80, 6);
                 buttons[i].Size = new Size(72, 24);
                 p_top.Controls.Add(buttons[i]);
             }
-            dgvList.Dock = DockStyle.Fill;
-            dgvList.ReadOnly = true;
-            dgvList.AllowUserToAddRows = false;
-            dgvList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgvList = new DataGridView { Name = "dgvList", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect };
             parent.Controls.Add(dgvList);
             parent.Controls.Add(p_top);
         }

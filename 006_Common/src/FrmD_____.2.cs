@@ -8,9 +8,7 @@ namespace Common
     public partial class FrmD_新增商品 : FrmBaseDialog
     {
         public string _strOperatorType;
-        /// <summary>
-        /// The record entered: a new one, or the one to edit that the caller sets.
-        /// </summary>
+        // The record entered; the caller sets the one to edit.
         public o_Goods obj = new o_Goods();
 
         #region 初始化
@@ -36,9 +34,6 @@ namespace Common
             this.txt_商品备注.Text = obj.商品备注;
         }
 
-        /// <summary>
-        /// Saves the entry, or refuses an empty or existing name and keeps the dialog open.
-        /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             obj.品名 = this.txt_品名.Text.Trim();

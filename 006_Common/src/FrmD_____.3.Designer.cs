@@ -19,8 +19,8 @@ namespace Common
             BasicData.行(this.panel_Main, 0, "分类名称", this.txt_分类名称);
             BasicData.行(this.panel_Main, 1, "收入或支出", this.cb_收入或支出);
             BasicData.行(this.panel_Main, 2, "商品增减", this.cb_商品增减);
-            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
-            this.Load += new System.EventHandler(this.FrmD_增加分类_Load);
+            this.btn_Ok.Click += this.btn_Ok_Click;
+            this.Load += this.FrmD_增加分类_Load;
             this.Name = "FrmD_增加分类";
         }
     }

@@ -9,11 +9,8 @@ namespace Common
     public partial class FrmD_增加分类 : FrmBaseDialog
     {
         public string _strOperatorType;
-        /// <summary>
-        /// The record entered: a new one, or the one to edit that the caller sets.
-        /// </summary>
+        // The record entered; the caller sets the one to edit.
         public o_FenLei obj = new o_FenLei();
-
 
         /// <summary>
         /// The operator type starts empty until the caller sets it.
@@ -33,9 +30,6 @@ namespace Common
             this.cb_商品增减.Text = obj.商品增减;
         }
 
-        /// <summary>
-        /// Saves the entry, or refuses an empty or existing name and keeps the dialog open.
-        /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             obj.分类名称 = this.txt_分类名称.Text.Trim();

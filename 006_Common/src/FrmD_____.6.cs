@@ -6,13 +6,10 @@ using System.Windows.Forms;
 namespace Common
 {
     public partial class FrmD_增加摘要 : FrmBaseDialog
-    {
+    { 
         public string _strOperatorType;
-        /// <summary>
-        /// The record entered: a new one, or the one to edit that the caller sets.
-        /// </summary>
+        // The record entered; the caller sets the one to edit.
         public o_ZhaiYao obj = new o_ZhaiYao();
- 
 
         public FrmD_增加摘要()
         {
@@ -30,9 +27,6 @@ namespace Common
             this.txt_摘要.Text = obj.摘要;
         }
 
-        /// <summary>
-        /// Saves the entry, or refuses an empty or existing name and keeps the dialog open.
-        /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             obj.摘要 = this.txt_摘要.Text.Trim();

@@ -22,8 +22,8 @@ namespace Common
             BasicData.行(this.panel_Main, 3, "图片编号", this.txt_图片编号);
             BasicData.行(this.panel_Main, 4, "排序", this.txt_排序);
             BasicData.行(this.panel_Main, 5, "备注", this.txt_备注);
-            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
-            this.Load += new System.EventHandler(this.FrmD_增加银行_Load);
+            this.btn_Ok.Click += this.btn_Ok_Click;
+            this.Load += this.FrmD_增加银行_Load;
             this.Name = "FrmD_增加银行";
         }
     }

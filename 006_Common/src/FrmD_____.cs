@@ -8,11 +8,8 @@ namespace Common
     public partial class FrmD_增加银行 : FrmBaseDialog
     {
         public string _strOperatorType;
-        /// <summary>
-        /// The record entered: a new one, or the one to edit that the caller sets.
-        /// </summary>
+        // The record entered; the caller sets the one to edit.
         public o_YinHang obj = new o_YinHang();
-
 
         /// <summary>
         /// The operator type starts empty until the caller sets it.
@@ -35,9 +32,6 @@ namespace Common
             this.txt_备注.Text = obj.备注;
         }
 
-        /// <summary>
-        /// Saves the entry, or refuses an empty or existing name and keeps the dialog open.
-        /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             obj.银行名称 = this.txt_银行名称.Text.Trim();

@@ -39,13 +39,9 @@ namespace Common
             this.dgvList.DataSource = db.Select_查找(this.txt_查找.Text).Tables[0];
         }
 
-        /// <summary>
-        /// Opens the add dialog: for the chosen record when id is not 0, else for a new one.
-        /// </summary>
         private void 编辑(int id)
         {
-            FrmD_新增商品 frm = new FrmD_新增商品();
-            frm._strOperatorType = id == 0 ? "新增" : "修改";
+            FrmD_新增商品 frm = new FrmD_新增商品 { _strOperatorType = id == 0 ? "新增" : "修改" };
             if (id != 0)
             {
                 frm.obj = db.SelectObjs<o_Goods>("商品ID=" + id)[0];

@@ -41,12 +41,11 @@ namespace Common
         }
 
         /// <summary>
-        /// Opens the add dialog: for the chosen record when id is not 0, else for a new one.
+        /// The add dialog, for the record of id when it is not 0.
         /// </summary>
         private void 编辑(int id)
         {
-            FrmD_增加银行 frm = new FrmD_增加银行();
-            frm._strOperatorType = id == 0 ? "新增" : "修改";
+            FrmD_增加银行 frm = new FrmD_增加银行 { _strOperatorType = id == 0 ? "新增" : "修改" };
             if (id != 0)
             {
                 frm.obj = db.SelectObjs<o_YinHang>("银行ID=" + id)[0];
