@@ -26,6 +26,8 @@ namespace Tests
             global_Set.DB_默认数据库 = file;
             global_Set.save_log_Path = Path.Combine(dir, "logs");
             program.Startup();
+            // Startup opens a file once; a test that uses the same name again gets the tables anew.
+            program.RunScript();
             return file;
         }
     }
