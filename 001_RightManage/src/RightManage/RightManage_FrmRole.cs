@@ -1,11 +1,13 @@
 namespace RightManage
 {
     using System;
+    using System.Data;
     using System.Data.SqlClient;
     using System.Windows.Forms;
 
     using Frame;
     using Frame.Database;
+    using Parameters;
  
     /// <summary>
     /// 权限类别输入窗口
@@ -29,6 +31,67 @@ namespace RightManage
         /// </summary>
         private void Frm_Role_Load(object sender, System.EventArgs e)
         {
+        }
+
+        private db_Role m_dbRole = new db_Role();
+        private DataTable m_dtRole;
+
+        /// <summary>
+        /// Roles of t_Role that match condition ("" = all), shown in dg_Main.
+        /// </summary>
+        protected override void Biz_QueryAll(string condition)
+        {
+            m_dtRole = m_dbRole.SelectByCondition(condition).Tables[0];
+            itemCount_base = m_dtRole.Rows.Count;
+            dg_Main.DataSource = m_dtRole;
+        }
+
+        protected override DataRow GetItem(int i)
+        {
+            return m_dtRole != null && i >= 0 && i < m_dtRole.Rows.Count ? m_dtRole.Rows[i] : null;
+        }
+
+        protected override void ShowTexts(int index)
+        {
+            DataRow row = GetItem(index);
+            txt_角色名称.Text = row == null ? "" : Convert.ToString(row["角色名称"]);
+            txt_备注.Text = row == null ? "" : Convert.ToString(row["备注"]);
+        }
+
+        protected override bool SaveAll(string status)
+        {
+            if (status == "新增")
+            {
+                return m_dbRole.Insert(new { 角色名称 = txt_角色名称.Text.Trim(), 备注 = txt_备注.Text });
+            }
+            return m_dbRole.Update(new { 角色ID = Convert.ToInt32(GetItem(iNowPoint_base)["角色ID"]), 角色名称 = txt_角色名称.Text.Trim(), 备注 = txt_备注.Text });
+        }
+
+        /// <summary>
+        /// Deletes the current role together with its rights and its operators' links to it.
+        /// </summary>
+        protected override bool Delete()
+        {
+            DataRow row = GetItem(iNowPoint_base);
+            if (row == null)
+            {
+                return false;
+            }
+            string cond = "角色ID = " + Convert.ToInt32(row["角色ID"]);
+            new db_RoleRight().DeleteByCond(cond);
+            new db_OperatorRole().DeleteByCond(cond);
+            return m_dbRole.DeleteByCond(cond);
+        }
+
+        protected override void Load_AllFieldTo(ComboBox comboBox)
+        {
+            comboBox.Items.Clear();
+            comboBox.Items.AddRange(new object[] { "角色名称", "备注" });
+        }
+
+        protected override void SumInfo()
+        {
+            txt_Sum.Text = "共 " + itemCount_base + " 个角色";
         }
     }
 }

@@ -1,0 +1,49 @@
+namespace RightManage
+{
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public partial class Frm_Right
+    {
+        private Label lb_Role;
+        private Label lb_Held;
+        private Label lb_Lack;
+        private ListView grp;
+        private ListView nxpRight;
+
+        private void InitializeComponent()
+        {
+            this.lb_Role = new Label();
+            this.lb_Held = new Label();
+            this.lb_Lack = new Label();
+            this.grp = new ListView();
+            this.nxpRight = new ListView();
+            this.lb_Role.Location = new Point(10, 6);
+            this.lb_Role.Name = "lb_Role";
+            this.lb_Role.Size = new Size(300, 20);
+            this.lb_Held.Location = new Point(10, 30);
+            this.lb_Held.Size = new Size(200, 20);
+            this.lb_Held.Text = "已有权限（拖到右边取消）";
+            this.lb_Lack.Location = new Point(260, 30);
+            this.lb_Lack.Size = new Size(200, 20);
+            this.lb_Lack.Text = "未有权限（拖到左边授予）";
+            foreach (ListView lv in new ListView[] { this.grp, this.nxpRight })
+            {
+                lv.AllowDrop = true;
+                lv.Size = new Size(240, 320);
+                lv.View = View.List;
+                lv.ItemDrag += new ItemDragEventHandler(this.lv_ItemDrag);
+                lv.DragDrop += new DragEventHandler(this.lv_DragDrop);
+            }
+            this.grp.Location = new Point(10, 52);
+            this.grp.Name = "grp";
+            this.grp.DragEnter += new DragEventHandler(this.grp_DragEnter);
+            this.nxpRight.Location = new Point(260, 52);
+            this.nxpRight.Name = "nxpRight";
+            this.nxpRight.DragEnter += new DragEventHandler(this.nxpRight_DragEnter);
+            this.panel_Edit.Controls.AddRange(new Control[] { this.lb_Role, this.lb_Held, this.lb_Lack, this.grp, this.nxpRight });
+            this.Name = "Frm_Right";
+            this.Text = "角色权限";
+        }
+    }
+}
