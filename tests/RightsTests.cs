@@ -102,5 +102,81 @@ namespace Tests
             Assert.Single(Q("SELECT * FROM t_Operator").Rows);
             q.Close();
         }
+
+        static int AddZhang()
+        {
+            new db_Operator().Insert(new { 操作员名称 = "张三", 密码 = "" });
+            new db_OperatorRole().Insert(new { 操作员ID = 1, 角色ID = 1 });
+            return 1;
+        }
+
+        static void Drop(ListView target, ListViewItem item)
+        {
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target,
+                new object[] { new DragEventArgs(new DataObject(item), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) });
+        }
+
+        [Fact]
+        public void Roles_AddEditDelete()
+        {
+            Frm_Role f = Open<Frm_Role>();
+            F<Button>(f, "btn_AddNew").PerformClick();
+            F<TextBox>(f, "txt_角色名称").Text = "出纳";
+            F<Button>(f, "btn_Save").PerformClick();
+            F<Button>(f, "btn_Edit").PerformClick();
+            F<TextBox>(f, "txt_备注").Text = "管钱";
+            F<Button>(f, "btn_Save").PerformClick();
+            Assert.Single(Q("SELECT * FROM t_Role WHERE 角色名称 = @p0 AND 备注 = @p1", "出纳", "管钱").Rows);
+            TestUi.Answer(() => F<Button>(f, "btn_Delete").PerformClick(), x => x.DialogResult = DialogResult.Yes);
+            Assert.Equal("会计1", Q("SELECT 角色名称 FROM t_Role").Rows[0][0] + "" + Q("SELECT * FROM t_Role").Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void RoleRight_GrantedThenTakenAway()
+        {
+            string op = AddZhang().ToString();
+            Frm_Right f = Open<Frm_Right>();
+            ListView grp = F<ListView>(f, "grp"), lack = F<ListView>(f, "nxpRight");
+            Assert.Equal(3, lack.Items.Count);
+            Drop(grp, lack.Items[1]);
+            Assert.Equal(2L, Q("SELECT 权限ID FROM t_RoleRight WHERE 角色ID = 1").Rows[0][0]);
+            Assert.Equal("菜单2", new db_Right().SelectAllMenu(op).Tables[0].Rows[0]["菜单标题"]);
+            Drop(lack, grp.Items[0]);
+            Assert.Empty(Q("SELECT * FROM t_RoleRight").Rows);
+            Assert.Empty(new db_Right().SelectAllMenu(op).Tables[0].Rows);
+            Assert.Equal(3, lack.Items.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void OperatorRight_AddRemoveReturn()
+        {
+            AddZhang();
+            Frm_OperatorRight f = Open<Frm_OperatorRight>();
+            F<ComboBox>(f, "cb_Operator").SelectedIndex = 0;
+            TestUi.Answer(() => F<ToolStripButton>(f, "btn_Add").PerformClick(), d =>
+            {
+                ListView lv = F<ListView>(d, "lv_Right");
+                lv.Items[0].Checked = lv.Items[2].Checked = true;
+                TestUi.Ok(d);
+            });
+            Assert.Equal(2, Q("SELECT * FROM t_OperatorRight WHERE 操作员ID = 1").Rows.Count);
+            TestUi.Answer(() => F<ToolStripButton>(f, "btn_Add").PerformClick(), d =>
+            {
+                Assert.Equal("菜单21", F<ListView>(d, "lv_Right").Items[0].Text + F<ListView>(d, "lv_Right").Items.Count);
+                d.DialogResult = DialogResult.Cancel;
+            });
+            ListView held = F<ListView>(f, "lv_Right");
+            held.Items[0].Selected = true;
+            F<ToolStripButton>(f, "btn_Remove").PerformClick();
+            Assert.Equal(3L, Q("SELECT 权限ID FROM t_OperatorRight").Rows[0][0]);
+            Assert.Single(held.Items);
+            F<ToolStripButton>(f, "btn_AgencyReturn").PerformClick();
+            Assert.True(f.IsDisposed);
+            f = Open<Frm_OperatorRight>();
+            F<ToolStripButton>(f, "btn_RightReturn").PerformClick();
+            Assert.True(f.IsDisposed);
+        }
     }
 }

@@ -60,7 +60,6 @@ namespace RightManage
         protected override void Biz_QueryAll(string condition)
         {
             m_dtRole = new db_Role().SelectByCondition(condition).Tables[0];
-            itemCount_base = m_dtRole.Rows.Count;
             dg_Main.DataSource = m_dtRole;
         }
 

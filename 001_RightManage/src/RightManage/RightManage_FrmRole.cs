@@ -42,7 +42,6 @@ namespace RightManage
         protected override void Biz_QueryAll(string condition)
         {
             m_dtRole = m_dbRole.SelectByCondition(condition).Tables[0];
-            itemCount_base = m_dtRole.Rows.Count;
             dg_Main.DataSource = m_dtRole;
         }
 
