@@ -13,11 +13,9 @@ namespace Tests
 {
     public class RightsTests
     {
-        static int run;
-
         public RightsTests()
         {
-            TestDb.Use("rights" + ++run);
+            TestDb.Use("rights");
             string xml = Path.Combine(Path.GetTempPath(), "bookkeeping-tests", "rights.xml");
             string rows = "";
             for (int i = 1; i <= 3; i++)
