@@ -13,11 +13,9 @@ namespace Tests
     /// </summary>
     public class BasicDataTests
     {
-        static int run;
-
         public BasicDataTests()
         {
-            TestDb.Use("basicdata" + ++run);
+            TestDb.Use("basicdata");
         }
 
         static T Open<T>() where T : FrmBaseFrame, new()
