@@ -13,9 +13,11 @@ namespace Tests
 {
     public class RightsTests
     {
+        static int run;
+
         public RightsTests()
         {
-            TestDb.Use("rights");
+            TestDb.Use("rights" + ++run);
             string xml = Path.Combine(Path.GetTempPath(), "bookkeeping-tests", "rights.xml");
             string rows = "";
             for (int i = 1; i <= 3; i++)
