@@ -95,8 +95,8 @@ namespace Tests
         [Fact]
         public void Operators_DuplicateNameRefused()
         {
+            new db_Operator().Insert(new { 操作员名称 = "张三", 密码 = "" });
             FrmQ_Operator q = Open<FrmQ_Operator>();
-            AddOperator(q, "张三");
             string boxes = AddOperator(q, "张三");
             Assert.Contains("已经存在", boxes);
             Assert.Single(Q("SELECT * FROM t_Operator").Rows);

@@ -38,8 +38,8 @@ namespace RightManage
 
         private void mthRefresh()
         {
-            xpEx.DataSource = base_db.dbFunction.GetDataSet("SELECT o.操作员ID, o.操作员名称, r.角色名称 FROM t_Operator o"
-                + " LEFT JOIN t_OperatorRole x ON x.操作员ID = o.操作员ID LEFT JOIN t_Role r ON r.角色ID = x.角色ID ORDER BY o.操作员ID").Tables[0];
+            xpEx.DataSource = base_db.dbFunction.GetDataSet("SELECT 操作员ID, 操作员名称, IFNULL((SELECT r.角色名称 FROM t_Role r JOIN t_OperatorRole x"
+                + " ON r.角色ID = x.角色ID WHERE x.操作员ID = o.操作员ID), '') AS 角色名称 FROM t_Operator o ORDER BY 操作员ID").Tables[0];
         }
 
         private void mthInput()

@@ -30,7 +30,7 @@ namespace RightManage
             foreach (ListView lv in new ListView[] { this.grp, this.nxpRight })
             {
                 lv.AllowDrop = true;
-                lv.Size = new Size(240, 270);
+                lv.Size = new Size(240, 240);
                 lv.View = View.List;
                 lv.ItemDrag += new ItemDragEventHandler(this.lv_ItemDrag);
                 lv.DragDrop += new DragEventHandler(this.lv_DragDrop);
@@ -42,9 +42,8 @@ namespace RightManage
             this.nxpRight.Name = "nxpRight";
             this.nxpRight.DragEnter += new DragEventHandler(this.nxpRight_DragEnter);
             this.panel_Edit.Controls.AddRange(new Control[] { this.lb_Role, this.lb_Held, this.lb_Lack, this.grp, this.nxpRight });
-            this.panel_Edit.Size = new Size(800, 330);
+            this.panel_Edit.Size = new Size(800, 300);
             this.panel_Button.Visible = false;
-            this.ClientSize = new Size(800, 640);
             this.Name = "Frm_Right";
             this.Text = "角色权限";
         }
