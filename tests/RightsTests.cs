@@ -15,8 +15,7 @@ namespace Tests
     {
         public RightsTests()
         {
-            TestDb.Use("rights");
-            string xml = Path.Combine(Path.GetTempPath(), "bookkeeping-tests", "rights.xml");
+            string xml = Path.Combine(Path.GetDirectoryName(TestDb.Use("rights")), "rights.xml");
             string rows = "";
             for (int i = 1; i <= 3; i++)
             {

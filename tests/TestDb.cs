@@ -15,7 +15,7 @@ namespace Tests
     {
         public static string Use(string name)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "bookkeeping-tests");
+            string dir = Path.Combine(Path.GetTempPath(), "bookkeeping-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(dir);
             string file = Path.Combine(dir, name + ".db");
             Frame.Database.base_db.dbFunction.Close();

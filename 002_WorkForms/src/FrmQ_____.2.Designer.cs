@@ -29,29 +29,46 @@ namespace WorkForms
             btn_查询 = new Button();
             grid_view = new Panel();
             dgv_Main = new DataGridView();
-            Panel panel_条件 = new Panel { Dock = DockStyle.Top, Height = 64 };
-            dateInterval1.Location = new Point(4, 4);
-            dateInterval1.Name = "dateInterval1";
-            Control[] row = { cb_图形状, cb_类型, cb_单位, chk_支出, btn_查询 };
-            for (int i = 0; i < row.Length; i++)
-            {
-                row[i].Location = new Point(4 + i * 100, 34);
-                row[i].Size = new Size(92, 24);
-                panel_条件.Controls.Add(row[i]);
-            }
-            foreach (ComboBox cb in new[] { cb_图形状, cb_类型, cb_单位 })
-            {
-                cb.DropDownStyle = ComboBoxStyle.DropDownList;
-            }
             cb_图形状.Name = "cb_图形状";
             cb_类型.Name = "cb_类型";
             cb_单位.Name = "cb_单位";
             chk_支出.Name = "chk_支出";
             chk_支出.Text = "支出";
             chk_支出.Checked = true;
-            btn_查询.Name = "btn_查询";
-            btn_查询.Text = "查询";
+            LayoutReport(panel_Main, dateInterval1, new Control[] { cb_图形状, cb_类型, cb_单位, chk_支出, btn_查询 }, grid_view, dgv_Main);
+            ClientSize = new Size(800, 560);
+            Name = "FrmQ_收支统计";
+            Text = "收支统计";
+            Load += new EventHandler(FrmQ_费用曲线图_Load);
+            btn_查询.Click += new EventHandler(btn_查询_Click);
+            chk_支出.CheckedChanged += new EventHandler(chk_支出_CheckedChanged);
+            cb_图形状.SelectedValueChanged += new EventHandler(cb_图形状_SelectedValueChanged);
+            cb_类型.SelectedValueChanged += new EventHandler(cb_类型_SelectedValueChanged);
+            cb_单位.SelectedValueChanged += new EventHandler(cb_单位_SelectedValueChanged);
+            grid_view.Paint += new PaintEventHandler(grid_view_Paint);
+        }
+
+        /// <summary>
+        /// The statistics screens' layout: the range and a row of choices over the chart grid_view and the grid.
+        /// </summary>
+        public static void LayoutReport(Control panel_Main, DateInterval dateInterval1, Control[] row, Panel grid_view, DataGridView dgv_Main)
+        {
+            Panel panel_条件 = new Panel { Dock = DockStyle.Top, Height = 64 };
+            dateInterval1.Location = new Point(4, 4);
+            dateInterval1.Name = "dateInterval1";
             panel_条件.Controls.Add(dateInterval1);
+            for (int i = 0; i < row.Length; i++)
+            {
+                row[i].Location = new Point(4 + i * 100, 34);
+                row[i].Size = new Size(92, 24);
+                panel_条件.Controls.Add(row[i]);
+                if (row[i] is ComboBox)
+                {
+                    ((ComboBox)row[i]).DropDownStyle = ComboBoxStyle.DropDownList;
+                }
+            }
+            row[row.Length - 1].Name = "btn_查询";
+            row[row.Length - 1].Text = "查询";
             grid_view.Dock = DockStyle.Fill;
             grid_view.Name = "grid_view";
             grid_view.BackColor = Color.White;
@@ -63,16 +80,6 @@ namespace WorkForms
             panel_Main.Controls.Add(grid_view);
             panel_Main.Controls.Add(dgv_Main);
             panel_Main.Controls.Add(panel_条件);
-            ClientSize = new Size(800, 560);
-            Name = "FrmQ_收支统计";
-            Text = "收支统计";
-            Load += new EventHandler(FrmQ_费用曲线图_Load);
-            btn_查询.Click += new EventHandler(btn_查询_Click);
-            chk_支出.CheckedChanged += new EventHandler(chk_支出_CheckedChanged);
-            cb_图形状.SelectedValueChanged += new EventHandler(cb_图形状_SelectedValueChanged);
-            cb_类型.SelectedValueChanged += new EventHandler(cb_类型_SelectedValueChanged);
-            cb_单位.SelectedValueChanged += new EventHandler(cb_单位_SelectedValueChanged);
-            grid_view.Paint += new PaintEventHandler(grid_view_Paint);
         }
 
         private void InitWindowShow()

@@ -26,38 +26,12 @@ namespace WorkForms
             btn_查询 = new Button();
             grid_view = new Panel();
             dgv_Main = new DataGridView();
-            Panel panel_条件 = new Panel { Dock = DockStyle.Top, Height = 64 };
-            dateInterval1.Location = new Point(4, 4);
-            dateInterval1.Name = "dateInterval1";
-            Control[] row = { cb_统计类型, cb_图形状, btn_查询 };
-            for (int i = 0; i < row.Length; i++)
-            {
-                row[i].Location = new Point(4 + i * 110, 34);
-                row[i].Size = new Size(102, 24);
-                panel_条件.Controls.Add(row[i]);
-            }
             cb_统计类型.Name = "cb_统计类型";
-            cb_统计类型.DropDownStyle = ComboBoxStyle.DropDownList;
             cb_统计类型.Items.AddRange(new object[] { "分类收入", "分类支出", "商品进货", "商品出货", "商品库存" });
-            cb_统计类型.SelectedIndex = 0;
             cb_图形状.Name = "cb_图形状";
-            cb_图形状.DropDownStyle = ComboBoxStyle.DropDownList;
             cb_图形状.Items.AddRange(new object[] { "柱形图", "折线图" });
-            cb_图形状.SelectedIndex = 0;
-            btn_查询.Name = "btn_查询";
-            btn_查询.Text = "查询";
-            panel_条件.Controls.Add(dateInterval1);
-            grid_view.Dock = DockStyle.Fill;
-            grid_view.Name = "grid_view";
-            grid_view.BackColor = Color.White;
-            dgv_Main.Dock = DockStyle.Bottom;
-            dgv_Main.Height = 160;
-            dgv_Main.Name = "dgv_Main";
-            dgv_Main.ReadOnly = true;
-            dgv_Main.AllowUserToAddRows = false;
-            panel_Main.Controls.Add(grid_view);
-            panel_Main.Controls.Add(dgv_Main);
-            panel_Main.Controls.Add(panel_条件);
+            FrmQ_收支统计.LayoutReport(panel_Main, dateInterval1, new Control[] { cb_统计类型, cb_图形状, btn_查询 }, grid_view, dgv_Main);
+            cb_统计类型.SelectedIndex = cb_图形状.SelectedIndex = 0;
             ClientSize = new Size(800, 560);
             Name = "FrmQ_分类收支";
             Text = "分类收支";

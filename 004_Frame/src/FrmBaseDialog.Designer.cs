@@ -44,13 +44,41 @@ namespace Frame
             this.panel_Close.Visible = false;
         }
 
+        private bool isRefused = false;
+
         /// <summary>
-        /// Runs before a derived form's own OK handler, which sets DialogResult.None to refuse;
-        /// a modal dialog closes on the result.
+        /// A derived form's own OK handler refuses by setting DialogResult.None: the dialog stays open.
+        /// </summary>
+        public new DialogResult DialogResult
+        {
+            get { return base.DialogResult; }
+            set
+            {
+                this.isRefused = value == DialogResult.None;
+                base.DialogResult = value;
+            }
+        }
+
+        /// <summary>
+        /// The base OK handler is moved behind the derived form's own ones, so they can refuse first.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            this.btn_Ok.Click -= new EventHandler(this.btn_Ok_Click);
+            this.btn_Ok.Click += new EventHandler(this.btn_Ok_Click);
+            base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// A modal dialog closes on the result.
         /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
-            this.DialogResult = DialogResult.OK;
+            if (!this.isRefused)
+            {
+                this.DialogResult = DialogResult.OK;
+            }
+            this.isRefused = false;
         }
 
         private void btn_Cancel_Click(object sender, EventArgs e)

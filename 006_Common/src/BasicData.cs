@@ -70,7 +70,7 @@ namespace Common
         /// A dialog's OK: refuses an empty name or one that exists already, else saves; on refusal or a
         /// failed save it says why and keeps the dialog open.
         /// </summary>
-        public static void 保存(Form dlg, string strName, Func<bool> isExist, Func<bool> save)
+        public static void 保存(Frame.FrmBaseDialog dlg, string strName, Func<bool> isExist, Func<bool> save)
         {
             string msg = strName == "" ? "名称不能为空!"
                 : isExist() ? "“" + strName + "”已经存在!"

@@ -160,6 +160,7 @@ namespace Frame.Database
             {
                 this.command = this.NewCommand(sql, values);
                 DataSet ds = new DataSet();
+                ds.EnforceConstraints = false;
                 using (IDataReader reader = this.command.ExecuteReader())
                 {
                     ds.Load(reader, LoadOption.OverwriteChanges, tableName == "" ? "Table" : tableName);
