@@ -19,6 +19,13 @@ namespace Tests
     {
         static int runs;
 
+        static CommonTests()
+        {
+            // xunit runs a shadow copy of Common.dll: the native stand-in must sit beside it.
+            string so = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(LPTControl).Assembly.Location), "libkernel32.so");
+            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libkernel32.so"), so, true);
+        }
+
         public CommonTests()
         {
             TestDb.Use("common" + ++runs);
@@ -127,6 +134,84 @@ namespace Tests
             ((Button)mi.Controls["btn_Switch"]).PerformClick();
             Assert.Equal(new DateTime(2025, 1, 1), mi._BeginMonth);
             Assert.Equal("2025-12-31 23:59:59", mi._strEndDate);
+        }
+
+        static void Fill(Form f, string col, string op, string value, bool or)
+        {
+            ((ComboBox)f.Controls.Find("cb_列名", true)[0]).SelectedItem = col;
+            ((ComboBox)f.Controls.Find("cb_符号", true)[0]).SelectedItem = op;
+            f.Controls.Find("txt_值", true)[0].Text = value;
+            if (or)
+            {
+                ((RadioButton)f.Controls.Find("rb_或者", true)[0]).Checked = true;
+            }
+            TestUi.Ok(f);
+            f.Tag = null; // MagicQuery opens the same window again
+
+        }
+
+        [Fact]
+        public void MagicQueryBuildsWhereAndHavingFromAddedConditions()
+        {
+            MagicQuery q = new MagicQuery();
+            q.columnMsgs = new[]
+            {
+                new columnMsg { db_name = "收入", show_name = "收入", data_Type = typeof(decimal) },
+                new columnMsg { db_name = "摘要", show_name = "摘要", data_Type = typeof(string) },
+                new columnMsg { db_name = "SUM(支出)", show_name = "支出合计", data_Type = typeof(decimal), is_HavingSql = true },
+            };
+            Host(q);
+            int events = 0;
+            q.MagicQuery查询事件 += (s, e) => events++;
+            TestUi.Answer(() => q.btn_添加条件.PerformClick(), f => Fill(f, "收入", ">", "100", false));
+            Assert.Equal("(收入 > 100)", q.getWhere());
+            Assert.Equal(1, events);
+            TestUi.Answer(() => q.btn_添加条件.PerformClick(), f => Fill(f, "摘要", "包含", "工'", true));
+            TestUi.Answer(() => q.btn_添加条件.PerformClick(), f => Fill(f, "支出合计", ">=", "5", false));
+            Assert.Equal("(收入 > 100 OR 摘要 LIKE '%工''%')", q.getWhere());
+            Assert.Equal("(SUM(支出) >= 5)", q.getHaving());
+            Assert.Equal(3, q.dgv_Using.Rows.Count);
+            string boxes = TestUi.Answer(() => q.btn_添加条件.PerformClick(), f =>
+            {
+                if (f is Frm_添加条件)
+                {
+                    ((ComboBox)f.Controls.Find("cb_列名", true)[0]).SelectedIndex = -1;
+                    f.BeginInvoke((Action)(() => { TestUi.Ok(f); f.DialogResult = DialogResult.Cancel; }));
+                }
+                else
+                {
+                    TestUi.Ok(f);
+                }
+            });
+            Assert.Contains("请选择列", boxes);
+            Assert.Equal(3, events);
+        }
+
+        [Fact]
+        public void ConditionBuilderJoinsConditionsOfTheGridColumns()
+        {
+            DataGridView dgv = new DataGridView();
+            dgv.Columns.Add("银行名称", "银行");
+            dgv.Columns.Add("排序", "排序");
+            ConditionBuilder cb = new ConditionBuilder { 数据列表 = dgv };
+            Host(cb);
+            Button add = (Button)cb.Controls.Find("button1", true)[0];
+            TestUi.Answer(() => add.PerformClick(), f => Fill(f, "银行名称", "=", "工行", false));
+            TestUi.Answer(() => add.PerformClick(), f => Fill(f, "排序", ">", "2", false));
+            Assert.Equal("银行名称 = '工行' AND 排序 > 2", cb.条件字符串);
+        }
+
+        [Fact]
+        public void LptCloseClosesAnOpenHandleOnly()
+        {
+            LPTControl lpt = new LPTControl();
+            Assert.False(lpt.Close());
+            var fs = new System.IO.FileStream(System.IO.Path.GetTempFileName(), System.IO.FileMode.Open);
+            typeof(LPTControl).GetField("LPT口句柄", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .SetValue(lpt, fs.SafeFileHandle.DangerousGetHandle().ToInt32());
+            Assert.True(lpt.Close());
+            Assert.False(lpt.Close());
+            fs.SafeFileHandle.SetHandleAsInvalid();
         }
     }
 }

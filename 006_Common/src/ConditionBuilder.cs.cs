@@ -30,6 +30,63 @@ namespace Common
             this.listBox1.DrawMode = DrawMode.OwnerDrawFixed;
         }
 
+        private void listBox1_DrawItem(object sender, DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                TextRenderer.DrawText(e.Graphics, this.listBox1.Items[e.Index].ToString(), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left);
+            }
+            e.DrawFocusRectangle();
+        }
+
+        /// <summary>
+        /// 添加：在FrmD_BuildCondition里从数据列表的列生成一个条件
+        /// </summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            FrmD_BuildCondition frm = new FrmD_BuildCondition();
+            string[] names = new string[this.dataGridView == null ? 0 : this.dataGridView.Columns.Count];
+            for (int i = 0; i < names.Length; i++)
+            {
+                DataGridViewColumn c = this.dataGridView.Columns[i];
+                names[i] = c.DataPropertyName != "" ? c.DataPropertyName : c.Name;
+            }
+            frm.列名 = names;
+            if (frm.ShowDialog() == DialogResult.OK)
+            {
+                this.listBox1.Items.Add(frm.sCode);
+                this.生成条件字符串();
+            }
+        }
+
+        /// <summary>
+        /// 删除选中的条件
+        /// </summary>
+        private void button2_Click(object sender, EventArgs e)
+        {
+            if (this.listBox1.SelectedIndex >= 0)
+            {
+                this.listBox1.Items.RemoveAt(this.listBox1.SelectedIndex);
+                this.生成条件字符串();
+            }
+        }
+
+        /// <summary>
+        /// 清空条件
+        /// </summary>
+        private void button3_Click(object sender, EventArgs e)
+        {
+            this.listBox1.Items.Clear();
+            this.生成条件字符串();
+        }
+
+        private void 生成条件字符串()
+        {
+            string[] items = new string[this.listBox1.Items.Count];
+            this.listBox1.Items.CopyTo(items, 0);
+            this.conditionString = string.Join(" AND ", items);
+        }
 
         /// <summary>
         /// Only the reference is stored. Rows and columns are read from the grid at the time they

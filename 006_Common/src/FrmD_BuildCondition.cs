@@ -27,5 +27,50 @@ namespace Common
             this.Init();
         }
 
+        string[] _对应的填写的表列_ = new string[0];
+        /// <summary>
+        /// 生成的条件：sName列、sType符号、sText值、sCode条件片段
+        /// </summary>
+        public string sType, sName, sCode, sText;
+        /// <summary>
+        /// 能否选择列
+        /// </summary>
+        public bool isEnable;
+
+        public void Init()
+        {
+            this.InitializeComponent();
+            this.cb_符号.Items.AddRange(new object[] { "=", "<>", ">", ">=", "<", "<=", "包含" });
+            this.cb_符号.SelectedIndex = 0;
+            this.cb_列名.Enabled = this.isEnable;
+        }
+
+        void 生成列名()
+        {
+            this.cb_列名.Items.Clear();
+            this.cb_列名.Items.AddRange(_对应的填写的表列_);
+            if (_对应的填写的表列_.Length > 0)
+            {
+                this.cb_列名.SelectedIndex = 0;
+            }
+        }
+
+        private void btn_Ok_Click(object sender, System.EventArgs e)
+        {
+            this.sName = this.cb_列名.Text;
+            this.sType = this.cb_符号.Text;
+            this.sText = this.txt_值.Text;
+            string v = this.sText.Replace("'", "''");
+            decimal d;
+            if (this.sType == "包含")
+            {
+                this.sCode = this.sName + " LIKE '%" + v + "%'";
+            }
+            else
+            {
+                this.sCode = this.sName + " " + this.sType + " " + (decimal.TryParse(v, out d) ? v : "'" + v + "'");
+            }
+        }
+
     }
 }

@@ -18,6 +18,81 @@ namespace Common
            
 
         } 
+        Type _DataType;
+
+        /// <summary>
+        /// 可选的列（MagicQuery给出）
+        /// </summary>
+        public columnMsg[] Columns
+        {
+            get { return _Columns; }
+            set
+            {
+                _Columns = value;
+                cb_列名.Items.Clear();
+                foreach (columnMsg col in value)
+                {
+                    cb_列名.Items.Add(col.show_name);
+                }
+            }
+        }
+        columnMsg[] _Columns = new columnMsg[0];
+
+        public columnMsg 选中列
+        {
+            get { return _Columns[cb_列名.SelectedIndex]; }
+        }
+
+        public string 符号
+        {
+            get { return cb_符号.Text; }
+        }
+
+        public string 条件值
+        {
+            get { return txt_值.Text; }
+        }
+
+        public bool is_OR
+        {
+            get { return rb_或者.Checked; }
+        }
+        #endregion
+
+        #region 方法
+        /// <summary>
+        /// 按数据类型列出可用的比较符号
+        /// </summary>
+        void 生成条件()
+        {
+            cb_符号.Items.Clear();
+            if (MagicQuery.IsNumber(_DataType) || _DataType == typeof(DateTime))
+            {
+                cb_符号.Items.AddRange(new object[] { "=", "<>", ">", ">=", "<", "<=" });
+            }
+            else
+            {
+                cb_符号.Items.AddRange(new object[] { "=", "<>", "包含", "不包含", "开头是" });
+            }
+            cb_符号.SelectedIndex = 0;
+        }
+
+        private void cb_列名_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cb_列名.SelectedIndex >= 0)
+            {
+                DataType = 选中列.data_Type;
+            }
+        }
+
+        private void btn_Ok_Click(object sender, EventArgs e)
+        {
+            if (cb_列名.SelectedIndex < 0)
+            {
+                MessageBox.Show("请选择列");
+                this.DialogResult = DialogResult.None;
+            }
+        }
         #endregion
 
         #region 初始化

@@ -53,11 +53,37 @@ namespace Common
 
         public bool is_OR
         {
-            // This is read-only from outside. isOr is only changed inside the control.
+            // Read-only outside Common: MagicQuery sets it from Frm_添加条件, a click on label1 toggles it.
             get
             {
                 return this.isOr;
             }
+            internal set
+            {
+                this.isOr = value;
+                this.label1.Text = value ? "或者" : "并且";
+            }
+        }
+
+        /// <summary>
+        /// 并且/或者改变后
+        /// </summary>
+        public event EventHandler CondChanged;
+
+        private void label1_Click(object sender, EventArgs e)
+        {
+            this.is_OR = !this.isOr;
+            if (this.CondChanged != null)
+            {
+                this.CondChanged(this, e);
+            }
+        }
+
+        private void ShowColumn()
+        {
+            Type t = this.columnInfo.data_Type;
+            this.lb_列名.Text = this.columnInfo.show_name;
+            this.txt_条件值.InputType = MagicQuery.IsNumber(t) ? Frame.TextNumBox.enumInputType.小数 : Frame.TextNumBox.enumInputType.不限制;
         }
 
         private void panel_Fill_MouseEnter(object sender, EventArgs e)

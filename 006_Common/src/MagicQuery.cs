@@ -84,6 +84,16 @@ namespace Common
         }
         bool m_is_horizon;
 
+        /// <summary>
+        /// 可加条件的列（db_name用于SQL，show_name显示，is_HavingSql的进HAVING）
+        /// </summary>
+        [Browsable(false)]
+        public columnMsg[] columnMsgs
+        {
+            get { return mingCiWindow.Columns; }
+            set { mingCiWindow.Columns = value; }
+        }
+
 
 
         #endregion
@@ -110,6 +120,74 @@ namespace Common
             return  get_where_clip(true);
         }
 
+        /// <summary>
+        /// 条件依次以“并且/或者”相连，整体加括号；没有条件时为空串
+        /// </summary>
+        string get_where_clip(bool isHaving)
+        {
+            string where = "";
+            foreach (MagicCond cond in conds)
+            {
+                if (cond.columnMsg.is_HavingSql != isHaving)
+                {
+                    continue;
+                }
+                string op = cond.cb_符号.Text;
+                string v = cond.txt_条件值.Text.Replace("'", "''");
+                string clip;
+                if (op == "包含" || op == "不包含" || op == "开头是")
+                {
+                    clip = (op == "不包含" ? " NOT LIKE '" : " LIKE '") + (op == "开头是" ? "" : "%") + v + "%'";
+                }
+                else if (IsNumber(cond.columnMsg.data_Type))
+                {
+                    decimal d;
+                    decimal.TryParse(v, out d);
+                    clip = " " + op + " " + d.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                }
+                else
+                {
+                    clip = " " + op + " '" + v + "'";
+                }
+                where += (where == "" ? "" : cond.is_OR ? " OR " : " AND ") + cond.columnMsg.db_name + clip;
+            }
+            return where == "" ? "" : "(" + where + ")";
+        }
+
+        internal static bool IsNumber(Type t)
+        {
+            return t != null && (t == typeof(decimal) || t == typeof(double) || t == typeof(float) || t == typeof(int) || t == typeof(long));
+        }
+
+        /// <summary>
+        /// 条件改变：刷新dgv_Using，触发MagicQuery查询事件
+        /// </summary>
+        void MagicQuery产生响应()
+        {
+            dataGridView3.Rows.Clear();
+            foreach (MagicCond cond in conds)
+            {
+                dataGridView3.Rows.Add(cond.is_OR ? "或者" : "并且", cond.columnMsg.show_name, cond.cb_符号.Text, cond.txt_条件值.Text);
+            }
+            if (MagicQuery查询事件 != null)
+            {
+                MagicQuery查询事件(this, EventArgs.Empty);
+            }
+        }
+
+        /// <summary>
+        /// 清空所有条件
+        /// </summary>
+        public void 清空条件()
+        {
+            conds.Clear();
+            Panel_Conds.Controls.Clear();
+            MagicQuery产生响应();
+        }
+
+        Frm_添加条件 mingCiWindow;
+        System.Collections.Generic.List<MagicCond> conds = new System.Collections.Generic.List<MagicCond>();
+
 
 
         #endregion
@@ -117,9 +195,64 @@ namespace Common
         #region 界面事件处理
         private void btn_添加条件_Click(object sender, EventArgs e)
         {
+            if (mingCiWindow.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            MagicCond cond = new MagicCond();
+            cond.columnMsg = mingCiWindow.选中列;
+            foreach (object item in cond.cb_符号.Items)
+            {
+                if (item.ToString() == mingCiWindow.符号)
+                {
+                    cond.cb_符号.SelectedItem = item;
+                }
+            }
+            cond.txt_条件值.Text = mingCiWindow.条件值;
+            cond.is_OR = mingCiWindow.is_OR;
+            cond.Dock = is横向 ? DockStyle.Left : DockStyle.Top;
+            cond.ContextMenuStrip = contextMenuStrip1;
+            cond.panel_Fill.ContextMenuStrip = contextMenuStrip1;
+            cond.CondChanged += new EventHandler(cond_CondChanged);
+            Panel_Conds.Controls.Add(cond);
+            cond.BringToFront();
+            conds.Add(cond);
             // Clicking the add-condition button runs the same response path as any other condition
             // change, so subscribers to MagicQuery查询事件 see a single flow.
             MagicQuery产生响应();
+        }
+
+        private void btn_查询_Click(object sender, EventArgs e)
+        {
+            MagicQuery产生响应();
+        }
+
+        private void cond_CondChanged(object sender, EventArgs e)
+        {
+            MagicQuery产生响应();
+        }
+
+        /// <summary>
+        /// 右键菜单：删除此条件
+        /// </summary>
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            Control c = contextMenuStrip1.SourceControl;
+            while (c != null && !(c is MagicCond))
+            {
+                c = c.Parent;
+            }
+            if (c != null)
+            {
+                conds.Remove((MagicCond)c);
+                Panel_Conds.Controls.Remove(c);
+                MagicQuery产生响应();
+            }
+        }
+
+        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+            清空条件();
         }
 
         #endregion
