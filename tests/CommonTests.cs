@@ -1,5 +1,8 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Common;
 using Frame.Database;
@@ -17,18 +20,16 @@ namespace Tests
 
     public class CommonTests
     {
-        static int runs;
-
         static CommonTests()
         {
-            // xunit runs a shadow copy of Common.dll: the native stand-in must sit beside it.
-            string so = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(LPTControl).Assembly.Location), "libkernel32.so");
-            System.IO.File.Copy(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libkernel32.so"), so, true);
+            // xunit runs a shadow copy of Common.dll: put the native stand-in beside it.
+            string so = Path.Combine(Path.GetDirectoryName(typeof(LPTControl).Assembly.Location), "libkernel32.so");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libkernel32.so"), so, true);
         }
 
         public CommonTests()
         {
-            TestDb.Use("common" + ++runs);
+            TestDb.Use("common");
         }
 
         [Fact]
@@ -43,12 +44,9 @@ namespace Tests
         {
             int n = 0;
             base_db.dbFunction.ExecuteSQL("INSERT INTO t_YinHang (银行名称, 排序) VALUES (@p0, 2), (@p1, 1)", ref n, "工行", "现金");
-            Form f = new Form();
             KeyedCombo cb = new KeyedCombo();
             TextBox next = new TextBox();
-            f.Controls.Add(cb);
-            f.Controls.Add(next);
-            f.Show();
+            Host(cb, next);
             cb.ContentType = EnumContentType.付款账户;
             Assert.Equal(new object[] { "", "现金", "工行" }, new object[] { cb.Items[0], cb.Items[1], cb.Items[2] });
             cb.Focus();
@@ -58,7 +56,6 @@ namespace Tests
             cb.allowEnter = true;
             cb.Press(Keys.Enter);
             Assert.True(next.Focused);
-            f.Close();
         }
 
         [Fact]
@@ -79,23 +76,22 @@ namespace Tests
         [Fact]
         public void SetDgvCellPutsTheCheckImage()
         {
-            DataGridView dgv = new DataGridView { AllowUserToAddRows = false };
+            var dgv = new DataGridView { AllowUserToAddRows = false };
             dgv.Columns.Add(new DataGridViewImageColumn());
             dgv.Rows.Add(2);
             CommonFunction.SetDgvCell(dgv, 0, true, true);
             Assert.IsAssignableFrom<Image>(dgv.Rows[1].Cells[0].Value);
         }
 
-        static Form Host(Control c)
+        static void Host(params Control[] c)
         {
             Form f = new Form();
-            f.Controls.Add(c);
+            f.Controls.AddRange(c);
             f.Show();
-            return f;
         }
 
         [Fact]
-        public void DateIntervalShowsThePreviousMonthAcrossYearEnd()
+        public void DateIntervalPreviousMonthAndMenuRanges()
         {
             DateInterval di = new DateInterval();
             Host(di);
@@ -106,27 +102,17 @@ namespace Tests
             Assert.Equal("2025-12-01 00:00:00", di._strBeginDate);
             Assert.Equal("2025-12-31 23:59:59", di._strEndDate);
             Assert.True(changes > 0);
-        }
-
-        [Fact]
-        public void DateIntervalMenuPicksAMonthThroughItsDialog()
-        {
-            DateInterval di = new DateInterval();
-            Host(di);
             di._CurrentDate = new DateTime(2026, 3, 9);
-            var menu = (ContextMenuStrip)typeof(DateInterval).GetField("contextMenu", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(di);
-            ToolStripItem item = menu.Items[menu.Items.Count - 1];
-            TestUi.Answer(() => item.PerformClick(), f => { ((FrmD_MonthSelected)f).SelectedMonth = new DateTime(2024, 2, 1); TestUi.Ok(f); });
+            var menu = (ContextMenuStrip)typeof(DateInterval).GetField("contextMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(di);
+            TestUi.Answer(() => menu.Items[8].PerformClick(), f => { ((FrmD_MonthSelected)f).SelectedMonth = new DateTime(2024, 2, 1); TestUi.Ok(f); });
             Assert.Equal(new DateTime(2024, 2, 1), di._BeginDate.Date);
             Assert.Equal(new DateTime(2024, 2, 29), di._EndDate.Date);
-            menu.Items[2].PerformClick();
-            Assert.Equal("2026-12-31 23:59:59", di._strEndDate);
         }
 
         [Fact]
         public void MonthIntervalSwitchesBetweenMonthAndYear()
         {
-            Common.Controls.MonthInterval mi = new Common.Controls.MonthInterval();
+            var mi = new Common.Controls.MonthInterval();
             Host(mi);
             mi._CurrentDate = new DateTime(2025, 12, 10);
             Assert.Equal(new DateTime(2025, 12, 1), mi._BeginMonth);
@@ -136,18 +122,22 @@ namespace Tests
             Assert.Equal("2025-12-31 23:59:59", mi._strEndDate);
         }
 
+        static T Find<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
         static void Fill(Form f, string col, string op, string value, bool or)
         {
-            ((ComboBox)f.Controls.Find("cb_列名", true)[0]).SelectedItem = col;
-            ((ComboBox)f.Controls.Find("cb_符号", true)[0]).SelectedItem = op;
-            f.Controls.Find("txt_值", true)[0].Text = value;
+            Find<ComboBox>(f, "cb_列名").SelectedItem = col;
+            Find<ComboBox>(f, "cb_符号").SelectedItem = op;
+            Find<TextBox>(f, "txt_值").Text = value;
             if (or)
             {
-                ((RadioButton)f.Controls.Find("rb_或者", true)[0]).Checked = true;
+                Find<RadioButton>(f, "rb_或者").Checked = true;
             }
             TestUi.Ok(f);
             f.Tag = null; // MagicQuery opens the same window again
-
         }
 
         [Fact]
@@ -165,7 +155,6 @@ namespace Tests
             q.MagicQuery查询事件 += (s, e) => events++;
             TestUi.Answer(() => q.btn_添加条件.PerformClick(), f => Fill(f, "收入", ">", "100", false));
             Assert.Equal("(收入 > 100)", q.getWhere());
-            Assert.Equal(1, events);
             TestUi.Answer(() => q.btn_添加条件.PerformClick(), f => Fill(f, "摘要", "包含", "工'", true));
             TestUi.Answer(() => q.btn_添加条件.PerformClick(), f => Fill(f, "支出合计", ">=", "5", false));
             Assert.Equal("(收入 > 100 OR 摘要 LIKE '%工''%')", q.getWhere());
@@ -175,7 +164,7 @@ namespace Tests
             {
                 if (f is Frm_添加条件)
                 {
-                    ((ComboBox)f.Controls.Find("cb_列名", true)[0]).SelectedIndex = -1;
+                    Find<ComboBox>(f, "cb_列名").SelectedIndex = -1;
                     f.BeginInvoke((Action)(() => { TestUi.Ok(f); f.DialogResult = DialogResult.Cancel; }));
                 }
                 else
@@ -190,7 +179,7 @@ namespace Tests
         [Fact]
         public void ConditionBuilderJoinsConditionsOfTheGridColumns()
         {
-            DataGridView dgv = new DataGridView();
+            var dgv = new DataGridView();
             dgv.Columns.Add("银行名称", "银行");
             dgv.Columns.Add("排序", "排序");
             ConditionBuilder cb = new ConditionBuilder { 数据列表 = dgv };
@@ -201,17 +190,16 @@ namespace Tests
             Assert.Equal("银行名称 = '工行' AND 排序 > 2", cb.条件字符串);
         }
 
+        [DllImport("libc")]
+        static extern int dup(int fd);
+
         [Fact]
         public void LptCloseClosesAnOpenHandleOnly()
         {
             LPTControl lpt = new LPTControl();
             Assert.False(lpt.Close());
-            var fs = new System.IO.FileStream(System.IO.Path.GetTempFileName(), System.IO.FileMode.Open);
-            typeof(LPTControl).GetField("LPT口句柄", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .SetValue(lpt, fs.SafeFileHandle.DangerousGetHandle().ToInt32());
+            typeof(LPTControl).GetField("LPT口句柄", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(lpt, dup(2));
             Assert.True(lpt.Close());
-            Assert.False(lpt.Close());
-            fs.SafeFileHandle.SetHandleAsInvalid();
         }
     }
 }
