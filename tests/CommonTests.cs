@@ -23,8 +23,9 @@ namespace Tests
         static CommonTests()
         {
             // xunit runs a shadow copy of Common.dll: put the native stand-in beside it.
-            string so = Path.Combine(Path.GetDirectoryName(typeof(LPTControl).Assembly.Location), "libkernel32.so");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libkernel32.so"), so, true);
+            string so = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libkernel32.so");
+            if (File.Exists(so))
+                File.Copy(so, Path.Combine(Path.GetDirectoryName(typeof(LPTControl).Assembly.Location), "libkernel32.so"), true);
         }
 
         public CommonTests()
