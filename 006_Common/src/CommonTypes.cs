@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.Editors.DateTimeAdv;
 
 namespace Common
 {
@@ -55,5 +58,44 @@ namespace Common
         public string other_name;
         public bool is_HavingSql;
         public Type data_Type;
+    }
+
+    /// <summary>
+    /// Designer shorthand for Common's controls: name, place and size a control.
+    /// </summary>
+    internal static class Lay
+    {
+        internal static T At<T>(this T c, string name, int x, int y, int w, int h, string text = null) where T : Control
+        {
+            c.Name = name;
+            c.Location = new Point(x, y);
+            c.Size = new Size(w, h);
+            if (text != null)
+            {
+                c.Text = text;
+            }
+            return c;
+        }
+
+        internal static DateTimeInput DateBox(string name, string format, int x, int y, int w, EventHandler changed)
+        {
+            DateTimeInput d = new DateTimeInput { Format = DateTimePickerFormat.Custom, CustomFormat = format, ShowUpDown = format == "yyyy-MM" }.At(name, x, y, w, 21);
+            if (changed != null)
+            {
+                d.ValueChanged += changed;
+            }
+            return d;
+        }
+
+        /// <summary>
+        /// 列名、符号、值：Frm_添加条件 and FrmD_BuildCondition
+        /// </summary>
+        internal static void CondBoxes(Control parent, out ComboBox cb_列名, out ComboBox cb_符号, out TextBox txt_值)
+        {
+            cb_列名 = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }.At("cb_列名", 20, 20, 120, 21);
+            cb_符号 = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }.At("cb_符号", 150, 20, 80, 21);
+            txt_值 = new TextBox().At("txt_值", 240, 20, 140, 21);
+            parent.Controls.AddRange(new Control[] { cb_列名, cb_符号, txt_值 });
+        }
     }
 }

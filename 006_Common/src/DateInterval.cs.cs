@@ -5,6 +5,7 @@ namespace Common
     using DevComponents.Editors.DateTimeAdv;
     using System;
     using System.ComponentModel;
+    using System.Drawing;
     using System.Windows.Forms;
 
     public partial class DateInterval : UserControl
@@ -50,7 +51,7 @@ namespace Common
         }
 
         /// <summary>
-        /// 范围菜单：今天、本月、本年、上月、上年（以当前日期为准），选择某天、选择某月
+        /// 范围菜单（以当前日期为准）：今天、本月、本年、上月、上年，选择某天、选择某月
         /// </summary>
         private void toolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -58,43 +59,27 @@ namespace Common
             DateTime month = d.AddDays(1 - d.Day);
             DateTime year = month.AddMonths(1 - d.Month);
             this.intervalMode = this.contextMenu.Items.IndexOf((ToolStripItem)sender);
-            if (sender == this.toolStripMenuItem1)
+            switch (this.intervalMode)
             {
-                this.SetRange(d, d);
-            }
-            else if (sender == this.toolStripMenuItem2)
-            {
-                this.SetRange(month, month.AddMonths(1).AddDays(-1));
-            }
-            else if (sender == this.toolStripMenuItem3)
-            {
-                this.SetRange(year, year.AddYears(1).AddDays(-1));
-            }
-            else if (sender == this.toolStripMenuItem4)
-            {
-                this.SetRange(month.AddMonths(-1), month.AddDays(-1));
-            }
-            else if (sender == this.toolStripMenuItem5)
-            {
-                this.SetRange(year.AddYears(-1), year.AddDays(-1));
-            }
-            else if (sender == this.toolStripMenuItem6)
-            {
-                FrmD_ChooseDays frm = new FrmD_ChooseDays();
-                frm.SelectedDate = d;
-                if (frm.ShowDialog() == DialogResult.OK)
-                {
-                    this.SetRange(frm.SelectedDate, frm.SelectedDate);
-                }
-            }
-            else
-            {
-                FrmD_MonthSelected frm = new FrmD_MonthSelected();
-                frm.SelectedMonth = month;
-                if (frm.ShowDialog() == DialogResult.OK)
-                {
-                    this.SetRange(frm.SelectedMonth, frm.SelectedMonth.AddMonths(1).AddDays(-1));
-                }
+                case 0: this.SetRange(d, d); break;
+                case 1: this.SetRange(month, month.AddMonths(1).AddDays(-1)); break;
+                case 2: this.SetRange(year, year.AddYears(1).AddDays(-1)); break;
+                case 4: this.SetRange(month.AddMonths(-1), month.AddDays(-1)); break;
+                case 5: this.SetRange(year.AddYears(-1), year.AddDays(-1)); break;
+                case 7:
+                    FrmD_ChooseDays day = new FrmD_ChooseDays { SelectedDate = d };
+                    if (day.ShowDialog() == DialogResult.OK)
+                    {
+                        this.SetRange(day.SelectedDate, day.SelectedDate);
+                    }
+                    break;
+                default:
+                    FrmD_MonthSelected frm = new FrmD_MonthSelected { SelectedMonth = month };
+                    if (frm.ShowDialog() == DialogResult.OK)
+                    {
+                        this.SetRange(frm.SelectedMonth, frm.SelectedMonth.AddMonths(1).AddDays(-1));
+                    }
+                    break;
             }
         }
 
@@ -129,11 +114,11 @@ namespace Common
         public void SetHorizontal(bool horizontal)
         {
             this.isHorizontal = horizontal;
-            this.lb_In.Location = horizontal ? new System.Drawing.Point(102, 6) : new System.Drawing.Point(0, 34);
-            this.dtp_ToTime.Location = horizontal ? new System.Drawing.Point(120, 2) : new System.Drawing.Point(18, 30);
-            this.btn_Select.Location = horizontal ? new System.Drawing.Point(224, 1) : new System.Drawing.Point(122, 1);
-            this.lb_PreMonth.Location = horizontal ? new System.Drawing.Point(274, 1) : new System.Drawing.Point(122, 29);
-            this.Size = horizontal ? new System.Drawing.Size(324, 28) : new System.Drawing.Size(172, 56);
+            this.lb_In.Location = horizontal ? new Point(102, 6) : new Point(0, 34);
+            this.dtp_ToTime.Location = horizontal ? new Point(120, 2) : new Point(18, 30);
+            this.btn_Select.Location = horizontal ? new Point(224, 1) : new Point(122, 1);
+            this.lb_PreMonth.Location = horizontal ? new Point(274, 1) : new Point(122, 29);
+            this.Size = horizontal ? new Size(324, 28) : new Size(172, 56);
         }
 
         private void dtp_ValueChanged(object sender, EventArgs e)

@@ -1,6 +1,5 @@
 namespace Common
 {
-    using System.Drawing;
     using System.Windows.Forms;
 
     public partial class FrmD_ChooseDays
@@ -9,13 +8,10 @@ namespace Common
 
         private void InitializeComponent()
         {
-            this.monthCalendar1 = new MonthCalendar();
-            this.monthCalendar1.Location = new Point(8, 8);
-            this.monthCalendar1.MaxSelectionCount = 1;
-            this.monthCalendar1.Name = "monthCalendar1";
+            this.monthCalendar1 = new MonthCalendar { MaxSelectionCount = 1, Name = "monthCalendar1", Location = new System.Drawing.Point(8, 8) };
             this.monthCalendar1.DateSelected += new DateRangeEventHandler(this.monthCalendar1_DateSelected);
             this.panel_Main.Controls.Add(this.monthCalendar1);
-            this.ClientSize = new Size(260, 260);
+            this.ClientSize = new System.Drawing.Size(260, 260);
             this.Name = "FrmD_ChooseDays";
             this.Text = "选择日期";
         }

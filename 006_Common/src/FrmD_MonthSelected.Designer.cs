@@ -1,8 +1,6 @@
 namespace Common
 {
     using DevComponents.Editors.DateTimeAdv;
-    using System.Drawing;
-    using System.Windows.Forms;
 
     public partial class FrmD_MonthSelected
     {
@@ -10,15 +8,9 @@ namespace Common
 
         private void InitializeComponent()
         {
-            this.dtp_Month = new DateTimeInput();
-            this.dtp_Month.CustomFormat = "yyyy-MM";
-            this.dtp_Month.Format = DateTimePickerFormat.Custom;
-            this.dtp_Month.Location = new Point(20, 20);
-            this.dtp_Month.Name = "dtp_Month";
-            this.dtp_Month.ShowUpDown = true;
-            this.dtp_Month.Size = new Size(120, 21);
+            this.dtp_Month = Lay.DateBox("dtp_Month", "yyyy-MM", 20, 20, 120, null);
             this.panel_Main.Controls.Add(this.dtp_Month);
-            this.ClientSize = new Size(220, 140);
+            this.ClientSize = new System.Drawing.Size(220, 140);
             this.Name = "FrmD_MonthSelected";
             this.Text = "选择月份";
         }

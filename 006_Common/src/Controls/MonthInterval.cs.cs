@@ -5,6 +5,7 @@ namespace Common.Controls
     using System.Windows.Forms;
     using System;
     using System.ComponentModel;
+    using System.Drawing;
 
     public partial class MonthInterval : UserControl
     {
@@ -70,10 +71,10 @@ namespace Common.Controls
         public void SetHorizontal(bool horizontal)
         {
             this.isHorizontal = horizontal;
-            this.lb_To.Location = horizontal ? new System.Drawing.Point(82, 6) : new System.Drawing.Point(0, 34);
-            this.dtp_To.Location = horizontal ? new System.Drawing.Point(100, 2) : new System.Drawing.Point(18, 30);
-            this.btn_Switch.Location = horizontal ? new System.Drawing.Point(184, 1) : new System.Drawing.Point(102, 1);
-            this.Size = horizontal ? new System.Drawing.Size(234, 28) : new System.Drawing.Size(152, 56);
+            this.lb_To.Location = horizontal ? new Point(82, 6) : new Point(0, 34);
+            this.dtp_To.Location = horizontal ? new Point(100, 2) : new Point(18, 30);
+            this.btn_Switch.Location = horizontal ? new Point(184, 1) : new Point(102, 1);
+            this.Size = horizontal ? new Size(234, 28) : new Size(152, 56);
         }
 
         private void dtp_ValueChanged(object sender, EventArgs e)
