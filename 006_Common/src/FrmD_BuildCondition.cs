@@ -60,16 +60,8 @@ namespace Common
             this.sName = this.cb_列名.Text;
             this.sType = this.cb_符号.Text;
             this.sText = this.txt_值.Text;
-            string v = this.sText.Replace("'", "''");
             decimal d;
-            if (this.sType == "包含")
-            {
-                this.sCode = this.sName + " LIKE '%" + v + "%'";
-            }
-            else
-            {
-                this.sCode = this.sName + " " + this.sType + " " + (decimal.TryParse(v, out d) ? v : "'" + v + "'");
-            }
+            this.sCode = MagicQuery.Clip(this.sName, this.sType, this.sText, decimal.TryParse(this.sText, out d));
         }
 
     }

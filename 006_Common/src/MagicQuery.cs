@@ -132,26 +132,24 @@ namespace Common
                 {
                     continue;
                 }
-                string op = cond.cb_符号.Text;
-                string v = cond.txt_条件值.Text.Replace("'", "''");
-                string clip;
-                if (op == "包含" || op == "不包含" || op == "开头是")
-                {
-                    clip = (op == "不包含" ? " NOT LIKE '" : " LIKE '") + (op == "开头是" ? "" : "%") + v + "%'";
-                }
-                else if (IsNumber(cond.columnMsg.data_Type))
-                {
-                    decimal d;
-                    decimal.TryParse(v, out d);
-                    clip = " " + op + " " + d.ToString(System.Globalization.CultureInfo.InvariantCulture);
-                }
-                else
-                {
-                    clip = " " + op + " '" + v + "'";
-                }
-                where += (where == "" ? "" : cond.is_OR ? " OR " : " AND ") + cond.columnMsg.db_name + clip;
+                where += (where == "" ? "" : cond.is_OR ? " OR " : " AND ") + Clip(cond.columnMsg.db_name, cond.cb_符号.Text, cond.txt_条件值.Text, IsNumber(cond.columnMsg.data_Type));
             }
             return where == "" ? "" : "(" + where + ")";
+        }
+
+        /// <summary>
+        /// 一个条件的SQL：包含/不包含/开头是用LIKE，数值不加引号
+        /// </summary>
+        internal static string Clip(string column, string op, string value, bool isNumber)
+        {
+            string v = value.Replace("'", "''");
+            decimal d;
+            if (op.EndsWith("包含") || op == "开头是")
+            {
+                return column + (op == "不包含" ? " NOT LIKE '" : " LIKE '") + (op == "开头是" ? "" : "%") + v + "%'";
+            }
+            decimal.TryParse(v, out d);
+            return column + " " + op + " " + (isNumber ? d.ToString(System.Globalization.CultureInfo.InvariantCulture) : "'" + v + "'");
         }
 
         internal static bool IsNumber(Type t)
