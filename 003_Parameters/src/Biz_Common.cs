@@ -23,9 +23,7 @@ namespace Parameters
 
         }
 
-        /// <summary>
-        /// 输入码：每个汉字取拼音首字母（按GB2312一级汉字的区段），字母和数字照原样
-        /// </summary>
+        // 输入码：每个汉字取拼音首字母（按GB2312一级汉字的区段），字母和数字照原样
         public static string ShuRuMa(string name)
         {
             const string letters = "ABCDEFGHJKLMNOPQRSTWXYZ";

@@ -12,9 +12,7 @@ namespace Common
             return To_过滤特殊字符(Parameters.Biz_Common.ShuRuMa(Code));
         }
 
-        /// <summary>
-        /// 过滤掉不能用作编码的字符（只留字母和数字）
-        /// </summary>
+        // 过滤掉不能用作编码的字符（只留字母和数字）
         public static string To_过滤特殊字符(string Code)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();

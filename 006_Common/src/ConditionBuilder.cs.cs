@@ -40,9 +40,7 @@ namespace Common
             e.DrawFocusRectangle();
         }
 
-        /// <summary>
-        /// 添加：在FrmD_BuildCondition里从数据列表的列生成一个条件
-        /// </summary>
+        // 添加：在FrmD_BuildCondition里从数据列表的列生成一个条件
         private void button1_Click(object sender, EventArgs e)
         {
             FrmD_BuildCondition frm = new FrmD_BuildCondition();
@@ -60,9 +58,6 @@ namespace Common
             }
         }
 
-        /// <summary>
-        /// 删除选中的条件
-        /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
             if (this.listBox1.SelectedIndex >= 0)
@@ -72,9 +67,6 @@ namespace Common
             }
         }
 
-        /// <summary>
-        /// 清空条件
-        /// </summary>
         private void button3_Click(object sender, EventArgs e)
         {
             this.listBox1.Items.Clear();

@@ -50,9 +50,7 @@ namespace Common
             this.contextMenu.Show(this.btn_Select, 0, this.btn_Select.Height);
         }
 
-        /// <summary>
-        /// 范围菜单（以当前日期为准）：今天、本月、本年、上月、上年，选择某天、选择某月
-        /// </summary>
+        // 范围菜单（以当前日期为准）：今天、本月、本年、上月、上年，选择某天、选择某月
         private void toolStripMenuItem_Click(object sender, EventArgs e)
         {
             DateTime d = this.currentDate.Date;
@@ -89,9 +87,7 @@ namespace Common
             this.dtp_ToTime.Value = to;
         }
 
-        /// <summary>
-        /// 显示开始日期所在月的上一个月
-        /// </summary>
+        // 显示开始日期所在月的上一个月
         public void ShowPreviousMonth()
         {
             DateTime d = this.dtp_FromTime.Value.Date;
@@ -99,18 +95,14 @@ namespace Common
             this.SetRange(month.AddMonths(-1), month.AddDays(-1));
         }
 
-        /// <summary>
-        /// 设置当前日期：两个日期都显示这一天，范围菜单以它为准
-        /// </summary>
+        // 设置当前日期：两个日期都显示这一天，范围菜单以它为准
         public void SetCurrentDate(DateTime date)
         {
             this.currentDate = date;
             this.SetRange(date, date);
         }
 
-        /// <summary>
-        /// 横向：一行排开；纵向：开始、结束日期上下两行
-        /// </summary>
+        // 横向：一行排开；纵向：开始、结束日期上下两行
         public void SetHorizontal(bool horizontal)
         {
             this.isHorizontal = horizontal;
@@ -190,17 +182,13 @@ namespace Common
             }
         }
 
-        /// <summary>
-        /// 开始日期的零点，如 2026-01-01 00:00:00
-        /// </summary>
+        // 开始日期的零点，如 2026-01-01 00:00:00
         public string _strBeginDate
         {
             get { return this.dtp_FromTime.Value.ToString("yyyy-MM-dd 00:00:00"); }
         }
 
-        /// <summary>
-        /// 结束日期的最后一秒，如 2026-01-31 23:59:59
-        /// </summary>
+        // 结束日期的最后一秒，如 2026-01-31 23:59:59
         public string _strEndDate
         {
             get { return this.dtp_ToTime.Value.ToString("yyyy-MM-dd 23:59:59"); }

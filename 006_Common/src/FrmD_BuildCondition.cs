@@ -28,13 +28,8 @@ namespace Common
         }
 
         string[] _对应的填写的表列_ = new string[0];
-        /// <summary>
-        /// 生成的条件：sName列、sType符号、sText值、sCode条件片段
-        /// </summary>
+        // 生成的条件：sName列、sType符号、sText值、sCode条件片段
         public string sType, sName, sCode, sText;
-        /// <summary>
-        /// 能否选择列
-        /// </summary>
         public bool isEnable;
 
         public void Init()

@@ -10,9 +10,6 @@ namespace Common
             InitializeComponent();
         }
 
-        /// <summary>
-        /// 选中的日期
-        /// </summary>
         public System.DateTime SelectedDate
         {
             get { return this.monthCalendar1.SelectionStart.Date; }

@@ -17,9 +17,7 @@ namespace Common
 
         }
 
-        /// <summary>
-        /// 显示消息，timer1到时后自动关闭
-        /// </summary>
+        // 显示消息，timer1到时后自动关闭
         public void ShowMsg(string msg)
         {
             this.label1.Text = msg;

@@ -10,9 +10,7 @@ namespace Common
             InitializeComponent();
         }
 
-        /// <summary>
-        /// 选中月份的第一天
-        /// </summary>
+        // 选中月份的第一天
         public System.DateTime SelectedMonth
         {
             get { return this.dtp_Month.Value.Date.AddDays(1 - this.dtp_Month.Value.Day); }

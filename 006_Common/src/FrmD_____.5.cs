@@ -20,9 +20,7 @@ namespace Common
         } 
         Type _DataType;
 
-        /// <summary>
-        /// 可选的列（MagicQuery给出）
-        /// </summary>
+        // 可选的列（MagicQuery给出）
         public columnMsg[] Columns
         {
             get { return _Columns; }
@@ -60,9 +58,7 @@ namespace Common
         #endregion
 
         #region 方法
-        /// <summary>
-        /// 按数据类型列出可用的比较符号
-        /// </summary>
+        // 按数据类型列出可用的比较符号
         void 生成条件()
         {
             cb_符号.Items.Clear();

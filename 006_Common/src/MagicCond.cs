@@ -65,9 +65,6 @@ namespace Common
             }
         }
 
-        /// <summary>
-        /// 并且/或者改变后
-        /// </summary>
         public event EventHandler CondChanged;
 
         private void label1_Click(object sender, EventArgs e)

@@ -84,9 +84,7 @@ namespace Common
         }
         bool m_is_horizon;
 
-        /// <summary>
-        /// 可加条件的列（db_name用于SQL，show_name显示，is_HavingSql的进HAVING）
-        /// </summary>
+        // 可加条件的列（db_name用于SQL，show_name显示，is_HavingSql的进HAVING）
         [Browsable(false)]
         public columnMsg[] columnMsgs
         {
@@ -120,9 +118,7 @@ namespace Common
             return  get_where_clip(true);
         }
 
-        /// <summary>
-        /// 条件依次以“并且/或者”相连，整体加括号；没有条件时为空串
-        /// </summary>
+        // 条件依次以“并且/或者”相连，整体加括号；没有条件时为空串
         string get_where_clip(bool isHaving)
         {
             string where = "";
@@ -137,9 +133,7 @@ namespace Common
             return where == "" ? "" : "(" + where + ")";
         }
 
-        /// <summary>
-        /// 一个条件的SQL：包含/不包含/开头是用LIKE，数值不加引号
-        /// </summary>
+        // 一个条件的SQL：包含/不包含/开头是用LIKE，数值不加引号
         internal static string Clip(string column, string op, string value, bool isNumber)
         {
             string v = value.Replace("'", "''");
@@ -157,9 +151,7 @@ namespace Common
             return t != null && (t == typeof(decimal) || t == typeof(double) || t == typeof(float) || t == typeof(int) || t == typeof(long));
         }
 
-        /// <summary>
-        /// 条件改变：刷新dgv_Using，触发MagicQuery查询事件
-        /// </summary>
+        // 条件改变：刷新dgv_Using，触发MagicQuery查询事件
         void MagicQuery产生响应()
         {
             dataGridView3.Rows.Clear();
@@ -173,9 +165,6 @@ namespace Common
             }
         }
 
-        /// <summary>
-        /// 清空所有条件
-        /// </summary>
         public void 清空条件()
         {
             conds.Clear();
@@ -230,9 +219,6 @@ namespace Common
             MagicQuery产生响应();
         }
 
-        /// <summary>
-        /// 右键菜单：删除此条件
-        /// </summary>
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             Control c = contextMenuStrip1.SourceControl;

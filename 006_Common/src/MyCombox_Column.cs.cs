@@ -103,44 +103,27 @@ namespace Common
             this.components = new System.ComponentModel.Container();
         }
 
-        /// <summary>
-        /// 按ContentType从数据库装入选项（Add_Space时首项为空）
-        /// </summary>
+        // 按ContentType从数据库装入选项（Add_Space时首项为空）
         public void LoadData()
         {
-            System.Data.DataRow[] rows;
-            string column;
-            switch (this.contentType)
+            string[] sql = { "", "SELECT 摘要 FROM t_ZhaiYao", "SELECT 银行名称 FROM t_YinHang ORDER BY 排序", "SELECT 分类名称 FROM t_FenLei" };
+            if ((int)this.contentType < 1 || (int)this.contentType > 3)
             {
-                case EnumContentType.付款账户:
-                    rows = new Parameters.db_YinHang().SelectAll().Tables[0].Select("", "排序");
-                    column = "银行名称";
-                    break;
-                case EnumContentType.分类:
-                    rows = new Parameters.db_FenLei().SelectAll().Tables[0].Select();
-                    column = "分类名称";
-                    break;
-                case EnumContentType.SmallDoc:
-                    rows = new Parameters.db_ZhaiYao().SelectAll().Tables[0].Select();
-                    column = "摘要";
-                    break;
-                default:
-                    return;
+                return;
             }
+            Parameters.program.Startup();
             this.Items.Clear();
             if (this.addSpace)
             {
                 this.Items.Add("");
             }
-            foreach (System.Data.DataRow row in rows)
+            foreach (System.Data.DataRow row in Frame.Database.base_db.dbFunction.GetDataSet(sql[(int)this.contentType]).Tables[0].Rows)
             {
-                this.Items.Add(row[column].ToString());
+                this.Items.Add(row[0].ToString());
             }
         }
 
-        /// <summary>
-        /// 回车、下、上键按allowEnter/allowDown/allowUp移动焦点
-        /// </summary>
+        // 回车、下、上键按allowEnter/allowDown/allowUp移动焦点
         private void Cb_Month_KeyDown(object sender, KeyEventArgs e)
         {
             bool forward = (e.KeyCode == Keys.Enter && this.allowEnterValue) || (e.KeyCode == Keys.Down && this.allowDownValue);

@@ -45,9 +45,7 @@ namespace Common.Controls
             this.RefreshMonths();
         }
 
-        /// <summary>
-        /// 切换显示：一个月（intervalMode 2）与全年（intervalMode 1），以当前日期为准
-        /// </summary>
+        // 切换显示：一个月（intervalMode 2）与全年（intervalMode 1），以当前日期为准
         public void RefreshMonths()
         {
             this.intervalMode = 3 - this.intervalMode;
@@ -89,9 +87,6 @@ namespace Common.Controls
 
         public event ValueChangeHanlder ValueChanged;
 
-        /// <summary>
-        /// 开始月的第一天
-        /// </summary>
         [Description("返回值：开始日期")]
         public DateTime _BeginMonth
         {
@@ -112,9 +107,6 @@ namespace Common.Controls
             }
         }
 
-        /// <summary>
-        /// 结束月的最后一天
-        /// </summary>
         [Description("返回值：结束日期")]
         public DateTime _EndMonth
         {
