@@ -188,19 +188,13 @@ namespace Common
             }
             MagicCond cond = new MagicCond();
             cond.columnMsg = mingCiWindow.选中列;
-            foreach (object item in cond.cb_符号.Items)
-            {
-                if (item.ToString() == mingCiWindow.符号)
-                {
-                    cond.cb_符号.SelectedItem = item;
-                }
-            }
+            cond.cb_符号.SelectedIndex = cond.cb_符号.FindStringExact(mingCiWindow.符号);
             cond.txt_条件值.Text = mingCiWindow.条件值;
             cond.is_OR = mingCiWindow.is_OR;
             cond.Dock = is横向 ? DockStyle.Left : DockStyle.Top;
             cond.ContextMenuStrip = contextMenuStrip1;
             cond.panel_Fill.ContextMenuStrip = contextMenuStrip1;
-            cond.CondChanged += new EventHandler(cond_CondChanged);
+            cond.CondChanged += new EventHandler(btn_查询_Click);
             Panel_Conds.Controls.Add(cond);
             cond.BringToFront();
             conds.Add(cond);
@@ -210,11 +204,6 @@ namespace Common
         }
 
         private void btn_查询_Click(object sender, EventArgs e)
-        {
-            MagicQuery产生响应();
-        }
-
-        private void cond_CondChanged(object sender, EventArgs e)
         {
             MagicQuery产生响应();
         }
