@@ -111,7 +111,6 @@ namespace Common
             {
                 return;
             }
-            Parameters.program.Startup();
             this.Items.Clear();
             if (this.addSpace)
             {
