@@ -55,6 +55,18 @@ namespace Frame
         }
 
         /// <summary>
+        /// Designer shorthand: names control, gives it its text and bounds and adds it to parent.
+        /// </summary>
+        public static T Add<T>(Control parent, T control, string name, string text, int x, int y, int width, int height) where T : Control
+        {
+            control.Name = name;
+            control.Text = text;
+            control.SetBounds(x, y, width, height);
+            parent.Controls.Add(control);
+            return control;
+        }
+
+        /// <summary>
         /// SetSystemTime takes UTC, returns false on failure and needs the system-time privilege.
         /// </summary>
         [DllImport("Kernel32.dll")]
