@@ -1,4 +1,8 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
 using Frame;
+using Frame.Database;
 
 namespace WorkForms
 {
@@ -10,6 +14,43 @@ namespace WorkForms
         public FrmD_ClearDB()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// After a confirmation empties the vouchers and their lines and the basic data ticked, in one
+        /// transaction; operators and rights are never touched.
+        /// </summary>
+        private void btn_清空_Click(object sender, EventArgs e)
+        {
+            List<string> tables = new List<string>(new string[] { "t_Zhang_In", "t_Piao_In" });
+            foreach (CheckBox chk in new CheckBox[] { chk_银行, chk_分类, chk_往来, chk_商品, chk_摘要 })
+            {
+                if (chk.Checked)
+                {
+                    tables.Add((string)chk.Tag);
+                }
+            }
+            if (MessageBox.Show("确定要清空流水账" + (tables.Count > 2 ? "和所选的基础资料" : "") + "吗？清空后不能恢复。", "清空数据库",
+                MessageBoxButtons.YesNo, MessageBoxIcon.Warning) != DialogResult.Yes)
+            {
+                return;
+            }
+            int count = 0;
+            bool ok = true;
+            for (int i = 0; ok && i < tables.Count; i++)
+            {
+                ok = base_db.dbFunction.RunSql("DELETE FROM " + tables[i], true, true, ref count);
+            }
+            if (ok)
+            {
+                base_db.dbFunction.Commit();
+                lb_结果.Text = "已清空：" + string.Join("、", tables.ToArray());
+            }
+            else
+            {
+                base_db.dbFunction.Rollback();
+                lb_结果.Text = "清空失败：" + base_db.dbFunction.sErrMsg;
+            }
         }
     }
 }

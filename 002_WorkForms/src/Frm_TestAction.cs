@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using System.Collections;
 using Frame;
@@ -28,12 +29,76 @@ namespace WorkForms
             show_程序日志列表();
         }
 
+        /// <summary>
+        /// The statements DBConnect recorded in SaveLog: start time, milliseconds, rows and the SQL.
+        /// </summary>
+        public void show_日志列表()
+        {
+            listBox_显示日志列表.Items.Clear();
+            for (int i = 0; i < SaveLog.listSql.Count; i++)
+            {
+                object[] t = (object[])SaveLog.listTime[i];
+                listBox_显示日志列表.Items.Add(((DateTime)t[0]).ToString("HH:mm:ss") + "  " + t[1] + "ms  " + t[2] + "行  "
+                    + SaveLog.listSql[i].ToString().Replace(Environment.NewLine, " "));
+            }
+        }
+
+        /// <summary>
+        /// The program's log files (*.log) in global_Set.save_log_Path, newest first.
+        /// </summary>
+        public void show_程序日志列表()
+        {
+            listBox_程序日志列表.Items.Clear();
+            if (string.IsNullOrEmpty(global_Set.save_log_Path) || !Directory.Exists(global_Set.save_log_Path))
+            {
+                return;
+            }
+            string[] files = Directory.GetFiles(global_Set.save_log_Path, "*.log");
+            Array.Sort(files);
+            Array.Reverse(files);
+            foreach (string f in files)
+            {
+                listBox_程序日志列表.Items.Add(Path.GetFileName(f));
+            }
+        }
+
+        /// <summary>
+        /// Shows the chosen log file.
+        /// </summary>
+        public void show_程序日志()
+        {
+            if (listBox_程序日志列表.SelectedItem == null)
+            {
+                return;
+            }
+            txt_日志内容.Text = File.ReadAllText(Path.Combine(global_Set.save_log_Path, listBox_程序日志列表.SelectedItem.ToString()))
+                .Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+        }
+
         private void listBox_显示日志列表_Click(object sender, EventArgs e)
         {
+            int i = listBox_显示日志列表.SelectedIndex;
+            if (i < 0)
+            {
+                return;
+            }
+            object[] t = (object[])SaveLog.listTime[i];
+            txt_日志内容.Text = SaveLog.listSql[i] + Environment.NewLine + Environment.NewLine + "开始：" + ((DateTime)t[0]).ToString("yyyy-MM-dd HH:mm:ss.fff")
+                + "  用时：" + t[1] + "ms  行数：" + t[2] + Environment.NewLine + SaveLog.listStack[i];
         }
 
         private void radio_SQL日志_CheckedChanged(object sender, EventArgs e)
         {
+            listBox_显示日志列表.Visible = radio_SQL日志.Checked;
+            listBox_程序日志列表.Visible = btn_读取程序日志.Enabled = !radio_SQL日志.Checked;
+            if (radio_SQL日志.Checked)
+            {
+                show_日志列表();
+            }
+            else
+            {
+                show_程序日志列表();
+            }
         }
 
         /// <summary>
