@@ -59,9 +59,11 @@ namespace WorkForms
                 col.DataPropertyName = c;
                 col.HeaderText = c;
                 col.Name = "col_" + c;
+                col.Width = 72;
                 this.dgv_Main.Columns.Add(col);
             }
             this.dgv_Main.Columns["col_错误"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+            this.dgv_Main.Columns["col_错误"].MinimumWidth = 150;
             this.tabControlPanel2.Controls.Add(this.dgv_Main);
             this.tabControlPanel2.Dock = DockStyle.Fill;
             this.tabControlPanel2.Name = "tabControlPanel2";
