@@ -91,24 +91,18 @@ namespace WorkForms
                         object[] raw = new object[列名.Length];
                         if (pos == null)
                         {
-                            pos = new int[列名.Length];
-                            for (int i = 0; i < 列名.Length; i++)
+                            List<string> head = new List<string>();
+                            for (int j = 0; j < reader.FieldCount; j++)
                             {
-                                pos[i] = -1;
-                                for (int j = 0; j < reader.FieldCount; j++)
-                                {
-                                    if (Convert.ToString(reader.GetValue(j)).Trim() == 列名[i])
-                                    {
-                                        pos[i] = j;
-                                    }
-                                }
+                                head.Add(Convert.ToString(reader.GetValue(j)).Trim());
                             }
+                            pos = Array.ConvertAll(列名, c => head.IndexOf(c));
                             continue;
                         }
                         bool empty = true;
                         for (int i = 0; i < 列名.Length; i++)
                         {
-                            raw[i] = pos[i] < 0 || pos[i] >= reader.FieldCount ? null : reader.GetValue(pos[i]);
+                            raw[i] = pos[i] < 0 ? null : reader.GetValue(pos[i]);
                             v[i] = raw[i] is DateTime ? ((DateTime)raw[i]).ToString("yyyy-MM-dd") : Convert.ToString(raw[i]).Trim();
                             empty &= v[i] == "";
                         }
