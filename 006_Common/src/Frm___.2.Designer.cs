@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+
+namespace Common
+{
+    partial class Frm_分类
+    {
+        private Panel p_top;
+        private TextBox txt_查找;
+        private Button btn_刷新, btn_新增, btn_修改, btn_删除;
+        private DataGridView dgvList;
+
+        private void InitializeComponent()
+        {
+            BasicData.布局列表(this.panel_Main, this._isShowPl_top, out this.p_top, out this.txt_查找, out this.dgvList,
+                out this.btn_刷新, out this.btn_新增, out this.btn_修改, out this.btn_删除);
+            this.txt_查找.TextChanged += this.txt_查找_TextChanged;
+            this.btn_刷新.Click += this.btn_刷新_Click;
+            this.btn_新增.Click += this.btn_新增_Click;
+            this.btn_修改.Click += this.btn_修改_Click;
+            this.btn_删除.Click += this.btn_删除_Click;
+            this.dgvList.CellDoubleClick += this.dgvList_CellDoubleClick;
+            this.Load += this.Frm_分类_Load;
+            this.Name = "Frm_分类";
+            this.Text = "商品分类";
+        }
+    }
+}
