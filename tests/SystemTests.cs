@@ -46,7 +46,7 @@ namespace Tests
         [Fact]
         public void ImportTakesTheGoodRowsAndMarksTheBadOnes()
         {
-            Sql("INSERT INTO t_YinHang (银行名称) VALUES ('现金')");
+            Sql("INSERT INTO t_YinHang (银行名称) VALUES ('现金'); INSERT INTO t_Piao_In (银行ID, 日期, 收入) VALUES (1, '2024-02-01', 50)");
             string file = Xlsx(new[] { "日期", "账户", "分类", "往来", "摘要", "收入", "支出", "备注" },
                 new[] { "2024-03-01", "现金", "工资", "公司", "三月", "100.5", "", "x" },
                 new[] { "2024-03-02", "现金", "饭", "", "", "", "abc", "" },
@@ -61,8 +61,8 @@ namespace Tests
             Assert.Contains("日期不对；账户“招行”不存在", g.Rows[2].Cells["col_错误"].Value.ToString());
             string box = TestUi.Answer(() => C<Button>(f, "btn_导入").PerformClick(), TestUi.Ok);
             Assert.Contains("已导入 1 行", box);
-            Assert.Equal(1L, N("SELECT COUNT(*) FROM t_Piao_In"));
-            Assert.Equal(1L, N("SELECT COUNT(*) FROM t_Piao_In WHERE 收入=100.5 AND 银行ID=1 AND 分类='工资'"));
+            Assert.Equal(2L, N("SELECT COUNT(*) FROM t_Piao_In"));
+            Assert.Equal(1L, N("SELECT COUNT(*) FROM t_Piao_In WHERE 余额=150.5 AND 分类='工资'"));
         }
 
         [Fact]

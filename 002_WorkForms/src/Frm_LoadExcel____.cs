@@ -190,14 +190,12 @@ namespace WorkForms
                 return;
             }
             db_Piao_In db = new db_Piao_In();
-            int count = 0;
-            // starts the transaction that the inserts below run in
-            bool ok = base_db.dbFunction.RunSql("SELECT 1", true, true, ref count);
+            bool ok = db.BeginTrans();
             foreach (o_Piao_In p in good)
             {
                 ok = ok && db.Insert(p);
             }
-            // RECALC-CALL-SITE: the ledger's running balance (db_Piao_In.ReCalc余额, ledger issue)
+            ok = ok && db.ReCalc余额();
             if (!ok)
             {
                 string msg = base_db.dbFunction.sErrMsg;
