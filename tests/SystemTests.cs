@@ -13,8 +13,7 @@ namespace Tests
 {
     public class SystemTests
     {
-        static int k;
-        public SystemTests() { TestDb.Use("system" + k++); }
+        public SystemTests() { TestDb.Use("system"); }
 
         static T C<T>(Form f, string name) where T : Control { return (T)f.Controls.Find(name, true)[0]; }
         static void Sql(string sql, params object[] v) { int n = 0; Assert.True(base_db.dbFunction.ExecuteSQL(sql, ref n, v)); }
