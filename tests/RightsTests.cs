@@ -17,8 +17,7 @@ namespace Tests
 
         public RightsTests()
         {
-            TestDb.Use("rights" + ++run);
-            string xml = Path.Combine(Path.GetTempPath(), "bookkeeping-tests", "rights.xml");
+            string xml = Path.Combine(Path.GetDirectoryName(TestDb.Use("rights" + ++run)), "rights.xml");
             string rows = "";
             for (int i = 1; i <= 3; i++)
             {

@@ -84,6 +84,14 @@ namespace Common
         }
         bool m_is_horizon;
 
+        // 可加条件的列（db_name用于SQL，show_name显示，is_HavingSql的进HAVING）
+        [Browsable(false)]
+        public columnMsg[] columnMsgs
+        {
+            get { return mingCiWindow.Columns; }
+            set { mingCiWindow.Columns = value; }
+        }
+
 
 
         #endregion
@@ -110,6 +118,63 @@ namespace Common
             return  get_where_clip(true);
         }
 
+        // 条件依次以“并且/或者”相连，整体加括号；没有条件时为空串
+        string get_where_clip(bool isHaving)
+        {
+            string where = "";
+            foreach (MagicCond cond in conds)
+            {
+                if (cond.columnMsg.is_HavingSql != isHaving)
+                {
+                    continue;
+                }
+                where += (where == "" ? "" : cond.is_OR ? " OR " : " AND ") + Clip(cond.columnMsg.db_name, cond.cb_符号.Text, cond.txt_条件值.Text, IsNumber(cond.columnMsg.data_Type));
+            }
+            return where == "" ? "" : "(" + where + ")";
+        }
+
+        // 一个条件的SQL：包含/不包含/开头是用LIKE，数值不加引号
+        internal static string Clip(string column, string op, string value, bool isNumber)
+        {
+            string v = value.Replace("'", "''");
+            decimal d;
+            if (op.EndsWith("包含") || op == "开头是")
+            {
+                return column + (op == "不包含" ? " NOT LIKE '" : " LIKE '") + (op == "开头是" ? "" : "%") + v + "%'";
+            }
+            decimal.TryParse(v, out d);
+            return column + " " + op + " " + (isNumber ? d.ToString(System.Globalization.CultureInfo.InvariantCulture) : "'" + v + "'");
+        }
+
+        internal static bool IsNumber(Type t)
+        {
+            return t != null && (t == typeof(decimal) || t == typeof(double) || t == typeof(float) || t == typeof(int) || t == typeof(long));
+        }
+
+        // 条件改变：刷新dgv_Using，触发MagicQuery查询事件
+        void MagicQuery产生响应()
+        {
+            dataGridView3.Rows.Clear();
+            foreach (MagicCond cond in conds)
+            {
+                dataGridView3.Rows.Add(cond.is_OR ? "或者" : "并且", cond.columnMsg.show_name, cond.cb_符号.Text, cond.txt_条件值.Text);
+            }
+            if (MagicQuery查询事件 != null)
+            {
+                MagicQuery查询事件(this, EventArgs.Empty);
+            }
+        }
+
+        public void 清空条件()
+        {
+            conds.Clear();
+            Panel_Conds.Controls.Clear();
+            MagicQuery产生响应();
+        }
+
+        Frm_添加条件 mingCiWindow;
+        System.Collections.Generic.List<MagicCond> conds = new System.Collections.Generic.List<MagicCond>();
+
 
 
         #endregion
@@ -117,9 +182,50 @@ namespace Common
         #region 界面事件处理
         private void btn_添加条件_Click(object sender, EventArgs e)
         {
+            if (mingCiWindow.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            MagicCond cond = new MagicCond();
+            cond.columnMsg = mingCiWindow.选中列;
+            cond.cb_符号.SelectedIndex = cond.cb_符号.FindStringExact(mingCiWindow.符号);
+            cond.txt_条件值.Text = mingCiWindow.条件值;
+            cond.is_OR = mingCiWindow.is_OR;
+            cond.Dock = is横向 ? DockStyle.Left : DockStyle.Top;
+            cond.ContextMenuStrip = contextMenuStrip1;
+            cond.panel_Fill.ContextMenuStrip = contextMenuStrip1;
+            cond.CondChanged += new EventHandler(btn_查询_Click);
+            Panel_Conds.Controls.Add(cond);
+            cond.BringToFront();
+            conds.Add(cond);
             // Clicking the add-condition button runs the same response path as any other condition
             // change, so subscribers to MagicQuery查询事件 see a single flow.
             MagicQuery产生响应();
+        }
+
+        private void btn_查询_Click(object sender, EventArgs e)
+        {
+            MagicQuery产生响应();
+        }
+
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            Control c = contextMenuStrip1.SourceControl;
+            while (c != null && !(c is MagicCond))
+            {
+                c = c.Parent;
+            }
+            if (c != null)
+            {
+                conds.Remove((MagicCond)c);
+                Panel_Conds.Controls.Remove(c);
+                MagicQuery产生响应();
+            }
+        }
+
+        private void toolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+            清空条件();
         }
 
         #endregion
