@@ -84,35 +84,15 @@ namespace RightManage
 
         private void InitializeComponent()
         {
-            this.panel_Tool = new Panel();
-            this.btnInput = new ButtonX();
-            this.btnEdit = new ButtonX();
-            this.btnDel = new ButtonX();
-            this.xpEx = new DataGridView();
-            this.panel_Tool.Controls.AddRange(new Control[] { this.btnInput, this.btnEdit, this.btnDel });
-            this.panel_Tool.Dock = DockStyle.Top;
-            this.panel_Tool.Name = "panel_Tool";
-            this.panel_Tool.Size = new Size(800, 36);
-            this.btnInput.Location = new Point(6, 6);
-            this.btnInput.Name = "btnInput";
-            this.btnInput.Size = new Size(75, 24);
-            this.btnInput.Text = "新增";
+            this.btnInput = new ButtonX { Name = "btnInput", Text = "新增", Location = new Point(6, 6), Size = new Size(75, 24) };
+            this.btnEdit = new ButtonX { Name = "btnEdit", Text = "修改", Location = new Point(88, 6), Size = new Size(75, 24) };
+            this.btnDel = new ButtonX { Name = "btnDel", Text = "删除", Location = new Point(170, 6), Size = new Size(75, 24) };
             this.btnInput.Click += new EventHandler(this.btnInput_Click);
-            this.btnEdit.Location = new Point(88, 6);
-            this.btnEdit.Name = "btnEdit";
-            this.btnEdit.Size = new Size(75, 24);
-            this.btnEdit.Text = "修改";
             this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
-            this.btnDel.Location = new Point(170, 6);
-            this.btnDel.Name = "btnDel";
-            this.btnDel.Size = new Size(75, 24);
-            this.btnDel.Text = "删除";
             this.btnDel.Click += new EventHandler(this.btnDel_Click);
-            this.xpEx.AllowUserToAddRows = false;
-            this.xpEx.Dock = DockStyle.Fill;
-            this.xpEx.Name = "xpEx";
-            this.xpEx.ReadOnly = true;
-            this.xpEx.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.panel_Tool = new Panel { Name = "panel_Tool", Dock = DockStyle.Top, Size = new Size(800, 36) };
+            this.panel_Tool.Controls.AddRange(new Control[] { this.btnInput, this.btnEdit, this.btnDel });
+            this.xpEx = new DataGridView { Name = "xpEx", Dock = DockStyle.Fill, AllowUserToAddRows = false, ReadOnly = true, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
             this.xpEx.MouseDoubleClick += new MouseEventHandler(this.xpEx_ItemDoubleClick);
             this.panel_Main.Controls.Add(this.xpEx);
             this.panel_Main.Controls.Add(this.panel_Tool);

@@ -6,27 +6,17 @@ namespace RightManage
     public partial class Frm_Right
     {
         private Label lb_Role;
-        private Label lb_Held;
-        private Label lb_Lack;
         private ListView grp;
         private ListView nxpRight;
 
         private void InitializeComponent()
         {
             this.lb_Role = new Label();
-            this.lb_Held = new Label();
-            this.lb_Lack = new Label();
             this.grp = new ListView();
             this.nxpRight = new ListView();
             this.lb_Role.Location = new Point(10, 6);
             this.lb_Role.Name = "lb_Role";
             this.lb_Role.Size = new Size(300, 20);
-            this.lb_Held.Location = new Point(10, 30);
-            this.lb_Held.Size = new Size(200, 20);
-            this.lb_Held.Text = "已有权限（拖到右边取消）";
-            this.lb_Lack.Location = new Point(260, 30);
-            this.lb_Lack.Size = new Size(200, 20);
-            this.lb_Lack.Text = "未有权限（拖到左边授予）";
             foreach (ListView lv in new ListView[] { this.grp, this.nxpRight })
             {
                 lv.AllowDrop = true;
@@ -41,7 +31,9 @@ namespace RightManage
             this.nxpRight.Location = new Point(260, 52);
             this.nxpRight.Name = "nxpRight";
             this.nxpRight.DragEnter += new DragEventHandler(this.nxpRight_DragEnter);
-            this.panel_Edit.Controls.AddRange(new Control[] { this.lb_Role, this.lb_Held, this.lb_Lack, this.grp, this.nxpRight });
+            this.panel_Edit.Controls.AddRange(new Control[] { this.lb_Role, this.grp, this.nxpRight,
+                new Label { Text = "已有权限（拖到右边取消）", Location = new Point(10, 30), Size = new Size(200, 20) },
+                new Label { Text = "未有权限（拖到左边授予）", Location = new Point(260, 30), Size = new Size(200, 20) } });
             this.panel_Edit.Size = new Size(800, 300);
             this.panel_Button.Visible = false;
             this.Name = "Frm_Right";
