@@ -154,5 +154,15 @@ namespace Tests
             C<Button>(f, "btn_保存").PerformClick();
             Assert.Equal(new[] { "-30", "70", "50" }, new[] { Cell(f, 0, "余额"), Cell(f, 1, "余额"), Cell(f, 2, "余额") });
         }
+        [Fact]
+        public void CopiedVoucherIsPastedAsANewOne()
+        {
+            Frm_资金帐 f = Open();
+            Voucher(f, 0, "工行", "销售", "60", "");
+            C<Button>(f, "btn_复制").PerformClick();
+            C<Button>(f, "btn_粘贴").PerformClick();
+            C<Button>(f, "btn_保存").PerformClick();
+            Assert.Equal(new[] { "销售", "60", "120" }, new[] { Cell(f, 1, "分类"), Cell(f, 0, "余额"), Cell(f, 1, "余额") });
+        }
     }
 }

@@ -161,6 +161,7 @@ namespace WorkForms
             {
                 c.Leave += new System.EventHandler(this.录入_Leave);
                 c.KeyDown += new KeyEventHandler(this.录入_KeyDown);
+                c.PreviewKeyDown += new PreviewKeyDownEventHandler(this.录入_PreviewKeyDown);
             }
             foreach (Control c in new Control[] { this.txt_日期, this.cb_银行, this.cb_分类, this.cb_往来, this.cb_摘要, this.txt_数值, this.txt_单价, this.txt_文本, this.panel_商品列表 })
             {
@@ -169,7 +170,7 @@ namespace WorkForms
             }
             this.panel_Main.Controls.Add(this.dgv_Main);
             this.panel_Main.Controls.Add(this.panel_条件);
-            this.ClientSize = new Size(1200, 600);
+            this.ClientSize = new Size(960, 540);
             this.Name = "Frm_资金帐";
             this.Text = "资金帐";
             this.Activated += new System.EventHandler(this.Frm_资金帐_Activated);

@@ -502,6 +502,14 @@ namespace WorkForms
             }
         }
 
+        /// <summary>
+        /// Enter and Escape go to the entry control's KeyDown, not to the grid around it.
+        /// </summary>
+        private void 录入_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey |= e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape;
+        }
+
         private void 录入_KeyDown(object sender, KeyEventArgs e)
         {
             if (sender == lst_商品 && e.KeyCode == Keys.Enter)

@@ -18,7 +18,7 @@ namespace Parameters {
         /// The goods lines of the vouchers dated from (inclusive) to (exclusive), with the voucher's 日期, 分类 and 往来.
         /// </summary>
         public DataSet SelectByDate(DateTime from, DateTime to) {
-            return dbFunction.GetDataSet("SELECT z.*, p.日期, p.分类, p.往来 FROM t_Zhang_In z JOIN t_Piao_In p ON p.记录票ID=z.记录票ID"
+            return dbFunction.GetDataSet("SELECT p.日期, p.分类, p.往来, z.* FROM t_Zhang_In z JOIN t_Piao_In p ON p.记录票ID=z.记录票ID"
                 + " WHERE p.日期>=@p0 AND p.日期<@p1 ORDER BY p.日期, z.记录票ID, z.记录帐ID", from, to);
         }
 
