@@ -32,20 +32,29 @@ namespace WorkForms
         private Panel panel_商品列表;
         private ListBox lst_商品;
 
+        private Button 按钮(string name, string text, System.EventHandler click)
+        {
+            Button b = new Button();
+            b.Name = name;
+            b.Text = text;
+            b.Click += click;
+            return b;
+        }
+
         private void InitializeComponent()
         {
             this.panel_条件 = new Panel();
-            this.btn_上年 = new Button();
+            this.btn_上年 = this.按钮("btn_上年", "<", this.btn_上年_Click);
             this.lb_年份 = new Label();
-            this.btn_下年 = new Button();
+            this.btn_下年 = this.按钮("btn_下年", ">", this.btn_下年_Click);
             this.cb_月份 = new ComboBox();
-            this.btn_新增 = new Button();
-            this.btn_增加商品 = new Button();
-            this.btn_删除 = new Button();
-            this.btn_复制 = new Button();
-            this.btn_粘贴 = new Button();
-            this.btn_保存 = new Button();
-            this.btn_刷新 = new Button();
+            this.btn_新增 = this.按钮("btn_新增", "新增", this.btn_新增_Click);
+            this.btn_增加商品 = this.按钮("btn_增加商品", "增加商品", this.btn_增加商品_Click);
+            this.btn_删除 = this.按钮("btn_删除", "删除", this.btn_删除_Click);
+            this.btn_复制 = this.按钮("btn_复制", "复制", this.btn_复制_Click);
+            this.btn_粘贴 = this.按钮("btn_粘贴", "粘贴", this.btn_粘贴_Click);
+            this.btn_保存 = this.按钮("btn_保存", "保存", this.btn_保存_Click);
+            this.btn_刷新 = this.按钮("btn_刷新", "刷新", this.btn_刷新_Click);
             this.dgv_Main = new DataGridView();
             this.txt_日期 = new MyDateBox();
             this.cb_银行 = new MyComboBox();
@@ -68,15 +77,9 @@ namespace WorkForms
                 x += c.Width + 4;
                 this.panel_条件.Controls.Add(c);
             }
-            this.btn_上年.Name = "btn_上年";
-            this.btn_上年.Text = "<";
-            this.btn_上年.Click += new System.EventHandler(this.btn_上年_Click);
             this.lb_年份.Name = "lb_年份";
             this.lb_年份.TextAlign = ContentAlignment.MiddleCenter;
             this.lb_年份.TextChanged += new System.EventHandler(this.lb_年份_TextChanged);
-            this.btn_下年.Name = "btn_下年";
-            this.btn_下年.Text = ">";
-            this.btn_下年.Click += new System.EventHandler(this.btn_下年_Click);
             this.cb_月份.Name = "cb_月份";
             this.cb_月份.DropDownStyle = ComboBoxStyle.DropDownList;
             for (int m = 1; m <= 12; m++)
@@ -85,27 +88,6 @@ namespace WorkForms
             }
             this.cb_月份.SelectedIndex = this._月份 - 1;
             this.cb_月份.SelectedIndexChanged += new System.EventHandler(this.cb_月份_SelectedIndexChanged);
-            this.btn_新增.Name = "btn_新增";
-            this.btn_新增.Text = "新增";
-            this.btn_新增.Click += new System.EventHandler(this.btn_新增_Click);
-            this.btn_增加商品.Name = "btn_增加商品";
-            this.btn_增加商品.Text = "增加商品";
-            this.btn_增加商品.Click += new System.EventHandler(this.btn_增加商品_Click);
-            this.btn_删除.Name = "btn_删除";
-            this.btn_删除.Text = "删除";
-            this.btn_删除.Click += new System.EventHandler(this.btn_删除_Click);
-            this.btn_复制.Name = "btn_复制";
-            this.btn_复制.Text = "复制";
-            this.btn_复制.Click += new System.EventHandler(this.btn_复制_Click);
-            this.btn_粘贴.Name = "btn_粘贴";
-            this.btn_粘贴.Text = "粘贴";
-            this.btn_粘贴.Click += new System.EventHandler(this.btn_粘贴_Click);
-            this.btn_保存.Name = "btn_保存";
-            this.btn_保存.Text = "保存";
-            this.btn_保存.Click += new System.EventHandler(this.btn_保存_Click);
-            this.btn_刷新.Name = "btn_刷新";
-            this.btn_刷新.Text = "刷新";
-            this.btn_刷新.Click += new System.EventHandler(this.btn_刷新_Click);
             this.dgv_Main.Dock = DockStyle.Fill;
             this.dgv_Main.Name = "dgv_Main";
             this.dgv_Main.ReadOnly = true;

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Windows.Forms;
-using Frame.Database;
-using System.Collections;
 using System.Drawing;
+using System.Windows.Forms;
+using System.Collections;
 using Frame;
+using Frame.Database;
 using Common;
 using Parameters;
 
