@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Windows.Forms;
-using Frame.Database;
-using System.Collections;
 using System.Drawing;
+using System.Windows.Forms;
+using System.Collections;
 using Frame;
+using Frame.Database;
 using Common;
 using Parameters;
 
@@ -500,6 +500,14 @@ namespace WorkForms
             {
                 set_隐藏录入控件(true);
             }
+        }
+
+        /// <summary>
+        /// Enter and Escape go to the entry control's KeyDown, not to the grid around it.
+        /// </summary>
+        private void 录入_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey |= e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape;
         }
 
         private void 录入_KeyDown(object sender, KeyEventArgs e)
