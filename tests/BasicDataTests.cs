@@ -36,13 +36,14 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs action; the dialog it opens gets texts (control name, text, ...) and OK (the message boxes
-        /// its OK opens get OK: a timer tick does not nest), a refused one is closed; message boxes get OK.
-        /// Returns the message boxes' texts.
+        /// Runs action; the dialog it opens gets each round of texts (control name, text, ...) and OK
+        /// (the message boxes its OK opens get OK: a timer tick does not nest); a dialog that refused
+        /// stays open for the next round, or is closed after the last. Returns the message boxes' texts.
         /// </summary>
-        static string Answer(System.Action action, params string[] texts)
+        static string Answer(System.Action action, params string[][] rounds)
         {
             string seen = "";
+            int round = 0;
             string boxes = TestUi.Answer(action, d =>
             {
                 if (!(d is FrmBaseDialog))
@@ -50,12 +51,16 @@ namespace Tests
                     TestUi.Ok(d);
                     return;
                 }
-                for (int i = 0; i < texts.Length; i += 2)
+                for (int i = 0; i < rounds[round].Length; i += 2)
                 {
-                    C(d, texts[i]).Text = texts[i + 1];
+                    C(d, rounds[round][i]).Text = rounds[round][i + 1];
                 }
                 seen += TestUi.Answer(() => TestUi.Ok(d), TestUi.Ok);
-                if (d.DialogResult == DialogResult.None)
+                if (d.DialogResult == DialogResult.None && ++round < rounds.Length)
+                {
+                    d.Tag = null;
+                }
+                else if (d.DialogResult == DialogResult.None)
                 {
                     d.Close();
                 }
@@ -92,9 +97,12 @@ namespace Tests
         {
             Frm_往来 f = Open<Frm_往来>();
             Click(f, "btn_新增", "txt_名称", "华为公司", "txt_联系方式", "123");
-            Assert.Contains("名称不能为空", Click(f, "btn_新增", "txt_名称", " "));
-            Assert.Contains("已经存在", Click(f, "btn_新增", "txt_名称", "华为公司"));
-            Assert.Equal(1, List(f).Rows.Count);
+            string boxes = Answer(((Button)C(f, "btn_新增")).PerformClick,
+                new[] { "txt_名称", " " }, new[] { "txt_名称", "华为公司" }, new[] { "txt_名称", "小米" });
+            Assert.Contains("名称不能为空", boxes);
+            Assert.Contains("已经存在", boxes);
+            Assert.Equal(2, List(f).Rows.Count);
+            C(f, "txt_查找").Text = "华为";
             string code = CommonBiz.ShuRuMa("华为公司");
             Assert.NotEqual("", code);
             Assert.Equal(code, List(f).Rows[0]["编码"]);
@@ -112,7 +120,7 @@ namespace Tests
             Click(f, "btn_新增", "txt_分类名称", "进货", "cb_收入或支出", "支出", "cb_商品增减", "增加");
             DataGridView dgv = (DataGridView)C(f, "dgvList");
             MethodInfo dbl = typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
-            Answer(() => dbl.Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, 0) }), "txt_分类名称", "销售", "cb_收入或支出", "收入");
+            Answer(() => dbl.Invoke(dgv, new object[] { new DataGridViewCellEventArgs(0, 0) }), new[] { "txt_分类名称", "销售", "cb_收入或支出", "收入" });
             o_FenLei o = new db_FenLei().SelectObjs<o_FenLei>(null)[0];
             Assert.Equal("销售|收入|增加|" + CommonBiz.ShuRuMa("销售"), o.分类名称 + "|" + o.收入或支出 + "|" + o.商品增减 + "|" + o.分类编码);
             f.Close();

@@ -68,9 +68,9 @@ namespace Common
 
         /// <summary>
         /// A dialog's OK: refuses an empty name or one that exists already, else saves; on refusal or a
-        /// failed save it says why and keeps the dialog open.
+        /// failed save it says why and returns false, and the dialog's result is None again.
         /// </summary>
-        public static void 保存(Form dlg, string strName, Func<bool> isExist, Func<bool> save)
+        public static bool 保存(Form dlg, string strName, Func<bool> isExist, Func<bool> save)
         {
             string msg = strName == "" ? "名称不能为空!"
                 : isExist() ? "“" + strName + "”已经存在!"
@@ -80,6 +80,7 @@ namespace Common
                 MessageBox.Show(msg);
                 dlg.DialogResult = DialogResult.None;
             }
+            return msg == null;
         }
     }
 }

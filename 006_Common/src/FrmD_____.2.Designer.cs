@@ -21,7 +21,7 @@ namespace Common
             BasicData.行(this.panel_Main, 2, "售价", this.txt_售价);
             BasicData.行(this.panel_Main, 3, "分类编号", this.cb_分类编号);
             BasicData.行(this.panel_Main, 4, "商品备注", this.txt_商品备注);
-            this.btn_Ok.Click += this.btn_Ok_Click;
+            this.FormClosing += this.FrmD_新增商品_FormClosing;
             this.Load += this.FrmD_新增商品_Load;
             this.Name = "FrmD_新增商品";
         }

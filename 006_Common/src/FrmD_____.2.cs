@@ -34,8 +34,15 @@ namespace Common
             this.txt_商品备注.Text = obj.商品备注;
         }
 
-        private void btn_Ok_Click(object sender, EventArgs e)
+        /// <summary>
+        /// OK saves the entry; an empty or existing name is refused and the dialog stays open.
+        /// </summary>
+        private void FrmD_新增商品_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                return;
+            }
             obj.品名 = this.txt_品名.Text.Trim();
             obj.条码 = this.txt_条码.Text.Trim();
             decimal.TryParse(this.txt_售价.Text, out decimal d);
@@ -44,7 +51,7 @@ namespace Common
             obj.商品备注 = this.txt_商品备注.Text.Trim();
             obj.拼音码 = CommonBiz.ShuRuMa(obj.品名);
             db_Goods db = new db_Goods();
-            BasicData.保存(this, obj.品名, () => db.isExist(obj.品名, obj.商品ID),
+            e.Cancel = !BasicData.保存(this, obj.品名, () => db.isExist(obj.品名, obj.商品ID),
                 () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
         }
     }

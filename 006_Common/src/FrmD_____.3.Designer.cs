@@ -19,7 +19,7 @@ namespace Common
             BasicData.行(this.panel_Main, 0, "分类名称", this.txt_分类名称);
             BasicData.行(this.panel_Main, 1, "收入或支出", this.cb_收入或支出);
             BasicData.行(this.panel_Main, 2, "商品增减", this.cb_商品增减);
-            this.btn_Ok.Click += this.btn_Ok_Click;
+            this.FormClosing += this.FrmD_增加分类_FormClosing;
             this.Load += this.FrmD_增加分类_Load;
             this.Name = "FrmD_增加分类";
         }

@@ -30,14 +30,21 @@ namespace Common
             this.cb_商品增减.Text = obj.商品增减;
         }
 
-        private void btn_Ok_Click(object sender, EventArgs e)
+        /// <summary>
+        /// OK saves the entry; an empty or existing name is refused and the dialog stays open.
+        /// </summary>
+        private void FrmD_增加分类_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                return;
+            }
             obj.分类名称 = this.txt_分类名称.Text.Trim();
             obj.收入或支出 = this.cb_收入或支出.Text.Trim();
             obj.商品增减 = this.cb_商品增减.Text.Trim();
             obj.分类编码 = CommonBiz.ShuRuMa(obj.分类名称);
             db_FenLei db = new db_FenLei();
-            BasicData.保存(this, obj.分类名称, () => db.isExist(obj.分类名称, obj.分类ID),
+            e.Cancel = !BasicData.保存(this, obj.分类名称, () => db.isExist(obj.分类名称, obj.分类ID),
                 () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
         }
     }

@@ -15,7 +15,7 @@ namespace Common
             BasicData.行(this.panel_Main, 0, "名称", this.txt_名称);
             BasicData.行(this.panel_Main, 1, "联系方式", this.txt_联系方式);
             BasicData.行(this.panel_Main, 2, "备注", this.txt_备注);
-            this.btn_Ok.Click += this.btn_Ok_Click;
+            this.FormClosing += this.FrmD_增加往来_FormClosing;
             this.Load += this.FrmD_增加往来_Load;
             this.Name = "FrmD_增加往来";
         }

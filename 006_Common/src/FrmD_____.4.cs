@@ -30,14 +30,21 @@ namespace Common
             this.txt_备注.Text = obj.备注;
         }
 
-        private void btn_Ok_Click(object sender, EventArgs e)
+        /// <summary>
+        /// OK saves the entry; an empty or existing name is refused and the dialog stays open.
+        /// </summary>
+        private void FrmD_增加往来_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                return;
+            }
             obj.名称 = this.txt_名称.Text.Trim();
             obj.联系方式 = this.txt_联系方式.Text.Trim();
             obj.备注 = this.txt_备注.Text.Trim();
             obj.编码 = CommonBiz.ShuRuMa(obj.名称);
             db_WangLai db = new db_WangLai();
-            BasicData.保存(this, obj.名称, () => db.isExist(obj.名称, obj.往来ID),
+            e.Cancel = !BasicData.保存(this, obj.名称, () => db.isExist(obj.名称, obj.往来ID),
                 () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
         }
     }

@@ -27,12 +27,19 @@ namespace Common
             this.txt_摘要.Text = obj.摘要;
         }
 
-        private void btn_Ok_Click(object sender, EventArgs e)
+        /// <summary>
+        /// OK saves the entry; an empty or existing name is refused and the dialog stays open.
+        /// </summary>
+        private void FrmD_增加摘要_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                return;
+            }
             obj.摘要 = this.txt_摘要.Text.Trim();
             obj.摘要拼音码 = CommonBiz.ShuRuMa(obj.摘要);
             db_ZhaiYao db = new db_ZhaiYao();
-            BasicData.保存(this, obj.摘要, () => db.isExist(obj.摘要, obj.摘要ID),
+            e.Cancel = !BasicData.保存(this, obj.摘要, () => db.isExist(obj.摘要, obj.摘要ID),
                 () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
         }
     }

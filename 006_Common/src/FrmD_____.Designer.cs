@@ -22,7 +22,7 @@ namespace Common
             BasicData.行(this.panel_Main, 3, "图片编号", this.txt_图片编号);
             BasicData.行(this.panel_Main, 4, "排序", this.txt_排序);
             BasicData.行(this.panel_Main, 5, "备注", this.txt_备注);
-            this.btn_Ok.Click += this.btn_Ok_Click;
+            this.FormClosing += this.FrmD_增加银行_FormClosing;
             this.Load += this.FrmD_增加银行_Load;
             this.Name = "FrmD_增加银行";
         }

@@ -32,8 +32,15 @@ namespace Common
             this.txt_备注.Text = obj.备注;
         }
 
-        private void btn_Ok_Click(object sender, EventArgs e)
+        /// <summary>
+        /// OK saves the entry; an empty or existing name is refused and the dialog stays open.
+        /// </summary>
+        private void FrmD_增加银行_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this.DialogResult != DialogResult.OK)
+            {
+                return;
+            }
             obj.银行名称 = this.txt_银行名称.Text.Trim();
             obj.户名 = this.txt_户名.Text.Trim();
             obj.卡号 = this.txt_卡号.Text.Trim();
@@ -42,7 +49,7 @@ namespace Common
             obj.排序 = n;
             obj.备注 = this.txt_备注.Text.Trim();
             db_YinHang db = new db_YinHang();
-            BasicData.保存(this, obj.银行名称, () => db.isExist(obj.银行名称, obj.银行ID),
+            e.Cancel = !BasicData.保存(this, obj.银行名称, () => db.isExist(obj.银行名称, obj.银行ID),
                 () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
         }
     }
