@@ -5,6 +5,7 @@ namespace Common.Controls
     using System.Windows.Forms;
     using System;
     using System.ComponentModel;
+    using System.Drawing;
 
     public partial class MonthInterval : UserControl
     {
@@ -44,9 +45,7 @@ namespace Common.Controls
             this.RefreshMonths();
         }
 
-        /// <summary>
-        /// 切换显示：一个月（intervalMode 2）与全年（intervalMode 1），以当前日期为准
-        /// </summary>
+        // 切换显示：一个月（intervalMode 2）与全年（intervalMode 1），以当前日期为准
         public void RefreshMonths()
         {
             this.intervalMode = 3 - this.intervalMode;
@@ -70,10 +69,10 @@ namespace Common.Controls
         public void SetHorizontal(bool horizontal)
         {
             this.isHorizontal = horizontal;
-            this.lb_To.Location = horizontal ? new System.Drawing.Point(82, 6) : new System.Drawing.Point(0, 34);
-            this.dtp_To.Location = horizontal ? new System.Drawing.Point(100, 2) : new System.Drawing.Point(18, 30);
-            this.btn_Switch.Location = horizontal ? new System.Drawing.Point(184, 1) : new System.Drawing.Point(102, 1);
-            this.Size = horizontal ? new System.Drawing.Size(234, 28) : new System.Drawing.Size(152, 56);
+            this.lb_To.Location = horizontal ? new Point(82, 6) : new Point(0, 34);
+            this.dtp_To.Location = horizontal ? new Point(100, 2) : new Point(18, 30);
+            this.btn_Switch.Location = horizontal ? new Point(184, 1) : new Point(102, 1);
+            this.Size = horizontal ? new Size(234, 28) : new Size(152, 56);
         }
 
         private void dtp_ValueChanged(object sender, EventArgs e)
@@ -88,9 +87,6 @@ namespace Common.Controls
 
         public event ValueChangeHanlder ValueChanged;
 
-        /// <summary>
-        /// 开始月的第一天
-        /// </summary>
         [Description("返回值：开始日期")]
         public DateTime _BeginMonth
         {
@@ -111,9 +107,6 @@ namespace Common.Controls
             }
         }
 
-        /// <summary>
-        /// 结束月的最后一天
-        /// </summary>
         [Description("返回值：结束日期")]
         public DateTime _EndMonth
         {
