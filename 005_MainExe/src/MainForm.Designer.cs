@@ -10,8 +10,6 @@ namespace MainSpace
 		private void InitializeComponent()
 		{
 			this.menuStrip1 = new MenuStrip();
-			this.menuStrip1.Name = "menuStrip1";
-			this.menuStrip1.Dock = DockStyle.Top;
 			this.ClientSize = new Size(1000, 680);
 			this.Controls.Add(this.menuStrip1);
 			this.IsMdiContainer = true;

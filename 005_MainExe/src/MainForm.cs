@@ -11,9 +11,6 @@ using System.Windows.Forms;
 
 namespace MainSpace
 {
-	/// <summary>
-	/// The main window: settings and database at start, the first-run welcome, the login, and a menu of the operator's rights.
-	/// </summary>
 	public partial class MainForm : Form
 	{
 		public bool isIniOk;
@@ -45,9 +42,7 @@ namespace MainSpace
 			}
 		}
 
-		/// <summary>
-		/// appSettings keys are global_Set field names; paths are relative to the exe's folder. Keys not set keep their value.
-		/// </summary>
+		/// <summary>appSettings keys are global_Set fields; paths are relative to the exe's folder.</summary>
 		private void ReadSettings()
 		{
 			string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -63,9 +58,6 @@ namespace MainSpace
 			}
 		}
 
-		/// <summary>
-		/// A new database gets operator 1, 系统管理员, with an empty password and every right of the rights XML.
-		/// </summary>
 		private void FirstRun_建立管理员()
 		{
 			new db_Operator().Insert(new { 操作员ID = 1, 操作员名称 = "系统管理员", 密码 = "" });
@@ -85,9 +77,6 @@ namespace MainSpace
 			}
 		}
 
-		/// <summary>
-		/// The login dialog until a right password or cancel; then the menu of the operator's rights.
-		/// </summary>
 		public void Login(string name)
 		{
 			using (FrmD_Login login = new FrmD_Login(name))
@@ -109,29 +98,20 @@ namespace MainSpace
 			Dictionary<int, ToolStripMenuItem> items = new Dictionary<int, ToolStripMenuItem>();
 			foreach (DataRow row in new db_Right().SelectAllMenu(global_Set.sNowOperatorID).Tables[0].Rows)
 			{
-				ToolStripMenuItem item = new ToolStripMenuItem(row["菜单标题"].ToString());
-				item.Tag = row;
-				items[Convert.ToInt32(row["权限ID"])] = item;
-				if (Convert.ToInt32(row["菜单层次"]) == 1)
+				ToolStripMenuItem item = new ToolStripMenuItem(row["菜单标题"].ToString()) { Tag = row };
+				items[(int)row["权限ID"]] = item;
+				if ((int)row["菜单层次"] == 1)
 				{
 					this.menuStrip1.Items.Add(item);
 				}
-				else if (items.ContainsKey(Convert.ToInt32(row["上级菜单ID"])))
+				else if (items.TryGetValue((int)row["上级菜单ID"], out ToolStripMenuItem parent))
 				{
-					items[Convert.ToInt32(row["上级菜单ID"])].DropDownItems.Add(item);
+					parent.DropDownItems.Add(item);
 					item.Click += new EventHandler(this.menuItem_Click);
 				}
 			}
 		}
 
-		private static int ToInt(object value)
-		{
-			return value == DBNull.Value ? 0 : Convert.ToInt32(value);
-		}
-
-		/// <summary>
-		/// Loads the row's class from its DLL beside the exe and opens it modal or as an MDI child.
-		/// </summary>
 		private void menuItem_Click(object sender, EventArgs e)
 		{
 			DataRow row = (DataRow)((ToolStripMenuItem)sender).Tag;
@@ -140,15 +120,13 @@ namespace MainSpace
 			{
 				Assembly assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, row["DLL名称"].ToString()));
 				Type type = assembly.GetType(row["程序访问名称"].ToString(), true);
-				ConstructorInfo[] ctors = type.GetConstructors();
-				bool byCaption = ctors.Length == 1 && ctors[0].GetParameters().Length == 1 && ctors[0].GetParameters()[0].ParameterType == typeof(string);
-				Form form = (Form)(byCaption ? Activator.CreateInstance(type, caption) : Activator.CreateInstance(type));
+				Form form = (Form)(type.GetConstructor(Type.EmptyTypes) == null ? Activator.CreateInstance(type, caption) : Activator.CreateInstance(type));
 				ControlParameters parameters = new ControlParameters
 				{
 					Caption = caption,
 					FunctionName = row["业务权限名称"].ToString(),
-					isModalWindow = ToInt(row["是否模式窗口"]) == 1,
-					isMdiWindow = ToInt(row["是否MDI窗口"]) == 1
+					isModalWindow = row["是否模式窗口"].Equals(1),
+					isMdiWindow = row["是否MDI窗口"].Equals(1)
 				};
 				FieldInfo field = type.GetField("InParameters");
 				if (field != null)

@@ -5,9 +5,7 @@ namespace Parameters
     using System.Data;
     using Frame;
 
-    /// <summary>
-    /// The rights are the rows of the rights XML (global_Set.xml_RightFile); the database holds who was granted which 权限ID.
-    /// </summary>
+    /// <summary>The rights are the rows of the rights XML; the database holds who was granted which 权限ID.</summary>
     public partial class db_Right
     {
         private static DataSet xmlRights;
@@ -18,7 +16,12 @@ namespace Parameters
             if (forceRead || xmlRights == null || xmlRightsFile != global_Set.xml_RightFile)
             {
                 DataSet ds = new DataSet();
-                ds.ReadXml(global_Set.xml_RightFile);
+                DataTable table = ds.Tables.Add("Right");
+                foreach (string name in new[] { "权限ID", "菜单层次", "菜单顺序", "上级菜单ID", "是否模式窗口", "是否MDI窗口" })
+                {
+                    table.Columns.Add(name, typeof(int));
+                }
+                ds.ReadXml(global_Set.xml_RightFile, XmlReadMode.InferSchema);
                 xmlRights = ds;
                 xmlRightsFile = global_Set.xml_RightFile;
             }
@@ -40,17 +43,12 @@ namespace Parameters
             return ds;
         }
 
-        /// <summary>
-        /// The rows of the rights XML that strCondition (a DataView filter, null for all) selects.
-        /// </summary>
         public DataSet AllMenuInXML(string strCondition)
         {
             return Narrow(ReadRights(false), strCondition, null);
         }
 
-        /// <summary>
-        /// The rights the operator holds directly or through a role, narrowed by strFilter; forceRead reads the XML afresh.
-        /// </summary>
+        /// <summary>The rights the operator holds directly or through a role, narrowed by strFilter.</summary>
         public DataSet SelectOperatorRightByCond(string strOperatorID, string strFilter, bool forceRead)
         {
             DataSet ds = dbFunction.GetDataSet("SELECT 权限ID FROM t_OperatorRight WHERE 操作员ID = @p0 UNION "

@@ -25,9 +25,7 @@ namespace Parameters
         }
  
                 
-        /// <summary>
-        /// Deletes the grants (t_OperatorRight and t_RoleRight rows) that strRight names; true when one was deleted.
-        /// </summary>
+        /// <summary>Deletes the grants (t_OperatorRight, t_RoleRight) strRight names; true when one was.</summary>
         public bool DeleteByCond(string strRight) 
         {
             int n1 = 0, n2 = 0;
@@ -133,9 +131,7 @@ namespace Parameters
 
         }
 
-        /// <summary>
-        /// The operator's row when name and password match, else null.
-        /// </summary>
+        /// <summary>The operator's row when name and password match, else null.</summary>
         public DataRow CheckPassword(string strName, string strPassword)
         {
             DataSet ds = dbFunction.GetDataSet("SELECT * FROM t_Operator WHERE 操作员名称 = @p0 AND 密码 = @p1", strName, strPassword);

@@ -386,9 +386,7 @@ namespace MainExe.bin.Debug.Documents
 				base.Rows.Remove(row);
 			}
 
-			/// <summary>
-			/// One column per property of RightRow, of the property's type.
-			/// </summary>
+			/// <summary>One column per property of RightRow, of its type.</summary>
 			[DebuggerNonUserCode]
 			private void InitClass()
 			{
@@ -399,9 +397,7 @@ namespace MainExe.bin.Debug.Documents
 				this.InitVars();
 			}
 
-			/// <summary>
-			/// Each columnX field is the table's column X.
-			/// </summary>
+			/// <summary>Each columnX field is the table's column X.</summary>
 			[DebuggerNonUserCode]
 			internal void InitVars()
 			{
@@ -414,33 +410,6 @@ namespace MainExe.bin.Debug.Documents
 				}
 			}
 
-			[DebuggerNonUserCode]
-			protected override void OnRowChanged(DataRowChangeEventArgs e)
-			{
-				base.OnRowChanged(e);
-				this.RightRowChanged?.Invoke(this, new NewSea.RightRowChangeEvent((NewSea.RightRow)e.Row, e.Action));
-			}
-
-			[DebuggerNonUserCode]
-			protected override void OnRowChanging(DataRowChangeEventArgs e)
-			{
-				base.OnRowChanging(e);
-				this.RightRowChanging?.Invoke(this, new NewSea.RightRowChangeEvent((NewSea.RightRow)e.Row, e.Action));
-			}
-
-			[DebuggerNonUserCode]
-			protected override void OnRowDeleted(DataRowChangeEventArgs e)
-			{
-				base.OnRowDeleted(e);
-				this.RightRowDeleted?.Invoke(this, new NewSea.RightRowChangeEvent((NewSea.RightRow)e.Row, e.Action));
-			}
-
-			[DebuggerNonUserCode]
-			protected override void OnRowDeleting(DataRowChangeEventArgs e)
-			{
-				base.OnRowDeleting(e);
-				this.RightRowDeleting?.Invoke(this, new NewSea.RightRowChangeEvent((NewSea.RightRow)e.Row, e.Action));
-			}
 		}
 
 		public delegate void RightRowChangeEventHandler(object sender, NewSea.RightRowChangeEvent e);
@@ -486,300 +455,162 @@ namespace MainExe.bin.Debug.Documents
 			[DebuggerNonUserCode]
 			public int 权限ID
 			{
-				get
-				{
-					return this.Get<int>(this.tableRight.权限IDColumn);
-				}
-				set
-				{
-					this[this.tableRight.权限IDColumn] = value;
-				}
+				get { return this.Get<int>("权限ID"); }
+				set { this["权限ID"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 权限类别
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.权限类别Column);
-				}
-				set
-				{
-					this[this.tableRight.权限类别Column] = value;
-				}
+				get { return this.Get<string>("权限类别"); }
+				set { this["权限类别"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 业务权限名称
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.业务权限名称Column);
-				}
-				set
-				{
-					this[this.tableRight.业务权限名称Column] = value;
-				}
+				get { return this.Get<string>("业务权限名称"); }
+				set { this["业务权限名称"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 多窗口限制
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.多窗口限制Column);
-				}
-				set
-				{
-					this[this.tableRight.多窗口限制Column] = value;
-				}
+				get { return this.Get<string>("多窗口限制"); }
+				set { this["多窗口限制"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public int 菜单层次
 			{
-				get
-				{
-					return this.Get<int>(this.tableRight.菜单层次Column);
-				}
-				set
-				{
-					this[this.tableRight.菜单层次Column] = value;
-				}
+				get { return this.Get<int>("菜单层次"); }
+				set { this["菜单层次"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public int 菜单顺序
 			{
-				get
-				{
-					return this.Get<int>(this.tableRight.菜单顺序Column);
-				}
-				set
-				{
-					this[this.tableRight.菜单顺序Column] = value;
-				}
+				get { return this.Get<int>("菜单顺序"); }
+				set { this["菜单顺序"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 菜单标题
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.菜单标题Column);
-				}
-				set
-				{
-					this[this.tableRight.菜单标题Column] = value;
-				}
+				get { return this.Get<string>("菜单标题"); }
+				set { this["菜单标题"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public int 上级菜单ID
 			{
-				get
-				{
-					return this.Get<int>(this.tableRight.上级菜单IDColumn);
-				}
-				set
-				{
-					this[this.tableRight.上级菜单IDColumn] = value;
-				}
+				get { return this.Get<int>("上级菜单ID"); }
+				set { this["上级菜单ID"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string DLL名称
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.DLL名称Column);
-				}
-				set
-				{
-					this[this.tableRight.DLL名称Column] = value;
-				}
+				get { return this.Get<string>("DLL名称"); }
+				set { this["DLL名称"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 程序访问名称
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.程序访问名称Column);
-				}
-				set
-				{
-					this[this.tableRight.程序访问名称Column] = value;
-				}
+				get { return this.Get<string>("程序访问名称"); }
+				set { this["程序访问名称"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public int 按钮坐标_X
 			{
-				get
-				{
-					return this.Get<int>(this.tableRight.按钮坐标_XColumn);
-				}
-				set
-				{
-					this[this.tableRight.按钮坐标_XColumn] = value;
-				}
+				get { return this.Get<int>("按钮坐标_X"); }
+				set { this["按钮坐标_X"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public int 按钮坐标_Y
 			{
-				get
-				{
-					return this.Get<int>(this.tableRight.按钮坐标_YColumn);
-				}
-				set
-				{
-					this[this.tableRight.按钮坐标_YColumn] = value;
-				}
+				get { return this.Get<int>("按钮坐标_Y"); }
+				set { this["按钮坐标_Y"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 按钮图片
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.按钮图片Column);
-				}
-				set
-				{
-					this[this.tableRight.按钮图片Column] = value;
-				}
+				get { return this.Get<string>("按钮图片"); }
+				set { this["按钮图片"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 按钮分类
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.按钮分类Column);
-				}
-				set
-				{
-					this[this.tableRight.按钮分类Column] = value;
-				}
+				get { return this.Get<string>("按钮分类"); }
+				set { this["按钮分类"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 附加信息
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.附加信息Column);
-				}
-				set
-				{
-					this[this.tableRight.附加信息Column] = value;
-				}
+				get { return this.Get<string>("附加信息"); }
+				set { this["附加信息"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 程序分类
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.程序分类Column);
-				}
-				set
-				{
-					this[this.tableRight.程序分类Column] = value;
-				}
+				get { return this.Get<string>("程序分类"); }
+				set { this["程序分类"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 系统功能
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.系统功能Column);
-				}
-				set
-				{
-					this[this.tableRight.系统功能Column] = value;
-				}
+				get { return this.Get<string>("系统功能"); }
+				set { this["系统功能"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public int 是否显示菜单
 			{
-				get
-				{
-					return this.Get<int>(this.tableRight.是否显示菜单Column);
-				}
-				set
-				{
-					this[this.tableRight.是否显示菜单Column] = value;
-				}
+				get { return this.Get<int>("是否显示菜单"); }
+				set { this["是否显示菜单"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public int 是否显示按钮
 			{
-				get
-				{
-					return this.Get<int>(this.tableRight.是否显示按钮Column);
-				}
-				set
-				{
-					this[this.tableRight.是否显示按钮Column] = value;
-				}
+				get { return this.Get<int>("是否显示按钮"); }
+				set { this["是否显示按钮"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public int 是否模式窗口
 			{
-				get
-				{
-					return this.Get<int>(this.tableRight.是否模式窗口Column);
-				}
-				set
-				{
-					this[this.tableRight.是否模式窗口Column] = value;
-				}
+				get { return this.Get<int>("是否模式窗口"); }
+				set { this["是否模式窗口"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public int 是否MDI窗口
 			{
-				get
-				{
-					return this.Get<int>(this.tableRight.是否MDI窗口Column);
-				}
-				set
-				{
-					this[this.tableRight.是否MDI窗口Column] = value;
-				}
+				get { return this.Get<int>("是否MDI窗口"); }
+				set { this["是否MDI窗口"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 按钮样式
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.按钮样式Column);
-				}
-				set
-				{
-					this[this.tableRight.按钮样式Column] = value;
-				}
+				get { return this.Get<string>("按钮样式"); }
+				set { this["按钮样式"] = value; }
 			}
 
 			[DebuggerNonUserCode]
 			public string 功能说明
 			{
-				get
-				{
-					return this.Get<string>(this.tableRight.功能说明Column);
-				}
-				set
-				{
-					this[this.tableRight.功能说明Column] = value;
-				}
+				get { return this.Get<string>("功能说明"); }
+				set { this["功能说明"] = value; }
 			}
 
 			[DebuggerNonUserCode]
@@ -788,10 +619,8 @@ namespace MainExe.bin.Debug.Documents
 				this.tableRight = (NewSea.RightDataTable)this.Table;
 			}
 
-			/// <summary>
-			/// An empty (DBNull) column reads as the type's default.
-			/// </summary>
-			private T Get<T>(DataColumn column)
+			/// <summary>An empty (DBNull) column reads as the type's default.</summary>
+			private T Get<T>(string column)
 			{
 				return this.IsNull(column) ? default(T) : (T)Convert.ChangeType(this[column], typeof(T));
 			}
