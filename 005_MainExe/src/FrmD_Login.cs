@@ -6,9 +6,6 @@ using System.Windows.Forms;
 
 namespace MainSpace
 {
-	/// <summary>
-	/// Login: operator and password checked against t_Operator; a wrong one is refused and may be tried again.
-	/// </summary>
 	public partial class FrmD_Login : FrmBaseDialog
 	{
 		public DataRow Operator;
@@ -24,9 +21,7 @@ namespace MainSpace
 			this.ActiveControl = this.txt_Password;
 		}
 
-		/// <summary>
-		/// OK closes only for a right password: under Mono DialogResult = OK starts the close at once, so a wrong one cancels it here.
-		/// </summary>
+		/// <summary>Under Mono DialogResult = OK closes at once, so a wrong password cancels the close here.</summary>
 		protected override void OnFormClosing(FormClosingEventArgs e)
 		{
 			if (this.DialogResult == DialogResult.OK)

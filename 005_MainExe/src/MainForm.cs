@@ -50,11 +50,7 @@ namespace MainSpace
 			foreach (string key in ConfigurationManager.AppSettings.AllKeys)
 			{
 				string value = ConfigurationManager.AppSettings[key];
-				if (key != "DB_备份前缀")
-				{
-					value = Path.GetFullPath(Path.Combine(dir, value));
-				}
-				typeof(global_Set).GetField(key).SetValue(null, value);
+				typeof(global_Set).GetField(key).SetValue(null, key == "DB_备份前缀" ? value : Path.GetFullPath(Path.Combine(dir, value)));
 			}
 		}
 
@@ -128,11 +124,7 @@ namespace MainSpace
 					isModalWindow = row["是否模式窗口"].Equals(1),
 					isMdiWindow = row["是否MDI窗口"].Equals(1)
 				};
-				FieldInfo field = type.GetField("InParameters");
-				if (field != null)
-				{
-					field.SetValue(form, parameters);
-				}
+				type.GetField("InParameters")?.SetValue(form, parameters);
 				form.Text = caption;
 				if (parameters.isModalWindow)
 				{
@@ -149,8 +141,7 @@ namespace MainSpace
 			}
 			catch (Exception ex)
 			{
-				Exception inner = ex is TargetInvocationException && ex.InnerException != null ? ex.InnerException : ex;
-				MessageBox.Show("无法打开“" + caption + "”：" + inner.Message, "错误");
+				MessageBox.Show("无法打开“" + caption + "”：" + (ex.InnerException ?? ex).Message, "错误");
 			}
 		}
 	}

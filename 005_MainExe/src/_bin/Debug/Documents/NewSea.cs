@@ -401,12 +401,9 @@ namespace MainExe.bin.Debug.Documents
 			[DebuggerNonUserCode]
 			internal void InitVars()
 			{
-				foreach (FieldInfo f in typeof(NewSea.RightDataTable).GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+				foreach (DataColumn c in base.Columns)
 				{
-					if (f.FieldType == typeof(DataColumn))
-					{
-						f.SetValue(this, base.Columns[f.Name.Substring(6)]);
-					}
+					typeof(NewSea.RightDataTable).GetField("column" + c.ColumnName, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(this, c);
 				}
 			}
 
