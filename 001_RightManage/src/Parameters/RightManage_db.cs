@@ -25,7 +25,9 @@ namespace Parameters
         }
  
                 
-        /// <summary>Deletes the grants (t_OperatorRight, t_RoleRight) strRight names; true when one was.</summary>
+        /// <summary>
+        /// Deletes the grants (t_OperatorRight, t_RoleRight) strRight names; true when one was.
+        /// </summary>
         public bool DeleteByCond(string strRight) 
         {
             int n1 = 0, n2 = 0;
