@@ -1,6 +1,5 @@
 using Frame;
 using Parameters;
-using System;
 using System.Data;
 using System.Windows.Forms;
 

@@ -5,7 +5,7 @@ namespace Parameters
     using System.Data;
     using Frame;
 
-    /// <summary>The rights are the rows of the rights XML; the database holds who was granted which 权限ID.</summary>
+    /// <summary>The rights are the rows of the rights XML; the database holds the grants.</summary>
     public partial class db_Right
     {
         private static DataSet xmlRights;
