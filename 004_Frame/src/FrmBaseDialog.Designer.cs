@@ -9,29 +9,10 @@ namespace Frame
     {
         private void InitializeComponent()
         {
-            this.panel_Bottom = new Panel();
-            this.panel_BottomBtn = new Panel();
-            this.btn_Ok = new ButtonX();
-            this.btn_Cancel = new ButtonX();
-            this.panel_Bottom.Controls.Add(this.panel_BottomBtn);
-            this.panel_Bottom.Dock = DockStyle.Bottom;
-            this.panel_Bottom.Name = "panel_Bottom";
-            this.panel_Bottom.Size = new Size(400, 40);
-            this.panel_BottomBtn.Controls.Add(this.btn_Ok);
-            this.panel_BottomBtn.Controls.Add(this.btn_Cancel);
-            this.panel_BottomBtn.Dock = DockStyle.Right;
-            this.panel_BottomBtn.Name = "panel_BottomBtn";
-            this.panel_BottomBtn.Size = new Size(170, 40);
-            this.btn_Ok.Location = new Point(4, 8);
-            this.btn_Ok.Name = "btn_Ok";
-            this.btn_Ok.Size = new Size(75, 24);
-            this.btn_Ok.Text = "确定";
-            this.btn_Ok.Click += new EventHandler(this.btn_Ok_Click);
-            this.btn_Cancel.Location = new Point(88, 8);
-            this.btn_Cancel.Name = "btn_Cancel";
-            this.btn_Cancel.Size = new Size(75, 24);
-            this.btn_Cancel.Text = "取消";
-            this.btn_Cancel.Click += new EventHandler(this.btn_Cancel_Click);
+            this.panel_BottomBtn = new Panel { Dock = DockStyle.Right, Name = "panel_BottomBtn", Width = 170 };
+            this.panel_Bottom = new Panel { Dock = DockStyle.Bottom, Name = "panel_Bottom", Height = 40, Controls = { this.panel_BottomBtn } };
+            CommonX.Add(this.panel_BottomBtn, this.btn_Ok = new ButtonX(), "btn_Ok", "确定", 4, 8, 75, 24).Click += new EventHandler(this.btn_Ok_Click);
+            CommonX.Add(this.panel_BottomBtn, this.btn_Cancel = new ButtonX(), "btn_Cancel", "取消", 88, 8, 75, 24).Click += new EventHandler(this.btn_Cancel_Click);
             this.Controls.Add(this.panel_Bottom);
             this.panel_Bottom.SendToBack();
             this.AcceptButton = this.btn_Ok;
@@ -69,9 +50,6 @@ namespace Frame
             base.OnLoad(e);
         }
 
-        /// <summary>
-        /// A modal dialog closes on the result.
-        /// </summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             if (!this.isRefused)

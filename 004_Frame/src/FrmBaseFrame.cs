@@ -32,9 +32,6 @@ namespace Frame
         /// Close goes through the normal closing path, so FormClosing handlers in derived forms
         /// still run.
         /// </summary>
-        /// <summary>
-        /// Double buffering for the form and every control in it, so what it draws does not flicker.
-        /// </summary>
         protected void SetAll_双缓存()
         {
             this.SetDoubleBuffered(this);

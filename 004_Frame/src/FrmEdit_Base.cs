@@ -54,8 +54,7 @@ namespace Frame
 
         /// <summary>
         /// Record-editing base form with a grid, a search box and add, edit, save, delete and
-        /// cancel buttons. A derived form puts its edit controls in panel_Edit, each with Tag = its
-        /// field name (the 非空/唯一/联合唯一 checks read their Text), and overrides the hooks below.
+        /// cancel buttons.
         /// </summary>
         public FrmEdit_Base()
         {
@@ -84,34 +83,19 @@ namespace Frame
             this.Load_AllData(0);
         }
 
-        /// <summary>
-        /// Shows record i (an index past the end stays on the last record, below 0 on the first).
-        /// </summary>
         public void MoveTo(int i)
         {
-            if (i >= this.itemCount_base)
+            this.iNowPoint_base = i = Math.Max(0, Math.Min(i, this.itemCount_base - 1));
+            if (this.itemCount_base > 0)
             {
-                i = this.itemCount_base - 1;
-            }
-            if (i < 0)
-            {
-                i = 0;
-            }
-            this.iNowPoint_base = i;
-            if (this.itemCount_base == 0)
-            {
-                return;
-            }
-            this.ShowTexts(i);
-            if (this.dg_Main.DataSource != null && this.dg_Main.CurrentRowIndex != i)
-            {
-                this.dg_Main.CurrentRowIndex = i;
+                this.ShowTexts(i);
+                if (this.dg_Main.DataSource != null && this.dg_Main.CurrentRowIndex != i)
+                {
+                    this.dg_Main.CurrentRowIndex = i;
+                }
             }
         }
 
-        /// <summary>
-        /// Runs Biz_QueryAll with the current condition, counts the records, shows record n, then SumInfo.
-        /// </summary>
         public void Load_AllData(int n)
         {
             if (!this.isSetUp)
@@ -133,14 +117,15 @@ namespace Frame
         }
 
         /// <summary>
-        /// Loads the records matching condition (a WHERE fragment, "" = all) and shows them in dg_Main.
+        /// The hooks below do nothing in the base form; derived forms override them to reach their
+        /// own tables.
         /// </summary>
         protected virtual void Biz_QueryAll(string condition)
         {
         }
 
         /// <summary>
-        /// Deletes the current record (iNowPoint_base); true on success.
+        /// Delete and SaveAll report success without doing anything unless they are overridden.
         /// </summary>
         protected virtual bool Delete()
         {
@@ -148,38 +133,26 @@ namespace Frame
         }
 
         /// <summary>
-        /// Record i as a DataRow; null past the end.
+        /// Returns null unless overridden, so callers get no row by default.
         /// </summary>
         protected virtual DataRow GetItem(int i)
         {
             return null;
         }
 
-        /// <summary>
-        /// Fills comboBox (cb_Find) with the field names that can be searched.
-        /// </summary>
         protected virtual void Load_AllFieldTo(ComboBox comboBox)
         {
         }
 
-        /// <summary>
-        /// Saves the edit controls: status "新增" inserts, "修改" updates; true on success.
-        /// </summary>
         protected virtual bool SaveAll(string status)
         {
             return true;
         }
 
-        /// <summary>
-        /// Shows record index in the derived form's edit controls (in panel_Edit).
-        /// </summary>
         protected virtual void ShowTexts(int index)
         {
         }
 
-        /// <summary>
-        /// Writes a summary of the records into txt_Sum.
-        /// </summary>
         protected virtual void SumInfo()
         {
         }
@@ -190,12 +163,8 @@ namespace Frame
         {
             this.lb_State.Text = state;
             bool browsing = state == "浏览";
-            this.btn_AddNew.Enabled = browsing;
-            this.btn_Edit.Enabled = browsing;
-            this.btn_Delete.Enabled = browsing;
-            this.btn_NewOne.Enabled = browsing;
-            this.btn_Save.Enabled = !browsing;
-            this.btn_Cancel.Enabled = !browsing;
+            this.btn_AddNew.Enabled = this.btn_Edit.Enabled = this.btn_Delete.Enabled = this.btn_NewOne.Enabled = browsing;
+            this.btn_Save.Enabled = this.btn_Cancel.Enabled = !browsing;
         }
 
         private void btn_AddNew_Click(object sender, EventArgs e)
@@ -263,10 +232,6 @@ namespace Frame
         private ListBox lst_分组;
         private bool isFilling;
 
-        /// <summary>
-        /// A list in panel_cb filled by 分组列表填充SQL (again after each save and delete); choosing an
-        /// entry shows the records whose 分组字段名 holds it.
-        /// </summary>
         private void Load_GroupList()
         {
             if (this.s分组字段 == "" || this.s分组列表填充SQL == "")
@@ -298,9 +263,6 @@ namespace Frame
             this.isFilling = false;
         }
 
-        /// <summary>
-        /// The text of the control in panel_Edit whose Tag is field (searched through nested controls).
-        /// </summary>
         private static Control FindTagged(Control parent, string field)
         {
             foreach (Control c in parent.Controls)
@@ -332,10 +294,6 @@ namespace Frame
             return c == null ? "" : c.Text;
         }
 
-        /// <summary>
-        /// 非空字段 none empty, 唯一字段 and 联合唯一字段 held by no other record; the message naming the
-        /// failed field, or null when all pass.
-        /// </summary>
         private string CheckFields(bool isEdit)
         {
             foreach (string field in this.this_非空字段)
@@ -364,16 +322,7 @@ namespace Frame
             DataRow row;
             for (int i = 0; (row = this.GetItem(i)) != null; i++)
             {
-                if (isEdit && i == this.iNowPoint_base)
-                {
-                    continue;
-                }
-                bool same = true;
-                foreach (string field in fields)
-                {
-                    same = same && row[field].ToString() == this.FieldText(field);
-                }
-                if (same)
+                if ((!isEdit || i != this.iNowPoint_base) && Array.TrueForAll(fields, f => row[f].ToString() == this.FieldText(f)))
                 {
                     return true;
                 }

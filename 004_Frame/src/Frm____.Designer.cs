@@ -8,10 +8,7 @@ namespace Frame
     {
         private void InitializeComponent()
         {
-            this.progressBar1 = new ProgressBarX();
-            this.progressBar1.Dock = DockStyle.Top;
-            this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new Size(400, 24);
+            this.progressBar1 = new ProgressBarX { Dock = DockStyle.Top, Height = 24 };
             this.panel_Main.Controls.Add(this.progressBar1);
             this.ClientSize = new Size(420, 80);
             this.Name = "Frm_进度条";

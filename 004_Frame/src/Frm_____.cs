@@ -59,9 +59,6 @@ namespace Frame
         {
         }
 
-        /// <summary>
-        /// Shows the last n statements of SaveLog, newest last.
-        /// </summary>
         public void LoadSqlLog(int n)
         {
             this.dgv_Sql.Rows.Clear();

@@ -8,14 +8,8 @@ namespace Frame
     {
         private void InitializeComponent()
         {
-            this.lb_Caption = new Label();
-            this.TextBox1 = new TextBoxX();
-            this.lb_Caption.Dock = DockStyle.Left;
-            this.lb_Caption.Name = "lb_Caption";
-            this.lb_Caption.Size = new Size(70, 22);
-            this.lb_Caption.TextAlign = ContentAlignment.MiddleRight;
-            this.TextBox1.Dock = DockStyle.Fill;
-            this.TextBox1.Name = "TextBox1";
+            this.lb_Caption = new Label { Dock = DockStyle.Left, Width = 70, TextAlign = ContentAlignment.MiddleRight };
+            this.TextBox1 = new TextBoxX { Dock = DockStyle.Fill };
             this.Controls.Add(this.TextBox1);
             this.Controls.Add(this.lb_Caption);
             this.Name = "MyTextBox";

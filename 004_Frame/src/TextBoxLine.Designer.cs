@@ -5,9 +5,6 @@ namespace Frame
 
     public partial class TextBoxLine
     {
-        /// <summary>
-        /// A borderless box whose underline in LineColor is drawn beneath it on its parent.
-        /// </summary>
         private void InitializeComponent()
         {
             this.lineColor = Color.Black;

@@ -1,21 +1,14 @@
 namespace Frame.MyControls
 {
     using System;
-    using System.Drawing;
     using System.Windows.Forms;
 
     public partial class Frm_dgvHideCol
     {
         private void InitializeComponent()
         {
-            this.label1 = new Label();
-            this.clst_columns = new CheckedListBox();
-            this.label1.Dock = DockStyle.Top;
-            this.label1.Name = "label1";
-            this.label1.Text = "勾选要显示的列:";
-            this.clst_columns.CheckOnClick = true;
-            this.clst_columns.Dock = DockStyle.Fill;
-            this.clst_columns.Name = "clst_columns";
+            this.label1 = new Label { Dock = DockStyle.Top, Text = "勾选要显示的列:" };
+            this.clst_columns = new CheckedListBox { CheckOnClick = true, Dock = DockStyle.Fill };
             this.panel_Main.Controls.Add(this.clst_columns);
             this.panel_Main.Controls.Add(this.label1);
             this.Name = "Frm_dgvHideCol";
@@ -24,9 +17,6 @@ namespace Frame.MyControls
             this.btn_Ok.Click += new EventHandler(this.Frm_dgvHideCol_Ok);
         }
 
-        /// <summary>
-        /// Lists dgv_Main's columns, checked where shown; those named in _NoShowColumns are left out.
-        /// </summary>
         private void Frm_dgvHideCol_Load(object sender, EventArgs e)
         {
             foreach (DataGridViewColumn col in this.dgv_Main.Columns)
