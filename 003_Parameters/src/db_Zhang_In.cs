@@ -14,9 +14,6 @@ namespace Parameters {
             program.Startup();
         }
 
-        /// <summary>
-        /// The goods lines of the vouchers dated from (inclusive) to (exclusive), with the voucher's 日期, 分类 and 往来.
-        /// </summary>
         public DataSet SelectByDate(DateTime from, DateTime to) {
             return dbFunction.GetDataSet("SELECT p.日期, p.分类, p.往来, z.* FROM t_Zhang_In z JOIN t_Piao_In p ON p.记录票ID=z.记录票ID"
                 + " WHERE p.日期>=@p0 AND p.日期<@p1 ORDER BY p.日期, z.记录票ID, z.记录帐ID", from, to);
@@ -27,10 +24,6 @@ namespace Parameters {
             return dbFunction.ExecuteSQL("DELETE FROM t_Zhang_In WHERE 记录帐ID=@p0", ref count, 记录帐ID);
         }
 
-        /// <summary>
-        /// Per goods (商品): quantity in (入库数量: lines of vouchers dated from (inclusive) to (exclusive) whose
-        /// category's 商品增减 is 增), out (出库数量: 减) and 库存 = in - out.
-        /// </summary>
         public DataSet Select库存(DateTime from, DateTime to) {
             const string 日期 = " AND p.日期>=@p0 AND p.日期<@p1 THEN z.数量 ELSE 0 END)";
             const string 入 = "SUM(CASE WHEN f.商品增减 LIKE '增%'" + 日期, 出 = "SUM(CASE WHEN f.商品增减 LIKE '减%'" + 日期;

@@ -5,9 +5,6 @@ namespace Parameters
     using Frame;
     using Frame.Database;
 
-    /// <summary>
-    /// Opens the database once per process (again only when global_Set.DB_默认数据库 names another file); a new database file gets the tables of schema.sql.
-    /// </summary>
     public static class program
     {
         private static string startedFile = null;
@@ -30,9 +27,6 @@ namespace Parameters
             }
         }
 
-        /// <summary>
-        /// Runs schema.sql beside the assembly: creates every table that is missing and keeps the data.
-        /// </summary>
         public static bool RunScript()
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql");

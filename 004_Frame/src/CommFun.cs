@@ -13,8 +13,7 @@ namespace Frame
         }
 
         /// <summary>
-        /// The amount in capital money words (壹佰零伍元叁角整). The flag, false from the one-argument
-        /// overload (the usual cheque form), leaves off the closing 整 when true.
+        /// The amount in capital money words (壹佰零伍元叁角整); b leaves off the closing 整.
         /// </summary>
         public static string ToChineseMoney(decimal money, bool b)
         {

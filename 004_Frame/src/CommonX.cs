@@ -22,8 +22,7 @@ namespace Frame
         }
 
         /// <summary>
-        /// Calls obj's method of that name (public or not) with args by reflection; false when obj has
-        /// no such method.
+        /// Calls obj's method (public or not) by reflection; false when obj has none of that name.
         /// </summary>
         public static bool RunMethod(object obj, string methodName, object[] args)
         {
@@ -37,9 +36,6 @@ namespace Frame
             return true;
         }
 
-        /// <summary>
-        /// RunMethod on obj and on every control inside it; true when it ran on any of them.
-        /// </summary>
         public static bool RunContainerAllMethod(object obj, string methodName, object[] args)
         {
             bool ran = RunMethod(obj, methodName, args);

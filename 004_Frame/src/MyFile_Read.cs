@@ -23,17 +23,11 @@ namespace Frame
             this.sFileName = fileName;
         }
 
-        /// <summary>
-        /// The next line, or null at the end of the file.
-        /// </summary>
         public string ReadLine()
         {
             return this.reader.ReadLine();
         }
 
-        /// <summary>
-        /// The rest of the file from the current position.
-        /// </summary>
         public string ReadAll()
         {
             return this.reader.ReadToEnd();

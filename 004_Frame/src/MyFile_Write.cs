@@ -26,9 +26,6 @@ namespace Frame
             this.writer.WriteLine(text);
         }
 
-        /// <summary>
-        /// Flushes the text to the file and closes it.
-        /// </summary>
         public void Close()
         {
             this.writer.Close();

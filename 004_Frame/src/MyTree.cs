@@ -32,8 +32,7 @@ namespace Frame
         }
 
         /// <summary>
-        /// Fills the tree from table: a node per row (Text from textField, Tag the row), placed under the
-        /// row whose idField is its parentField, or at the root when there is none.
+        /// A node per row (Tag = the row) under the row whose idField is its parentField, else at the root.
         /// </summary>
         public void LoadNodes(DataTable table, string idField, string parentField, string textField)
         {

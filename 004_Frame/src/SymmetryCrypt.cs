@@ -1,5 +1,6 @@
 namespace Frame
 {
+    using System.Linq;
     using System.Security.Cryptography;
     using System.Text;
 
@@ -51,17 +52,9 @@ namespace Frame
         /// </summary>
         private void SetKey()
         {
-            byte[] k = SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(this.key));
-            byte[] iv = MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(this.key));
-            this.algorithm.Key = Sub(k, this.algorithm.KeySize / 8);
-            this.algorithm.IV = Sub(iv, this.algorithm.BlockSize / 8);
-        }
-
-        private static byte[] Sub(byte[] bytes, int length)
-        {
-            byte[] result = new byte[length];
-            System.Array.Copy(bytes, result, length);
-            return result;
+            byte[] text = Encoding.UTF8.GetBytes(this.key);
+            this.algorithm.Key = SHA256.Create().ComputeHash(text).Take(this.algorithm.KeySize / 8).ToArray();
+            this.algorithm.IV = MD5.Create().ComputeHash(text).Take(this.algorithm.BlockSize / 8).ToArray();
         }
 
         /// <summary>

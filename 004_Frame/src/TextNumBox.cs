@@ -34,8 +34,7 @@ namespace Frame
         }
 
         /// <summary>
-        /// 不限制 takes any key; 整数 digits only, 小数 also one point with at most DecimalPlaces
-        /// decimals; a leading minus only when AllowNegative. The text the key would make is checked.
+        /// Refuses a key when the text it would make is no number of inputType.
         /// </summary>
         private void TextNumBox_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -49,17 +48,11 @@ namespace Frame
             e.Handled = !Regex.IsMatch(next, pattern);
         }
 
-        /// <summary>
-        /// Enter and Down move to the next control, Up to the previous one, each when allowed.
-        /// </summary>
         private void TextNumBox_KeyDown(object sender, KeyEventArgs e)
         {
             MoveFocus(this, e, this.isAllowEnter, this.isAllowDown, this.isAllowUp);
         }
 
-        /// <summary>
-        /// Shared with MyDateBox: focus to the next (Enter, Down) or previous (Up) control of the parent.
-        /// </summary>
         internal static void MoveFocus(Control box, KeyEventArgs e, bool allowEnter, bool allowDown, bool allowUp)
         {
             bool forward = (e.KeyCode == Keys.Enter && allowEnter) || (e.KeyCode == Keys.Down && allowDown);

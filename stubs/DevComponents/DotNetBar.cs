@@ -36,19 +36,14 @@ namespace DevComponents.DotNetBar
 
     public class LabelX : Label
     {
-        private ElementStyle backgroundStyle = new ElementStyle();
-
-        public ElementStyle BackgroundStyle
-        {
-            get { return this.backgroundStyle; }
-        }
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (this.backgroundStyle.BorderBottomColor != Color.Empty)
+            if (this.BackgroundStyle.BorderBottomColor != Color.Empty)
             {
-                using (Pen pen = new Pen(this.backgroundStyle.BorderBottomColor))
+                using (Pen pen = new Pen(this.BackgroundStyle.BorderBottomColor))
                 {
                     e.Graphics.DrawLine(pen, 0, this.Height - 1, this.Width, this.Height - 1);
                 }
@@ -68,12 +63,7 @@ namespace DevComponents.DotNetBar.Controls
 
     public class TextBoxX : TextBox
     {
-        private BorderStyle border = new BorderStyle();
-
-        public BorderStyle Border
-        {
-            get { return this.border; }
-        }
+        public BorderStyle Border { get; } = new BorderStyle();
     }
 
     public class ComboBoxEx : ComboBox

@@ -1,13 +1,10 @@
-// Stand-in for the usage-statistics web service that Parameters.ObnoNo.MyService calls: a small SOAP 1.1
-// server on 127.0.0.1. Update(filename, name, body) stores what it is sent (body: lines "日期\t模块名称\t频率",
-// name: the client id); Query_softusedInfo(day, module, cid) answers the stored lines that match
-// ("cid\t日期\t模块名称\t频率" each), Query_ModuleInfo(day, module, cid) the sum of their 频率. An empty
-// argument matches everything. Start: mono UsageStats.exe PORT
+// Stand-in for the usage-statistics SOAP service of Parameters.ObnoNo.MyService, on 127.0.0.1: Update stores the
+// body's lines ("日期\t模块名称\t频率") under name (the client id); Query_softusedInfo answers the matching lines
+// ("cid\t日期\t模块名称\t频率"), Query_ModuleInfo the sum of their 频率; an empty argument matches all. mono UsageStats.exe PORT
 namespace UsageStats
 {
     using System;
     using System.Collections.Generic;
-    using System.IO;
     using System.Net;
     using System.Text;
     using System.Threading;
@@ -26,8 +23,7 @@ namespace UsageStats
 
         public static void Main(string[] args)
         {
-            UsageStatsServer server = new UsageStatsServer(int.Parse(args[0]));
-            server.Start();
+            new UsageStatsServer(int.Parse(args[0])).Start();
             Console.WriteLine("UsageStats listening on 127.0.0.1:" + args[0]);
             Thread.Sleep(Timeout.Infinite);
         }
@@ -45,27 +41,30 @@ namespace UsageStats
 
         private void Serve()
         {
-            while (this.listener.IsListening)
+            HttpListenerContext context;
+            while ((context = this.Next()) != null)
             {
-                HttpListenerContext context;
-                try
-                {
-                    context = this.listener.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
                 XmlDocument request = new XmlDocument();
                 request.Load(context.Request.InputStream);
                 XmlElement call = (XmlElement)request.GetElementsByTagName("Body", "http://schemas.xmlsoap.org/soap/envelope/")[0].FirstChild;
-                string result = this.Answer(call.LocalName, call);
+                string op = call.LocalName;
                 byte[] reply = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
-                    + call.LocalName + "Response xmlns=\"" + Ns + "\"><" + call.LocalName + "Result>" + System.Security.SecurityElement.Escape(result) + "</" + call.LocalName + "Result></"
-                    + call.LocalName + "Response></soap:Body></soap:Envelope>");
+                    + op + "Response xmlns=\"" + Ns + "\"><" + op + "Result>" + System.Security.SecurityElement.Escape(this.Answer(op, call)) + "</" + op + "Result></" + op + "Response></soap:Body></soap:Envelope>");
                 context.Response.ContentType = "text/xml; charset=utf-8";
                 context.Response.OutputStream.Write(reply, 0, reply.Length);
                 context.Response.Close();
+            }
+        }
+
+        private HttpListenerContext Next()
+        {
+            try
+            {
+                return this.listener.GetContext();
+            }
+            catch (Exception)
+            {
+                return null;
             }
         }
 
@@ -85,9 +84,10 @@ namespace UsageStats
                 }
                 StringBuilder text = new StringBuilder();
                 int total = 0;
+                string[] wanted = { arg("cid"), arg("day"), arg("module") };
                 foreach (string[] line in this.lines)
                 {
-                    if (Match(arg("cid"), line[0]) && Match(arg("day"), line[1]) && Match(arg("module"), line[2]))
+                    if (Array.TrueForAll(new[] { 0, 1, 2 }, i => wanted[i] == "" || wanted[i] == line[i]))
                     {
                         text.Append(string.Join("\t", line)).Append('\n');
                         total += int.Parse(line[3]);
@@ -95,11 +95,6 @@ namespace UsageStats
                 }
                 return operation == "Query_ModuleInfo" ? total.ToString() : text.ToString();
             }
-        }
-
-        private static bool Match(string wanted, string value)
-        {
-            return wanted == "" || wanted == value;
         }
     }
 }

@@ -75,7 +75,7 @@ namespace Parameters.ObnoNo {
                         filename, name, body});
             return ((string)(results[0]));
         }
-        
+
         public void UpdateAsync(string filename, string name, string body, object userState) {
             if ((this.UpdateOperationCompleted == null)) {
                 this.UpdateOperationCompleted = new System.Threading.SendOrPostCallback(this.OnUpdateOperationCompleted);
@@ -83,21 +83,21 @@ namespace Parameters.ObnoNo {
             this.InvokeAsync("Update", new object[] {
                         filename, name, body}, this.UpdateOperationCompleted, userState);
         }
-        
+
         private void OnUpdateOperationCompleted(object arg) {
             if ((this.UpdateCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.UpdateCompleted(this, new UpdateCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
-        
+
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Query_softusedInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string Query_softusedInfo(string day, string module, string cid) {
             object[] results = this.Invoke("Query_softusedInfo", new object[] {
                         day, module, cid});
             return ((string)(results[0]));
         }
-        
+
         public void Query_softusedInfoAsync(string day, string module, string cid, object userState) {
             if ((this.Query_softusedInfoOperationCompleted == null)) {
                 this.Query_softusedInfoOperationCompleted = new System.Threading.SendOrPostCallback(this.OnQuery_softusedInfoOperationCompleted);
@@ -105,21 +105,21 @@ namespace Parameters.ObnoNo {
             this.InvokeAsync("Query_softusedInfo", new object[] {
                         day, module, cid}, this.Query_softusedInfoOperationCompleted, userState);
         }
-        
+
         private void OnQuery_softusedInfoOperationCompleted(object arg) {
             if ((this.Query_softusedInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.Query_softusedInfoCompleted(this, new Query_softusedInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
-        
+
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Query_ModuleInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string Query_ModuleInfo(string day, string module, string cid) {
             object[] results = this.Invoke("Query_ModuleInfo", new object[] {
                         day, module, cid});
             return ((string)(results[0]));
         }
-        
+
         public void Query_ModuleInfoAsync(string day, string module, string cid, object userState) {
             if ((this.Query_ModuleInfoOperationCompleted == null)) {
                 this.Query_ModuleInfoOperationCompleted = new System.Threading.SendOrPostCallback(this.OnQuery_ModuleInfoOperationCompleted);
@@ -127,27 +127,19 @@ namespace Parameters.ObnoNo {
             this.InvokeAsync("Query_ModuleInfo", new object[] {
                         day, module, cid}, this.Query_ModuleInfoOperationCompleted, userState);
         }
-        
+
         private void OnQuery_ModuleInfoOperationCompleted(object arg) {
             if ((this.Query_ModuleInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.Query_ModuleInfoCompleted(this, new Query_ModuleInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
-        
+
         private bool IsLocalFileSystemWebService(string url) {
-            if (((url == null) 
-                        || (url == string.Empty))) {
-                return false;
-            }
-            System.Uri wsUri = new System.Uri(url);
-            if (((wsUri.Port >= 1024) 
-                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
-                return true;
-            }
-            return false;
+            return !string.IsNullOrEmpty(url) && new System.Uri(url).Port >= 1024
+                && string.Compare(new System.Uri(url).Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0;
         }
-        
+
         public new void CancelAsync(object userState) {
             base.CancelAsync(userState);
         }
@@ -206,13 +198,13 @@ namespace Parameters.ObnoNo {
             }
         }
     }
-    
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
     public delegate void UpdateCompletedEventHandler(object sender, UpdateCompletedEventArgs e);
-    
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
     public delegate void Query_softusedInfoCompletedEventHandler(object sender, Query_softusedInfoCompletedEventArgs e);
-    
+
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
     public delegate void Query_ModuleInfoCompletedEventHandler(object sender, Query_ModuleInfoCompletedEventArgs e);
 }

@@ -53,9 +53,6 @@ namespace Frame.Database
             return this.GetDataSet(sql, "", true);
         }
 
-        /// <summary>
-        /// Opens global_Set.ConnectString once; later calls reuse the open connection.
-        /// </summary>
         public bool Open()
         {
             if (this.connection != null && this.connection.State == ConnectionState.Open)
@@ -77,36 +74,22 @@ namespace Frame.Database
 
         public void Close()
         {
-            if (this.connection != null)
-            {
-                this.connection.Close();
-            }
-            this.connection = null;
-            this.DbConnect1 = null;
+            this.connection?.Close();
+            this.connection = this.DbConnect1 = null;
             this.transaction = null;
         }
 
         public void Rollback()
         {
-            if (this.transaction != null)
-            {
-                this.transaction.Rollback();
-                this.transaction = null;
-            }
+            this.transaction?.Rollback();
+            this.transaction = null;
         }
 
-        /// <summary>
-        /// isBeginTrans starts a transaction (kept until Commit or Rollback) before the statement runs;
-        /// with isAllowZero false a statement that changes no row counts as failed (isModiZero says so).
-        /// </summary>
         public bool RunSql(string sql, bool isBeginTrans, bool isAllowZero, ref int count)
         {
             return this.Run(sql, isBeginTrans, isAllowZero, ref count, null);
         }
 
-        /// <summary>
-        /// The one way to pass values: @p0, @p1 … in the text take values[0], values[1] ….
-        /// </summary>
         public bool ExecuteSQL(string sql, ref int count, params object[] values)
         {
             return this.Run(sql, false, true, ref count, values);
@@ -124,6 +107,34 @@ namespace Frame.Database
 
         private bool Run(string sql, bool isBeginTrans, bool isAllowZero, ref int count, object[] values)
         {
+            int n = 0;
+            if (!this.Exec(sql, values, isBeginTrans, true, cmd => n = cmd.ExecuteNonQuery()))
+            {
+                return false;
+            }
+            count = n;
+            this.isModiZero = n == 0;
+            return isAllowZero || n > 0;
+        }
+
+        private DataSet Query(string sql, string tableName, bool isSaveLog, object[] values)
+        {
+            DataSet ds = new DataSet { EnforceConstraints = false };
+            return this.Exec(sql, values, false, isSaveLog, cmd =>
+            {
+                using (IDataReader reader = cmd.ExecuteReader())
+                {
+                    ds.Load(reader, LoadOption.OverwriteChanges, tableName == "" ? "Table" : tableName);
+                }
+                return ds.Tables[0].Rows.Count;
+            }) ? ds : null;
+        }
+
+        /// <summary>
+        /// Runs sql with @p0, @p1 … = values; counts and logs it in SaveLog (rows = what run returns).
+        /// </summary>
+        private bool Exec(string sql, object[] values, bool isBeginTrans, bool isSaveLog, Func<IDbCommand, int> run)
+        {
             if (!this.Open())
             {
                 return false;
@@ -135,13 +146,26 @@ namespace Frame.Database
                 {
                     this.transaction = this.connection.BeginTransaction();
                 }
-                this.command = this.NewCommand(sql, values);
-                count = this.command.ExecuteNonQuery();
+                this.command = this.connection.CreateCommand();
+                this.command.CommandText = sql;
+                this.command.Transaction = this.transaction;
+                for (int i = 0; values != null && i < values.Length; i++)
+                {
+                    IDbDataParameter p = this.command.CreateParameter();
+                    p.ParameterName = "@p" + i;
+                    p.Value = values[i] ?? DBNull.Value;
+                    this.command.Parameters.Add(p);
+                }
+                int rows = run(this.command);
                 CommFun.SqlExecuteCount++;
-                this.AddLog(sql, start, count);
-                this.isModiZero = count == 0;
+                if (isSaveLog)
+                {
+                    SaveLog.listSql.Add(sql);
+                    SaveLog.listTime.Add(new object[] { start, (long)(DateTime.Now - start).TotalMilliseconds, rows });
+                    SaveLog.listStack.Add(new StackTrace(3, false).ToString());
+                }
                 this.sErrMsg = "";
-                return isAllowZero || count > 0;
+                return true;
             }
             catch (Exception ex)
             {
@@ -149,62 +173,6 @@ namespace Frame.Database
             }
         }
 
-        private DataSet Query(string sql, string tableName, bool isSaveLog, object[] values)
-        {
-            if (!this.Open())
-            {
-                return null;
-            }
-            DateTime start = DateTime.Now;
-            try
-            {
-                this.command = this.NewCommand(sql, values);
-                DataSet ds = new DataSet();
-                ds.EnforceConstraints = false;
-                using (IDataReader reader = this.command.ExecuteReader())
-                {
-                    ds.Load(reader, LoadOption.OverwriteChanges, tableName == "" ? "Table" : tableName);
-                }
-                CommFun.SqlExecuteCount++;
-                if (isSaveLog)
-                {
-                    this.AddLog(sql, start, ds.Tables[0].Rows.Count);
-                }
-                this.sErrMsg = "";
-                return ds;
-            }
-            catch (Exception ex)
-            {
-                this.Fail(sql, ex);
-                return null;
-            }
-        }
-
-        private IDbCommand NewCommand(string sql, object[] values)
-        {
-            IDbCommand cmd = this.connection.CreateCommand();
-            cmd.CommandText = sql;
-            cmd.Transaction = this.transaction;
-            for (int i = 0; values != null && i < values.Length; i++)
-            {
-                IDbDataParameter p = cmd.CreateParameter();
-                p.ParameterName = "@p" + i;
-                p.Value = values[i] ?? DBNull.Value;
-                cmd.Parameters.Add(p);
-            }
-            return cmd;
-        }
-
-        private void AddLog(string sql, DateTime start, int count)
-        {
-            SaveLog.listSql.Add(sql);
-            SaveLog.listTime.Add(new object[] { start, (long)(DateTime.Now - start).TotalMilliseconds, count });
-            SaveLog.listStack.Add(new StackTrace(3, false).ToString());
-        }
-
-        /// <summary>
-        /// A failed statement goes with its error into the day's log file in global_Set.save_log_Path.
-        /// </summary>
         private bool Fail(string sql, Exception ex)
         {
             this.sErrMsg = ex.Message;

@@ -1,5 +1,7 @@
 namespace Frame.Database
 {
+    using System.Linq;
+
     public class SqlBuilder
     {
         /// <summary>
@@ -21,9 +23,6 @@ namespace Frame.Database
             this.sFieldValueArray = new string[100];
         }
 
-        /// <summary>
-        /// The table the insert or update statement is for.
-        /// </summary>
         public string FromPart
         {
             get { return this.fromPart; }
@@ -35,9 +34,6 @@ namespace Frame.Database
             get { return this.errorMsg; }
         }
 
-        /// <summary>
-        /// Adds a field and its value; false (errorMsg says why) past MaxField fields.
-        /// </summary>
         public bool AddField(string name, string value)
         {
             if (this.iFieldCount >= MaxField)
@@ -46,47 +42,31 @@ namespace Frame.Database
                 return false;
             }
             this.sFieldNameArray[this.iFieldCount] = name;
-            this.sFieldValueArray[this.iFieldCount] = value;
-            this.iFieldCount++;
+            this.sFieldValueArray[this.iFieldCount++] = value;
             return true;
         }
 
         /// <summary>
-        /// "insert into FromPart (f0, f1 ...) values (@p0, @p1 ...)"; the values come from Values().
+        /// The statements take the values of Values() as @p0, @p1 ...
         /// </summary>
         public string GetInsertSql()
         {
-            string names = "";
-            string marks = "";
-            for (int i = 0; i < this.iFieldCount; i++)
-            {
-                names += (i > 0 ? ", " : "") + this.sFieldNameArray[i];
-                marks += (i > 0 ? ", " : "") + "@p" + i;
-            }
-            return "insert into " + this.fromPart + " (" + names + ") values (" + marks + ")";
+            return "insert into " + this.fromPart + " (" + string.Join(", ", this.sFieldNameArray, 0, this.iFieldCount) + ") values (" + this.Marks(false) + ")";
         }
 
-        /// <summary>
-        /// "update FromPart set f0 = @p0 ... where condition"; the values come from Values().
-        /// </summary>
         public string GetUpdateSql(string condition)
         {
-            string sets = "";
-            for (int i = 0; i < this.iFieldCount; i++)
-            {
-                sets += (i > 0 ? ", " : "") + this.sFieldNameArray[i] + " = @p" + i;
-            }
-            return "update " + this.fromPart + " set " + sets + (condition == "" ? "" : " where " + condition);
+            return "update " + this.fromPart + " set " + this.Marks(true) + (condition == "" ? "" : " where " + condition);
         }
 
-        /// <summary>
-        /// The values of the fields added, for ExecuteSQL(sql, ref count, values).
-        /// </summary>
+        private string Marks(bool named)
+        {
+            return string.Join(", ", Enumerable.Range(0, this.iFieldCount).Select(i => (named ? this.sFieldNameArray[i] + " = " : "") + "@p" + i));
+        }
+
         public object[] Values()
         {
-            object[] values = new object[this.iFieldCount];
-            System.Array.Copy(this.sFieldValueArray, values, this.iFieldCount);
-            return values;
+            return this.sFieldValueArray.Take(this.iFieldCount).ToArray<object>();
         }
 
         public void ClearAllFields()

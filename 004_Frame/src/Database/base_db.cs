@@ -1,8 +1,8 @@
 namespace Frame.Database
 {
     using System;
-    using System.Collections.Generic;
     using System.Data;
+    using System.Linq;
     using System.Reflection;
 
     public class base_db
@@ -49,22 +49,11 @@ namespace Frame.Database
         public bool Insert(object obj)
         {
             PropertyInfo[] props = obj.GetType().GetProperties();
-            List<string> names = new List<string>();
-            List<object> values = new List<object>();
             bool newKey = props[0].PropertyType == typeof(int) && (int)props[0].GetValue(obj, null) == 0;
-            for (int i = newKey ? 1 : 0; i < props.Length; i++)
-            {
-                names.Add(props[i].Name);
-                values.Add(props[i].GetValue(obj, null));
-            }
-            string[] marks = new string[names.Count];
-            for (int i = 0; i < marks.Length; i++)
-            {
-                marks[i] = "@p" + i;
-            }
+            PropertyInfo[] cols = props.Skip(newKey ? 1 : 0).ToArray();
             int count = 0;
-            string sql = "INSERT INTO " + this.TableName + " (" + string.Join(",", names.ToArray()) + ") VALUES (" + string.Join(",", marks) + ")";
-            if (!dbFunction.ExecuteSQL(sql, ref count, values.ToArray()))
+            if (!dbFunction.ExecuteSQL("INSERT INTO " + this.TableName + " (" + string.Join(",", cols.Select(p => p.Name)) + ") VALUES ("
+                + string.Join(",", cols.Select((p, i) => "@p" + i)) + ")", ref count, cols.Select(p => p.GetValue(obj, null)).ToArray()))
             {
                 return false;
             }
@@ -76,41 +65,18 @@ namespace Frame.Database
             return true;
         }
 
-        /// <summary>
-        /// Writes every property of obj into the row whose key equals obj's first property.
-        /// </summary>
         public bool Update(object obj)
         {
             PropertyInfo[] props = obj.GetType().GetProperties();
-            List<string> sets = new List<string>();
-            List<object> values = new List<object>();
-            for (int i = 1; i < props.Length; i++)
-            {
-                sets.Add(props[i].Name + "=@p" + (i - 1));
-                values.Add(props[i].GetValue(obj, null));
-            }
-            values.Add(props[0].GetValue(obj, null));
             int count = 0;
-            return dbFunction.ExecuteSQL("UPDATE " + this.TableName + " SET " + string.Join(",", sets.ToArray())
-                + " WHERE " + props[0].Name + "=@p" + (props.Length - 1), ref count, values.ToArray()) && count > 0;
+            return dbFunction.ExecuteSQL("UPDATE " + this.TableName + " SET " + string.Join(",", props.Skip(1).Select((p, i) => p.Name + "=@p" + i))
+                + " WHERE " + props[0].Name + "=@p" + (props.Length - 1), ref count, props.Skip(1).Concat(props.Take(1)).Select(p => p.GetValue(obj, null)).ToArray()) && count > 0;
         }
 
-        /// <summary>
-        /// The rows of the condition as objects of T, each property read from the column of its name.
-        /// </summary>
         public T[] SelectObjs<T>(string strCondition) where T : new()
         {
             DataSet ds = this.SelectByCondition(strCondition);
-            if (ds == null)
-            {
-                return null;
-            }
-            List<T> list = new List<T>();
-            foreach (DataRow row in ds.Tables[0].Rows)
-            {
-                list.Add(ToObj<T>(row));
-            }
-            return list.ToArray();
+            return ds == null ? null : ds.Tables[0].Rows.Cast<DataRow>().Select(r => ToObj<T>(r)).ToArray();
         }
 
         public static T ToObj<T>(DataRow row) where T : new()

@@ -35,9 +35,6 @@ namespace Frame.MyControls
             this.components = new Container();
         }
 
-        /// <summary>
-        /// On leaving, a valid date in the text becomes value; an invalid one is replaced by value.
-        /// </summary>
         private void MyDateBox_Leave(object sender, EventArgs e)
         {
             if (!this.ReadText())
@@ -46,9 +43,6 @@ namespace Frame.MyControls
             }
         }
 
-        /// <summary>
-        /// value follows the text while typing, once the text is a whole date.
-        /// </summary>
         private void MyDateBox_KeyUp(object sender, KeyEventArgs e)
         {
             this.ReadText();
@@ -111,10 +105,6 @@ namespace Frame.MyControls
             }
         }
 
-        /// <summary>
-        /// The date shown: kept in dateValue; setting it writes the text, and KeyUp and Leave read
-        /// the text back into it.
-        /// </summary>
         public DateTime value
         {
             get
