@@ -12,12 +12,10 @@ namespace Parameters {
             program.Startup();
         }
 
-        // The categories whose name or input code contains the text (all of them when it is empty).
         public DataSet Select_查找(string strText) {
             return dbFunction.GetDataSet("SELECT * FROM t_FenLei WHERE 分类名称 LIKE @p0 OR 分类编码 LIKE @p0", "%" + strText + "%");
         }
 
-        // True when a category other than the one with this key already has the name.
         public bool isExist(string strName, int id) {
             return dbFunction.GetDataSet("SELECT 1 FROM t_FenLei WHERE 分类名称=@p0 AND 分类ID<>@p1", strName, id).Tables[0].Rows.Count > 0;
         }

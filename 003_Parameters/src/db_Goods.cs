@@ -12,12 +12,10 @@ namespace Parameters {
             program.Startup();
         }
 
-        // The goods whose name or input code contains the text (all of them when it is empty).
         public DataSet Select_查找(string strText) {
             return dbFunction.GetDataSet("SELECT * FROM t_Goods WHERE 品名 LIKE @p0 OR 拼音码 LIKE @p0", "%" + strText + "%");
         }
 
-        // True when an item other than the one with this key already has the name.
         public bool isExist(string strName, int id) {
             return dbFunction.GetDataSet("SELECT 1 FROM t_Goods WHERE 品名=@p0 AND 商品ID<>@p1", strName, id).Tables[0].Rows.Count > 0;
         }

@@ -12,12 +12,10 @@ namespace Parameters {
             program.Startup();
         }
 
-        // The counterparties whose name or input code contains the text (all of them when it is empty).
         public DataSet Select_查找(string strText) {
             return dbFunction.GetDataSet("SELECT * FROM t_WangLai WHERE 名称 LIKE @p0 OR 编码 LIKE @p0", "%" + strText + "%");
         }
 
-        // True when a counterparty other than the one with this key already has the name.
         public bool isExist(string strName, int id) {
             return dbFunction.GetDataSet("SELECT 1 FROM t_WangLai WHERE 名称=@p0 AND 往来ID<>@p1", strName, id).Tables[0].Rows.Count > 0;
         }

@@ -12,12 +12,10 @@ namespace Parameters {
             program.Startup();
         }
 
-        // The summaries whose text or input code contains the text (all of them when it is empty).
         public DataSet Select_查找(string strText) {
             return dbFunction.GetDataSet("SELECT * FROM t_ZhaiYao WHERE 摘要 LIKE @p0 OR 摘要拼音码 LIKE @p0", "%" + strText + "%");
         }
 
-        // True when a summary other than the one with this key already has the name.
         public bool isExist(string strName, int id) {
             return dbFunction.GetDataSet("SELECT 1 FROM t_ZhaiYao WHERE 摘要=@p0 AND 摘要ID<>@p1", strName, id).Tables[0].Rows.Count > 0;
         }
