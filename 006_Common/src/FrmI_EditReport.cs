@@ -129,6 +129,44 @@ namespace Common
             this.AxGRDesigner1.Report = this.Report;
         }
 
+        /// <summary>
+        /// 装入模板到设计器
+        /// </summary>
+        public void OpenReport(string file)
+        {
+            this.Report.LoadFromFile(file);
+            this.currentReportFullPath = file;
+            this.AxGRDesigner1.Report = this.Report;
+            this.Text = "报表设计 - " + file;
+        }
+
+        private void OpenReport()
+        {
+            this.OpenFileDialog1.InitialDirectory = this._reportPath;
+            if (this.OpenFileDialog1.ShowDialog(this) == DialogResult.OK)
+                this.OpenReport(this.OpenFileDialog1.FileName);
+        }
+
+        public void SaveReport()
+        {
+            if (this.currentReportFullPath == "")
+                this.SaveReportAs();
+            else
+                this.Report.SaveToFile(this.currentReportFullPath);
+        }
+
+        private void SaveReportAs()
+        {
+            using (SaveFileDialog dlg = new SaveFileDialog { Filter = this.OpenFileDialog1.Filter, InitialDirectory = this._reportPath })
+            {
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                    return;
+                this.Report.SaveToFile(dlg.FileName);
+                this.currentReportFullPath = dlg.FileName;
+                this.Text = "报表设计 - " + dlg.FileName;
+            }
+        }
+
         private void 打开ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The open, save and save-as menu handlers only forward to the matching report file

@@ -1,6 +1,8 @@
 using Frame;
 using grproLib;
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows.Forms;
 
 namespace Common
@@ -62,6 +64,71 @@ namespace Common
             //最小化显示窗口
             if (this._IsDirectPrint)
                 this.WindowState = FormWindowState.Minimized;
+        }
+        #endregion
+
+        #region 字段
+        public string TagName;
+        public int FrameWidth;
+        public int FrameHeight;
+        public string ReportFilePath;
+        public string ReportFileName;
+        public string ReportSQL;
+        public string ReportSQL_Cond;
+        /// <summary>ReportSQL + ReportSQL_Cond 中 @p0, @p1 ... 的值</summary>
+        public object[] ReportSQL_Values = new object[0];
+        public Dictionary<string, string> ColumnTexts;
+        public Dictionary<string, string> StaticFieldTables;
+        public Dictionary<string, string> BarCodeFieldTables;
+        public GridppReport gReport;
+        public bool IsPrint;
+        public bool IsNeedReportSQL = true;
+        public bool IsRepeatPrint;
+        public bool IsExitSubReport;
+        public bool _IsDirectPrint;
+        #endregion
+
+        #region 事件
+        private void FrmPrint_DialogBase_Load(object sender, EventArgs e)
+        {
+            this.Size = new System.Drawing.Size(FrameWidth, FrameHeight);
+            this.lb_报表.Text = TagName + "  " + Path.Combine(ReportFilePath, ReportFileName);
+        }
+
+        private void FrmPrint_DialogBase_Shown(object sender, EventArgs e)
+        {
+            if (this._IsDirectPrint)
+                Print();
+        }
+
+        /// <summary>
+        /// 装入模板，由ReportSQL填入明细，静态框与条码字段写入参数，然后打印(IsPrint)或预览；
+        /// IsRepeatPrint时窗口留着再打印
+        /// </summary>
+        private void btn_Ok_Print_Click(object sender, EventArgs e)
+        {
+            string file = Path.Combine(ReportFilePath, ReportFileName);
+            if (!File.Exists(file))
+            {
+                MessageBox.Show("请设置报表模板路径:" + file);
+                this.DialogResult = DialogResult.None;
+                return;
+            }
+            gReport.LoadFromFile(file);
+            Utility.SetReportSetting(gReport);
+            foreach (KeyValuePair<string, string> kv in StaticFieldTables)
+                gReport.ParameterByName(kv.Key).AsString = kv.Value;
+            foreach (KeyValuePair<string, string> kv in BarCodeFieldTables)
+                gReport.ParameterByName(kv.Key).AsString = kv.Value;
+            if (IsNeedReportSQL)
+                Utility.FillRecordToReport(gReport, Frame.Database.base_db.dbFunction.GetDataSet(ReportSQL + ReportSQL_Cond, ReportSQL_Values).Tables[0],
+                    ColumnTexts, null, null, null, false);
+            if (IsPrint)
+                gReport.Print(false);
+            else
+                gReport.PrintPreview(true);
+            if (IsRepeatPrint)
+                this.DialogResult = DialogResult.None;
         }
         #endregion
 

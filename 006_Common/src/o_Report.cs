@@ -76,6 +76,19 @@ namespace Common
 
  
         /// <summary>
+        /// 分类字典和控件/值对写入报表参数
+        /// </summary>
+        void SetReportCateProp()
+        {
+            foreach (KeyValuePair<string, string> kv in d分类)
+                Gpt报表.ParameterByName(kv.Key).AsString = kv.Value;
+            foreach (KeyValuePair<string, string> kv in d分类为何报表)
+                Gpt报表.ParameterByName(kv.Key).AsString = kv.Value;
+            for (int i = 0; strs控件 != null && args != null && i < strs控件.Length && i < args.Length; i++)
+                Gpt报表.ParameterByName(strs控件[i]).AsString = args[i];
+        }
+
+        /// <summary>
         /// 获得明细
         /// </summary>
         public o_DetailGrid DetailGrid { get { return dg; } }

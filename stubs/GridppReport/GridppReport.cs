@@ -1,0 +1,181 @@
+// Stand-in for the Grid++Report engine (grproLib) and designer (grdesLib, AxgrdesLib): a template is a
+// text file kept whole; preview shows the template's name, its parameters and the data rows in a
+// window; Print writes the same text to "<template>.print.txt" beside the template (the report folder).
+namespace grproLib
+{
+    using System;
+    using System.Collections.Generic;
+    using System.IO;
+    using System.Text;
+    using System.Windows.Forms;
+
+    public interface IGRField
+    {
+        string Name { get; }
+        object Value { get; set; }
+    }
+
+    public interface IGRParameter
+    {
+        string Name { get; }
+        string AsString { get; set; }
+    }
+
+    public interface GridppReport
+    {
+        string FileName { get; }
+        void LoadFromFile(string fileName);
+        void SaveToFile(string fileName);
+        IGRParameter ParameterByName(string name);
+        void PrepareRecordset();
+        IGRField FieldByName(string name);
+        void Post();
+        void PrintPreview(bool showModal);
+        void Print(bool showPrintDialog);
+    }
+
+    public class GridppReportClass : GridppReport
+    {
+        class Item : IGRField, IGRParameter
+        {
+            public string Name { get; set; }
+            public object Value { get; set; }
+            public string AsString { get { return Convert.ToString(Value); } set { Value = value; } }
+        }
+
+        public string Text = "";
+        readonly List<Item> parameters = new List<Item>();
+        readonly List<Item> fields = new List<Item>();
+        readonly List<object[]> rows = new List<object[]>();
+
+        public string FileName { get; private set; }
+
+        public void LoadFromFile(string fileName)
+        {
+            Text = File.ReadAllText(fileName);
+            FileName = fileName;
+        }
+
+        public void SaveToFile(string fileName)
+        {
+            File.WriteAllText(fileName, Text);
+            FileName = fileName;
+        }
+
+        static Item Find(List<Item> list, string name)
+        {
+            Item item = list.Find(i => i.Name == name);
+            if (item == null)
+            {
+                list.Add(item = new Item { Name = name });
+            }
+            return item;
+        }
+
+        public IGRParameter ParameterByName(string name) { return Find(parameters, name); }
+
+        public IGRField FieldByName(string name) { return Find(fields, name); }
+
+        public void PrepareRecordset()
+        {
+            fields.Clear();
+            rows.Clear();
+        }
+
+        public void Post()
+        {
+            rows.Add(fields.ConvertAll(f => f.Value).ToArray());
+            fields.ForEach(f => f.Value = null);
+        }
+
+        public string Render()
+        {
+            StringBuilder sb = new StringBuilder("报表: " + Path.GetFileNameWithoutExtension(FileName) + "\r\n");
+            parameters.ForEach(p => sb.Append(p.Name + ": " + p.AsString + "\r\n"));
+            sb.Append("\r\n" + string.Join("\t", fields.ConvertAll(f => f.Name).ToArray()) + "\r\n");
+            rows.ForEach(r => sb.Append(string.Join("\t", Array.ConvertAll(r, v => Convert.ToString(v))) + "\r\n"));
+            return sb.ToString();
+        }
+
+        public void PrintPreview(bool showModal)
+        {
+            Form f = new Form { Text = "打印预览 - " + Path.GetFileName(FileName), Width = 800, Height = 500 };
+            f.Controls.Add(new TextBox { Name = "txt_Preview", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Text = Render() });
+            if (showModal)
+            {
+                f.ShowDialog();
+                f.Dispose();
+            }
+            else
+            {
+                f.Show();
+            }
+        }
+
+        public void Print(bool showPrintDialog)
+        {
+            string file = Path.ChangeExtension(FileName, ".print.txt");
+            if (showPrintDialog && MessageBox.Show("打印到 " + file, "打印", MessageBoxButtons.OKCancel) != DialogResult.OK)
+            {
+                return;
+            }
+            File.AppendAllText(file, Render() + "\r\n");
+        }
+    }
+}
+
+namespace grdesLib
+{
+    public enum GRDesignerAction { dsaUndo, dsaRedo, dsaCut, dsaCopy, dsaPaste, dsaDelete, dsaSelectAll }
+
+    public enum GRDesignerWindowLayout { wlSysAssist, wlUserAssist }
+}
+
+namespace AxgrdesLib
+{
+    using grdesLib;
+    using grproLib;
+    using System.Windows.Forms;
+
+    /// <summary>The designer: edits the template text of its Report.</summary>
+    public class AxGRDesigner : Control
+    {
+        readonly TextBox box = new TextBox { Name = "txt_Template", Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, AcceptsTab = true };
+        GridppReportClass report;
+
+        public AxGRDesigner()
+        {
+            Controls.Add(box);
+            box.TextChanged += (s, e) => { if (report != null) report.Text = box.Text; };
+        }
+
+        public GridppReport Report
+        {
+            get { return report; }
+            set { report = (GridppReportClass)value; box.Text = report.Text; }
+        }
+
+        public GRDesignerWindowLayout WindowLayout { get; set; }
+        public bool AsFormUI { get; set; }
+        public bool AsNativeUI { get; set; }
+
+        public void DoAction(GRDesignerAction action)
+        {
+            switch (action)
+            {
+                case GRDesignerAction.dsaUndo:
+                case GRDesignerAction.dsaRedo: box.Undo(); break;
+                case GRDesignerAction.dsaCut: box.Cut(); break;
+                case GRDesignerAction.dsaCopy: box.Copy(); break;
+                case GRDesignerAction.dsaPaste: box.Paste(); break;
+                case GRDesignerAction.dsaDelete: box.SelectedText = ""; break;
+                case GRDesignerAction.dsaSelectAll: box.SelectAll(); break;
+            }
+        }
+
+        public void PrepareInsertControl(int controlType)
+        {
+            box.SelectedText = "[控件" + controlType + "]";
+        }
+    }
+}
