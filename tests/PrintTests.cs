@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using Common;
+using Frame;
+using Parameters;
+using Xunit;
+
+namespace Tests
+{
+    public class PrintTests
+    {
+        static readonly string dir = Path.Combine(Path.GetTempPath(), "bookkeeping-tests", "Reports");
+
+        static PrintTests()
+        {
+            TestDb.Use("print");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "账户查询.grf"), Path.Combine(dir, "账户查询.grf"));
+        }
+
+        public PrintTests()
+        {
+            global_Set.ReportPath = dir;
+        }
+
+        static Control C(Control f, string name) { return f.Controls.Find(name, true)[0]; }
+
+        static void Voucher(int bank, decimal inc, decimal exp, string note)
+        {
+            new db_Piao_In().Insert(new o_Piao_In { 银行ID = bank, 日期 = DateTime.Today, 收入 = inc, 支出 = exp, 备注 = note });
+        }
+
+        static string PreviewText(Form f)
+        {
+            string t = f.Controls.Count > 0 ? f.Controls[0].Text : "";
+            f.Close();
+            return t;
+        }
+
+        [Fact]
+        public void FrmBasePrintPreviewsTheShippedTemplateWithItsRows()
+        {
+            Voucher(1, 120, 0, "工资");
+            Voucher(1, 0, 35, "午饭");
+            o_DetailGrid dg = new o_DetailGrid("SELECT 备注, 收入, 支出, 余额 FROM t_Piao_In", new Dictionary<string, string> { { "备注", "摘要" } },
+                null, new[] { "余额" }, null, false);
+            o_Report rep = new o_Report(Path.Combine(dir, "账户查询.grf"), new Dictionary<string, string> { { "标题1", "本月" } },
+                new Dictionary<string, string>(), dg, null, null, "");
+            FrmBasePrint frm = new FrmBasePrint(new List<o_Report> { rep }, "打印账户", 600, 400, false, false, false, PrintType.Type_只预览);
+            frm.Show();
+            string preview = "";
+            TestUi.Answer(() => ((Button)C(frm, "btn_Print")).PerformClick(), f => preview = PreviewText(f));
+            Assert.Contains("账户查询", preview);
+            Assert.Contains("标题1: 本月", preview);
+            Assert.Contains("摘要\t收入\t支出", preview);
+            Assert.Contains("工资\t120", preview);
+            Assert.Contains("午饭\t0", preview);
+            Assert.DoesNotContain("余额", preview);
+            Assert.False(frm.Visible);
+        }
+
+        [Fact]
+        public void DirectPrintWritesTheReportIntoTheReportFolder()
+        {
+            Voucher(2, 50, 0, "利息");
+            FrmPrint_DialogBase frm = new FrmPrint_DialogBase("账户查询.grf", "账户", true, true, false, false);
+            frm.ReportSQL = "SELECT 备注, 收入 FROM t_Piao_In";
+            frm.ReportSQL_Cond = " WHERE 银行ID = @p0";
+            frm.ReportSQL_Values = new object[] { 2 };
+            frm.StaticFieldTables.Add("条件", "银行2");
+            frm.Show();
+            frm.Print();
+            string printed = File.ReadAllText(Path.Combine(dir, "账户查询.print.txt"));
+            Assert.Contains("条件: 银行2", printed);
+            Assert.Contains("利息\t50", printed);
+        }
+
+        [Fact]
+        public void MissingTemplateIsReportedAndNothingPrints()
+        {
+            FrmPrint_DialogBase frm = new FrmPrint_DialogBase("没有.grf", "", true, false, false, false);
+            frm.Show();
+            string boxes = TestUi.Answer(() => frm.Print(), TestUi.Ok);
+            Assert.Contains("请设置报表模板路径", boxes);
+            o_Report rep = null;
+            boxes = TestUi.Answer(() => rep = new o_Report(Path.Combine(dir, "没有.grf"), null, null, null, null, null, ""), TestUi.Ok);
+            Assert.Contains("请设置报表模板路径", boxes);
+            Assert.Null(rep.GridppReport);
+            Assert.False(File.Exists(Path.Combine(dir, "没有.print.txt")));
+        }
+
+        [Fact]
+        public void ReportSettingsAreSavedAndReadAgainAndTemplateOpensInDesigner()
+        {
+            Frm_EditReport frm = new Frm_EditReport();
+            frm.Show();
+            C(frm, "txt_公司名称").Text = "小店";
+            C(frm, "txt_标题1").Text = "流水";
+            string boxes = TestUi.Answer(() => ((Button)C(frm, "btn_保存")).PerformClick(), TestUi.Ok);
+            Assert.Contains("已保存", boxes);
+            frm.Close();
+            global_Set.printCompanyName = global_Set.sReportTitle1 = null;
+            frm = new Frm_EditReport();
+            frm.Show();
+            Assert.Equal("小店", C(frm, "txt_公司名称").Text);
+            Assert.Equal("流水", C(frm, "txt_标题1").Text);
+            ((Button)C(frm, "btn_设计")).PerformClick();
+            Form des = Application.OpenForms["FrmI_EditReport"];
+            TextBox box = (TextBox)C(des, "txt_Template");
+            Assert.Contains("[明细]", box.Text);
+            box.Text += "\n[页脚] 完";
+            ((ToolStripMenuItem)((MenuStrip)C(des, "MenuStrip1")).Items[0]).DropDownItems[1].PerformClick();
+            des.Close();
+            frm.Close();
+            Assert.Contains("[页脚] 完", File.ReadAllText(Path.Combine(dir, "账户查询.grf")));
+        }
+    }
+}
