@@ -1,6 +1,8 @@
 using Common;
 using Frame;
+using Parameters;
 using System;
+using System.Data;
 using System.Windows.Forms;
 
 namespace Common
@@ -17,6 +19,18 @@ namespace Common
         #endregion
 
         /// <summary>
+        /// 转出账户(打开时选中)
+        /// </summary>
+        public string str_从账户;
+
+        private void FrmD_Finance_流转_Load(object sender, EventArgs e)
+        {
+            this.cbx_从账户.SelectedIndex = this.cbx_从账户.FindStringExact(str_从账户);
+            this.dtp_日期.Value = DateTime.Today;
+            刷新余额();
+        }
+
+        /// <summary>
         /// Focus moves once the form is shown, putting the cursor on the destination account.
         /// </summary>
         private void FrmD_Finance_流转_Shown(object sender, EventArgs e)
@@ -24,9 +38,66 @@ namespace Common
             this.cbx_到账户.Focus();
         }
 
+        /// <summary>
+        /// 账户名称对应的银行ID，没有时为0
+        /// </summary>
+        private static int 账户ID(string name)
+        {
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet("SELECT 银行ID FROM t_YinHang WHERE 银行名称 = @p0", name);
+            return ds == null || ds.Tables[0].Rows.Count == 0 ? 0 : Convert.ToInt32(ds.Tables[0].Rows[0][0]);
+        }
+
+        /// <summary>
+        /// 账户余额：其收支记录的收入减支出
+        /// </summary>
+        public static decimal 账户余额(string name)
+        {
+            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet("SELECT IFNULL(SUM(收入 - 支出), 0) FROM t_Piao_In WHERE 银行ID = @p0", 账户ID(name));
+            return ds == null ? 0 : Convert.ToDecimal(ds.Tables[0].Rows[0][0]);
+        }
+
+        private void 刷新余额()
+        {
+            this.lb_从余额.Text = "余额: " + 账户余额(this.cbx_从账户.Text).ToString("0.00");
+            this.lb_到余额.Text = "余额: " + 账户余额(this.cbx_到账户.Text).ToString("0.00");
+        }
+
         private bool 检查输入()
         {
-            return false;
+            decimal money;
+            if (账户ID(this.cbx_从账户.Text) == 0 || 账户ID(this.cbx_到账户.Text) == 0)
+            {
+                MessageBox.Show("请选择转出和转入账户");
+                return false;
+            }
+            if (this.cbx_从账户.Text == this.cbx_到账户.Text)
+            {
+                MessageBox.Show("转出和转入不能是同一个账户");
+                return false;
+            }
+            if (!decimal.TryParse(this.txt_金额.Text, out money) || money <= 0)
+            {
+                MessageBox.Show("请输入大于0的金额");
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 记一笔转出账户的支出和转入账户的收入
+        /// </summary>
+        private void btn_Ok_流转_Click(object sender, EventArgs e)
+        {
+            if (!检查输入())
+            {
+                this.DialogResult = DialogResult.None;
+                return;
+            }
+            decimal money = decimal.Parse(this.txt_金额.Text);
+            db_Piao_In db = new db_Piao_In();
+            db.Insert(new o_Piao_In { 银行ID = 账户ID(this.cbx_从账户.Text), 日期 = this.dtp_日期.Value.Date, 分类 = "流转", 摘要 = "转到" + this.cbx_到账户.Text, 支出 = money, 备注 = this.txt_备注.Text });
+            db.Insert(new o_Piao_In { 银行ID = 账户ID(this.cbx_到账户.Text), 日期 = this.dtp_日期.Value.Date, 分类 = "流转", 摘要 = "从" + this.cbx_从账户.Text + "转入", 收入 = money, 备注 = this.txt_备注.Text });
+            刷新余额();
         }
 
         /// <summary>
