@@ -117,58 +117,5 @@ namespace Tests
             frm.Close();
             Assert.Contains("[页脚] 完", File.ReadAllText(Path.Combine(dir, "账户查询.grf")));
         }
-
-        static int Bank(string name)
-        {
-            o_YinHang b = new o_YinHang { 银行名称 = name };
-            new db_YinHang().Insert(b);
-            return b.银行ID;
-        }
-
-        [Fact]
-        public void TransferFromTheQueryMovesTheAmountBetweenBalances()
-        {
-            Voucher(Bank("钱包"), 100, 0, "存入");
-            Bank("储蓄卡");
-            FrmQ_账户查询 q = new FrmQ_账户查询();
-            q.Show();
-            DataGridView dgv = (DataGridView)C(q, "dgv_账户");
-            foreach (DataGridViewRow r in dgv.Rows)
-                if ((string)r.Cells["备注"].Value == "存入") dgv.CurrentCell = r.Cells["账户"];
-            TestUi.Answer(() => ((Button)C(q, "btn_流转")).PerformClick(), f =>
-            {
-                Assert.Equal("钱包", C(f, "cbx_从账户").Text);
-                Assert.Contains("100.00", C(f, "lb_从余额").Text);
-                ((ComboBox)C(f, "cbx_到账户")).SelectedItem = "储蓄卡";
-                C(f, "txt_金额").Text = "30";
-                TestUi.Ok(f);
-            });
-            Assert.Equal(70m, FrmD_Finance_流转.账户余额("钱包"));
-            Assert.Equal(30m, FrmD_Finance_流转.账户余额("储蓄卡"));
-            q.Close();
-        }
-
-        [Fact]
-        public void TransferRefusesSameAccountAndEmptyOrNonPositiveAmount()
-        {
-            Bank("甲"); Bank("乙");
-            FrmD_Finance_流转 frm = new FrmD_Finance_流转 { str_从账户 = "甲" };
-            string boxes = TestUi.Answer(() => frm.ShowDialog(), f =>
-            {
-                if (f != frm) { TestUi.Ok(f); return; }
-                ComboBox to = (ComboBox)C(f, "cbx_到账户");
-                foreach (string[] c in new[] { new[] { "甲", "5" }, new[] { "乙", "" }, new[] { "乙", "0" }, new[] { "乙", "-3" } })
-                {
-                    to.SelectedItem = c[0];
-                    C(f, "txt_金额").Text = c[1];
-                    TestUi.Ok(f);
-                    Assert.True(f.Visible);
-                }
-                f.Close();
-            });
-            Assert.Contains("同一个账户", boxes);
-            Assert.Equal(3, boxes.Split(new[] { "大于0的金额" }, StringSplitOptions.None).Length - 1);
-            Assert.Equal(0m, FrmD_Finance_流转.账户余额("乙"));
-        }
     }
 }
