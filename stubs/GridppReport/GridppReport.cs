@@ -140,13 +140,18 @@ namespace AxgrdesLib
     /// <summary>The designer: edits the template text of its Report.</summary>
     public class AxGRDesigner : Control
     {
-        readonly TextBox box = new TextBox { Name = "txt_Template", Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, AcceptsTab = true };
+        readonly TextBox box = new TextBox { Name = "txt_Template", Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsTab = true };
         GridppReportClass report;
 
         public AxGRDesigner()
         {
             Controls.Add(box);
             box.TextChanged += (s, e) => { if (report != null) report.Text = box.Text; };
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            box.Bounds = ClientRectangle;
         }
 
         public GridppReport Report
