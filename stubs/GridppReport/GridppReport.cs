@@ -100,7 +100,9 @@ namespace grproLib
         public void PrintPreview(bool showModal)
         {
             Form f = new Form { Text = "打印预览 - " + Path.GetFileName(FileName), Width = 800, Height = 500 };
-            f.Controls.Add(new TextBox { Name = "txt_Preview", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Text = Render() });
+            TextBox box = new TextBox { Name = "txt_Preview", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Text = Render() };
+            f.Controls.Add(box);
+            f.Shown += (s, e) => box.Select(0, 0);
             if (showModal)
             {
                 f.ShowDialog();
