@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using Frame.Database;
+using Common;
+using Parameters;
+
+namespace WorkForms
+{
+    public partial class FrmQ_分类收支
+    {
+        private bool _IsInitOk = false;
+        private DateInterval dateInterval1;
+        private ComboBox cb_统计类型;
+        private ComboBox cb_图形状;
+        private Button btn_查询;
+        private Panel grid_view;
+        private DataGridView dgv_Main;
+
+        private void InitializeComponent()
+        {
+            dateInterval1 = new DateInterval();
+            cb_统计类型 = new ComboBox();
+            cb_图形状 = new ComboBox();
+            btn_查询 = new Button();
+            grid_view = new Panel();
+            dgv_Main = new DataGridView();
+            Panel panel_条件 = new Panel { Dock = DockStyle.Top, Height = 64 };
+            dateInterval1.Location = new Point(4, 4);
+            dateInterval1.Name = "dateInterval1";
+            Control[] row = { cb_统计类型, cb_图形状, btn_查询 };
+            for (int i = 0; i < row.Length; i++)
+            {
+                row[i].Location = new Point(4 + i * 110, 34);
+                row[i].Size = new Size(102, 24);
+                panel_条件.Controls.Add(row[i]);
+            }
+            cb_统计类型.Name = "cb_统计类型";
+            cb_统计类型.DropDownStyle = ComboBoxStyle.DropDownList;
+            cb_统计类型.Items.AddRange(new object[] { "分类收入", "分类支出", "商品进货", "商品出货", "商品库存" });
+            cb_统计类型.SelectedIndex = 0;
+            cb_图形状.Name = "cb_图形状";
+            cb_图形状.DropDownStyle = ComboBoxStyle.DropDownList;
+            cb_图形状.Items.AddRange(new object[] { "柱形图", "折线图" });
+            cb_图形状.SelectedIndex = 0;
+            btn_查询.Name = "btn_查询";
+            btn_查询.Text = "查询";
+            panel_条件.Controls.Add(dateInterval1);
+            grid_view.Dock = DockStyle.Fill;
+            grid_view.Name = "grid_view";
+            grid_view.BackColor = Color.White;
+            dgv_Main.Dock = DockStyle.Bottom;
+            dgv_Main.Height = 160;
+            dgv_Main.Name = "dgv_Main";
+            dgv_Main.ReadOnly = true;
+            dgv_Main.AllowUserToAddRows = false;
+            panel_Main.Controls.Add(grid_view);
+            panel_Main.Controls.Add(dgv_Main);
+            panel_Main.Controls.Add(panel_条件);
+            ClientSize = new Size(800, 560);
+            Name = "FrmQ_分类收支";
+            Text = "分类收支";
+            btn_查询.Click += new EventHandler(btn_查询_Click);
+            cb_统计类型.SelectedIndexChanged += new EventHandler(cb_统计类型_SelectedIndexChanged);
+            cb_图形状.SelectedValueChanged += new EventHandler(cb_图形状_SelectedValueChanged);
+            grid_view.Paint += new PaintEventHandler(grid_view_Paint);
+            _IsInitOk = true;
+        }
+
+        /// <summary>
+        /// 统计收支／进销存: income or expense per category in the range, goods in or out per goods in the range
+        /// (the goods ledger's rule: the 商品增减 of the voucher's category), or each goods' stock at the range's end.
+        /// </summary>
+        public DataTable Get统计()
+        {
+            DateTime from = dateInterval1._BeginDate.Date, to = dateInterval1._EndDate.Date.AddDays(1);
+            if (cb_统计类型.SelectedIndex >= 2)
+            {
+                DataTable goods = new db_Zhang_In().Select库存(cb_统计类型.SelectedIndex == 4 ? DateTime.MinValue : from, to).Tables[0];
+                return goods.DefaultView.ToTable(false, "商品", new[] { "入库数量", "出库数量", "库存" }[cb_统计类型.SelectedIndex - 2]);
+            }
+            string col = cb_统计类型.SelectedIndex == 0 ? "收入" : "支出";
+            DataSet ds = base_db.dbFunction.GetDataSet("SELECT 分类, SUM(" + col + ") AS " + col + " FROM t_Piao_In WHERE 日期 >= @p0 AND 日期 < @p1 GROUP BY 分类 HAVING SUM("
+                + col + ") <> 0 ORDER BY 分类", from, to);
+            return ds == null ? new DataTable() : ds.Tables[0];
+        }
+
+        private void Refresh_Dgv()
+        {
+            dgv_Main.DataSource = Get统计();
+        }
+
+        private void grid_view_Paint(object sender, PaintEventArgs e)
+        {
+            DataTable dt = Get统计();
+            FrmQ_收支统计.DrawChart(e.Graphics, grid_view.ClientRectangle, dt, new[] { dt.Columns[1].ColumnName }, cb_图形状.SelectedIndex == 1, 1);
+        }
+    }
+}
