@@ -43,8 +43,8 @@ namespace Tests
         [Fact]
         public void FrmBasePrintPreviewsTheShippedTemplateWithItsRows()
         {
-            Voucher(1, 120, 0, "工资");
-            Voucher(1, 0, 35, "午饭");
+            Voucher(98, 120, 0, "工资");
+            Voucher(98, 0, 35, "午饭");
             o_DetailGrid dg = new o_DetailGrid("SELECT 备注, 收入, 支出, 余额 FROM t_Piao_In", new Dictionary<string, string> { { "备注", "摘要" } },
                 null, new[] { "余额" }, null, false);
             o_Report rep = new o_Report(Path.Combine(dir, "账户查询.grf"), new Dictionary<string, string> { { "标题1", "本月" } },
@@ -65,16 +65,16 @@ namespace Tests
         [Fact]
         public void DirectPrintWritesTheReportIntoTheReportFolder()
         {
-            Voucher(2, 50, 0, "利息");
+            Voucher(99, 50, 0, "利息");
             FrmPrint_DialogBase frm = new FrmPrint_DialogBase("账户查询.grf", "账户", true, true, false, false);
             frm.ReportSQL = "SELECT 备注, 收入 FROM t_Piao_In";
             frm.ReportSQL_Cond = " WHERE 银行ID = @p0";
-            frm.ReportSQL_Values = new object[] { 2 };
-            frm.StaticFieldTables.Add("条件", "银行2");
+            frm.ReportSQL_Values = new object[] { 99 };
+            frm.StaticFieldTables.Add("条件", "银行99");
             frm.Show();
             frm.Print();
             string printed = File.ReadAllText(Path.Combine(dir, "账户查询.print.txt"));
-            Assert.Contains("条件: 银行2", printed);
+            Assert.Contains("条件: 银行99", printed);
             Assert.Contains("利息\t50", printed);
         }
 
@@ -116,6 +116,53 @@ namespace Tests
             des.Close();
             frm.Close();
             Assert.Contains("[页脚] 完", File.ReadAllText(Path.Combine(dir, "账户查询.grf")));
+        }
+
+        static int Bank(string name)
+        {
+            o_YinHang b = new o_YinHang { 银行名称 = name };
+            new db_YinHang().Insert(b);
+            return b.银行ID;
+        }
+
+        [Fact]
+        public void TransferFromTheQueryMovesTheAmountBetweenBalances()
+        {
+            Voucher(Bank("钱包"), 100, 0, "存入");
+            Bank("储蓄卡");
+            FrmD_Finance_流转 q = new FrmD_Finance_流转 { str_从账户 = "钱包" };
+            TestUi.Answer(() => q.ShowDialog(), f =>
+            {
+                Assert.Equal("钱包", C(f, "cbx_从账户").Text);
+                Assert.Contains("100.00", C(f, "lb_从余额").Text);
+                ((ComboBox)C(f, "cbx_到账户")).SelectedItem = "储蓄卡";
+                C(f, "txt_金额").Text = "30";
+                TestUi.Ok(f);
+            });
+            Assert.Equal(70m, FrmD_Finance_流转.账户余额("钱包"));
+            Assert.Equal(30m, FrmD_Finance_流转.账户余额("储蓄卡"));
+            q.Close();
+        }
+
+        [Fact]
+        public void TransferRefusesSameAccountAndEmptyOrNonPositiveAmount()
+        {
+            Bank("甲"); Bank("乙");
+            string boxes = "";
+            foreach (string[] c in new[] { new[] { "甲", "5" }, new[] { "乙", "" }, new[] { "乙", "0" }, new[] { "乙", "-3" } })
+            {
+                FrmD_Finance_流转 frm = new FrmD_Finance_流转 { str_从账户 = "甲" };
+                boxes += TestUi.Answer(() => frm.ShowDialog(), f =>
+                {
+                    if (f != frm) { TestUi.Ok(f); return; }
+                    ((ComboBox)C(f, "cbx_到账户")).SelectedItem = c[0];
+                    C(f, "txt_金额").Text = c[1];
+                    f.BeginInvoke(new Action(() => { TestUi.Ok(f); f.Close(); }));
+                });
+            }
+            Assert.Contains("同一个账户", boxes);
+            Assert.Equal(3, boxes.Split(new[] { "大于0的金额" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(0m, FrmD_Finance_流转.账户余额("乙"));
         }
     }
 }

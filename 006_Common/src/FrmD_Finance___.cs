@@ -97,6 +97,7 @@ namespace Common
             db_Piao_In db = new db_Piao_In();
             db.Insert(new o_Piao_In { 银行ID = 账户ID(this.cbx_从账户.Text), 日期 = this.dtp_日期.Value.Date, 分类 = "流转", 摘要 = "转到" + this.cbx_到账户.Text, 支出 = money, 备注 = this.txt_备注.Text });
             db.Insert(new o_Piao_In { 银行ID = 账户ID(this.cbx_到账户.Text), 日期 = this.dtp_日期.Value.Date, 分类 = "流转", 摘要 = "从" + this.cbx_从账户.Text + "转入", 收入 = money, 备注 = this.txt_备注.Text });
+            db.ReCalc余额();
             刷新余额();
         }
 
