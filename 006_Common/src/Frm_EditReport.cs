@@ -20,6 +20,8 @@ namespace Common
             get { return Path.Combine(global_Set.ReportPath ?? "", "ReportSetting.txt"); }
         }
 
+        static readonly string[] 设置项 = { "printCompanyName", "sReportTitle1", "sReportTitle2", "sReportFootnote1", "sReportFootnote2", "sReportStyle" };
+
         /// <summary>
         /// 读入报表设置文件到global_Set
         /// </summary>
@@ -30,29 +32,18 @@ namespace Common
             foreach (string line in File.ReadAllLines(SettingFile))
             {
                 int i = line.IndexOf('=');
-                if (i < 0) continue;
-                string v = line.Substring(i + 1);
-                switch (line.Substring(0, i))
-                {
-                    case "printCompanyName": global_Set.printCompanyName = v; break;
-                    case "sReportTitle1": global_Set.sReportTitle1 = v; break;
-                    case "sReportTitle2": global_Set.sReportTitle2 = v; break;
-                    case "sReportFootnote1": global_Set.sReportFootnote1 = v; break;
-                    case "sReportFootnote2": global_Set.sReportFootnote2 = v; break;
-                    case "sReportStyle": global_Set.sReportStyle = v; break;
-                }
+                if (i > 0 && Array.IndexOf(设置项, line.Substring(0, i)) >= 0)
+                    typeof(global_Set).GetField(line.Substring(0, i)).SetValue(null, line.Substring(i + 1));
             }
         }
+
+        TextBox[] 设置框 { get { return new TextBox[] { txt_公司名称, txt_标题1, txt_标题2, txt_脚注1, txt_脚注2, txt_样式 }; } }
 
         private void Frm_EditReport_Load(object sender, EventArgs e)
         {
             LoadSetting();
-            txt_公司名称.Text = global_Set.printCompanyName;
-            txt_标题1.Text = global_Set.sReportTitle1;
-            txt_标题2.Text = global_Set.sReportTitle2;
-            txt_脚注1.Text = global_Set.sReportFootnote1;
-            txt_脚注2.Text = global_Set.sReportFootnote2;
-            txt_样式.Text = global_Set.sReportStyle;
+            for (int i = 0; i < 设置项.Length; i++)
+                设置框[i].Text = (string)typeof(global_Set).GetField(设置项[i]).GetValue(null);
             lst_模板.Items.Clear();
             if (Directory.Exists(global_Set.ReportPath))
                 foreach (string f in Directory.GetFiles(global_Set.ReportPath, "*.grf"))
@@ -63,16 +54,14 @@ namespace Common
 
         private void btn_保存_Click(object sender, EventArgs e)
         {
-            global_Set.printCompanyName = txt_公司名称.Text;
-            global_Set.sReportTitle1 = txt_标题1.Text;
-            global_Set.sReportTitle2 = txt_标题2.Text;
-            global_Set.sReportFootnote1 = txt_脚注1.Text;
-            global_Set.sReportFootnote2 = txt_脚注2.Text;
-            global_Set.sReportStyle = txt_样式.Text;
+            string[] lines = new string[设置项.Length];
+            for (int i = 0; i < 设置项.Length; i++)
+            {
+                typeof(global_Set).GetField(设置项[i]).SetValue(null, 设置框[i].Text);
+                lines[i] = 设置项[i] + "=" + 设置框[i].Text;
+            }
             Directory.CreateDirectory(global_Set.ReportPath);
-            File.WriteAllLines(SettingFile, new string[] {
-                "printCompanyName=" + txt_公司名称.Text, "sReportTitle1=" + txt_标题1.Text, "sReportTitle2=" + txt_标题2.Text,
-                "sReportFootnote1=" + txt_脚注1.Text, "sReportFootnote2=" + txt_脚注2.Text, "sReportStyle=" + txt_样式.Text });
+            File.WriteAllLines(SettingFile, lines);
             MessageBox.Show("报表设置已保存");
         }
 
