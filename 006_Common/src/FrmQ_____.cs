@@ -13,6 +13,14 @@ namespace Common
         public FrmQ_账户查询()
         {
             InitializeComponent();
+            this.magicQuery1.columnMsgs = new columnMsg[] { 列("y.银行名称", "账户", typeof(string)), 列("p.分类", "分类", typeof(string)),
+                列("p.往来", "往来", typeof(string)), 列("p.摘要", "摘要", typeof(string)), 列("p.收入", "收入", typeof(decimal)),
+                列("p.支出", "支出", typeof(decimal)), 列("p.备注", "备注", typeof(string)) };
+        }
+
+        static columnMsg 列(string db_name, string show_name, Type type)
+        {
+            return new columnMsg { db_name = db_name, show_name = show_name, data_Type = type };
         }
 
         const string sql_查询 = "SELECT p.记录票ID, p.日期, y.银行名称 AS 账户, p.分类, p.往来, p.摘要, p.收入, p.支出, p.备注 "
@@ -26,7 +34,7 @@ namespace Common
             string where = this.magicQuery1.getWhere();
             values = new object[] { this.dateInterval1._BeginDate.Date, this.dateInterval1._EndDate.Date.AddDays(1) };
             if (this.chk_按日期.Checked)
-                where = (where == "" ? "" : "(" + where + ") AND ") + "p.日期 >= @p0 AND p.日期 < @p1";
+                where += (where == "" ? "" : " AND ") + "p.日期 >= @p0 AND p.日期 < @p1";
             return where == "" ? "" : " WHERE " + where;
         }
 
@@ -44,11 +52,16 @@ namespace Common
 
         private void 清除条件()
         {
-            this.magicQuery1.清除条件();
+            this.magicQuery1.清空条件();
             this.chk_按日期.Checked = false;
         }
 
         private void FrmQ_账户查询_Load(object sender, EventArgs e)
+        {
+            查询();
+        }
+
+        private void magicQuery1_MagicQuery查询事件(object sender, EventArgs e)
         {
             查询();
         }
