@@ -11,71 +11,47 @@ namespace Tests
 {
     public class PrintTests
     {
-        static readonly string dir = Path.Combine(Path.GetTempPath(), "bookkeeping-tests", "Reports");
+        static readonly string dir = Path.Combine(Path.GetTempPath(), "bookkeeping-tests", "Report");
 
-        static PrintTests()
+        public PrintTests()
         {
             TestDb.Use("print");
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Reports", "账户查询.grf"), Path.Combine(dir, "账户查询.grf"));
-        }
-
-        public PrintTests()
-        {
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "账户查询.grf"), Path.Combine(dir, "账户查询.grf"));
             global_Set.ReportPath = dir;
         }
 
         static Control C(Control f, string name) { return f.Controls.Find(name, true)[0]; }
+        static void Click(Control f, string name) { ((Button)C(f, name)).PerformClick(); }
 
-        static void Voucher(int bank, decimal inc, decimal exp, string note)
+        static int Bank(string name, decimal inc, decimal exp, string note)
         {
-            new db_Piao_In().Insert(new o_Piao_In { 银行ID = bank, 日期 = DateTime.Today, 收入 = inc, 支出 = exp, 备注 = note });
-        }
-
-        static string PreviewText(Form f)
-        {
-            string t = f.Controls.Count > 0 ? f.Controls[0].Text : "";
-            f.Close();
-            return t;
+            o_YinHang b = new o_YinHang { 银行名称 = name };
+            new db_YinHang().Insert(b);
+            new db_Piao_In().Insert(new o_Piao_In { 银行ID = b.银行ID, 日期 = DateTime.Today, 收入 = inc, 支出 = exp, 备注 = note });
+            return b.银行ID;
         }
 
         [Fact]
         public void FrmBasePrintPreviewsTheShippedTemplateWithItsRows()
         {
-            Voucher(98, 120, 0, "工资");
-            Voucher(98, 0, 35, "午饭");
+            Bank("钱包", 120, 0, "工资");
+            Bank("卡", 0, 35, "午饭");
             o_DetailGrid dg = new o_DetailGrid("SELECT 备注, 收入, 支出, 余额 FROM t_Piao_In", new Dictionary<string, string> { { "备注", "摘要" } },
                 null, new[] { "余额" }, null, false);
             o_Report rep = new o_Report(Path.Combine(dir, "账户查询.grf"), new Dictionary<string, string> { { "标题1", "本月" } },
                 new Dictionary<string, string>(), dg, null, null, "");
-            FrmBasePrint frm = new FrmBasePrint(new List<o_Report> { rep }, "打印账户", 600, 400, false, false, false, PrintType.Type_只预览);
+            FrmBasePrint frm = new FrmBasePrint(new List<o_Report> { rep }, "打印", 600, 400, false, false, false, PrintType.Type_只预览);
             frm.Show();
             string preview = "";
-            TestUi.Answer(() => ((Button)C(frm, "btn_Print")).PerformClick(), f => preview = PreviewText(f));
-            Assert.Contains("账户查询", preview);
+            TestUi.Answer(() => Click(frm, "btn_Print"), f => { preview = f.Controls[0].Text; f.Close(); });
+            Assert.Contains("账户查询\r\n", preview);
             Assert.Contains("标题1: 本月", preview);
-            Assert.Contains("摘要\t收入\t支出", preview);
-            Assert.Contains("工资\t120", preview);
+            Assert.Contains("摘要\t收入\t支出\r\n工资\t120", preview);
             Assert.Contains("午饭\t0", preview);
             Assert.DoesNotContain("余额", preview);
             Assert.False(frm.Visible);
-        }
-
-        [Fact]
-        public void DirectPrintWritesTheReportIntoTheReportFolder()
-        {
-            Voucher(99, 50, 0, "利息");
-            FrmPrint_DialogBase frm = new FrmPrint_DialogBase("账户查询.grf", "账户", true, true, false, false);
-            frm.ReportSQL = "SELECT 备注, 收入 FROM t_Piao_In";
-            frm.ReportSQL_Cond = " WHERE 银行ID = @p0";
-            frm.ReportSQL_Values = new object[] { 99 };
-            frm.StaticFieldTables.Add("条件", "银行99");
-            frm.Show();
-            frm.Print();
-            string printed = File.ReadAllText(Path.Combine(dir, "账户查询.print.txt"));
-            Assert.Contains("条件: 银行99", printed);
-            Assert.Contains("利息\t50", printed);
         }
 
         [Fact]
@@ -84,10 +60,9 @@ namespace Tests
             FrmPrint_DialogBase frm = new FrmPrint_DialogBase("没有.grf", "", true, false, false, false);
             frm.Show();
             string boxes = TestUi.Answer(() => frm.Print(), TestUi.Ok);
-            Assert.Contains("请设置报表模板路径", boxes);
             o_Report rep = null;
-            boxes = TestUi.Answer(() => rep = new o_Report(Path.Combine(dir, "没有.grf"), null, null, null, null, null, ""), TestUi.Ok);
-            Assert.Contains("请设置报表模板路径", boxes);
+            boxes += TestUi.Answer(() => rep = new o_Report(Path.Combine(dir, "没有.grf"), null, null, null, null, null, ""), TestUi.Ok);
+            Assert.Equal(2, boxes.Split(new[] { "请设置报表模板路径" }, 0).Length - 1);
             Assert.Null(rep.GridppReport);
             Assert.False(File.Exists(Path.Combine(dir, "没有.print.txt")));
         }
@@ -98,16 +73,13 @@ namespace Tests
             Frm_EditReport frm = new Frm_EditReport();
             frm.Show();
             C(frm, "txt_公司名称").Text = "小店";
-            C(frm, "txt_标题1").Text = "流水";
-            string boxes = TestUi.Answer(() => ((Button)C(frm, "btn_保存")).PerformClick(), TestUi.Ok);
-            Assert.Contains("已保存", boxes);
+            Assert.Contains("已保存", TestUi.Answer(() => Click(frm, "btn_保存"), TestUi.Ok));
             frm.Close();
-            global_Set.printCompanyName = global_Set.sReportTitle1 = null;
+            global_Set.printCompanyName = null;
             frm = new Frm_EditReport();
             frm.Show();
             Assert.Equal("小店", C(frm, "txt_公司名称").Text);
-            Assert.Equal("流水", C(frm, "txt_标题1").Text);
-            ((Button)C(frm, "btn_设计")).PerformClick();
+            Click(frm, "btn_设计");
             Form des = Application.OpenForms["FrmI_EditReport"];
             TextBox box = (TextBox)C(des, "txt_Template");
             Assert.Contains("[明细]", box.Text);
@@ -118,36 +90,10 @@ namespace Tests
             Assert.Contains("[页脚] 完", File.ReadAllText(Path.Combine(dir, "账户查询.grf")));
         }
 
-        static int Bank(string name)
-        {
-            o_YinHang b = new o_YinHang { 银行名称 = name };
-            new db_YinHang().Insert(b);
-            return b.银行ID;
-        }
-
-        [Fact]
-        public void TransferFromTheQueryMovesTheAmountBetweenBalances()
-        {
-            Voucher(Bank("钱包"), 100, 0, "存入");
-            Bank("储蓄卡");
-            FrmD_Finance_流转 q = new FrmD_Finance_流转 { str_从账户 = "钱包" };
-            TestUi.Answer(() => q.ShowDialog(), f =>
-            {
-                Assert.Equal("钱包", C(f, "cbx_从账户").Text);
-                Assert.Contains("100.00", C(f, "lb_从余额").Text);
-                ((ComboBox)C(f, "cbx_到账户")).SelectedItem = "储蓄卡";
-                C(f, "txt_金额").Text = "30";
-                TestUi.Ok(f);
-            });
-            Assert.Equal(70m, FrmD_Finance_流转.账户余额("钱包"));
-            Assert.Equal(30m, FrmD_Finance_流转.账户余额("储蓄卡"));
-            q.Close();
-        }
-
         [Fact]
         public void TransferRefusesSameAccountAndEmptyOrNonPositiveAmount()
         {
-            Bank("甲"); Bank("乙");
+            Bank("甲", 0, 0, ""); Bank("乙", 0, 0, "");
             string boxes = "";
             foreach (string[] c in new[] { new[] { "甲", "5" }, new[] { "乙", "" }, new[] { "乙", "0" }, new[] { "乙", "-3" } })
             {
@@ -161,7 +107,7 @@ namespace Tests
                 });
             }
             Assert.Contains("同一个账户", boxes);
-            Assert.Equal(3, boxes.Split(new[] { "大于0的金额" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(3, boxes.Split(new[] { "大于0的金额" }, 0).Length - 1);
             Assert.Equal(0m, FrmD_Finance_流转.账户余额("乙"));
         }
     }

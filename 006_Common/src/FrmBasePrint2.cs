@@ -77,11 +77,6 @@ namespace Common
         #endregion
 
         #region 方法
-        void SetAll_双缓存()
-        {
-            this.SetStyle(ControlStyles.OptimizedDoubleBuffer | ControlStyles.AllPaintingInWmPaint, true);
-        }
-
         /// <summary>
         /// 勾选的报表填入明细后按printType预览、打印或只生成GridppReport；不重复打印时随后关闭窗口
         /// </summary>
