@@ -76,10 +76,11 @@ namespace Common
 
  
         /// <summary>
-        /// 分类字典和控件/值对写入报表参数
+        /// 报表设置、分类字典和控件/值对写入报表参数
         /// </summary>
         void SetReportCateProp()
         {
+            Utility.SetReportSetting(Gpt报表);
             foreach (KeyValuePair<string, string> kv in d分类)
                 Gpt报表.ParameterByName(kv.Key).AsString = kv.Value;
             foreach (KeyValuePair<string, string> kv in d分类为何报表)
