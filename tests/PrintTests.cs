@@ -11,11 +11,11 @@ namespace Tests
 {
     public class PrintTests
     {
-        static readonly string dir = Path.Combine(Path.GetTempPath(), "bookkeeping-tests", "Report");
+        readonly string dir;
 
         public PrintTests()
         {
-            TestDb.Use("print");
+            dir = Path.Combine(Path.GetDirectoryName(TestDb.Use("print")), "Report");
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report", "账户查询.grf"), Path.Combine(dir, "账户查询.grf"));
@@ -55,6 +55,38 @@ namespace Tests
         }
 
         [Fact]
+        public void AccountQueryIsNarrowedByAConditionResetAndPrinted()
+        {
+            Bank("钱包", 100, 0, "存入");
+            Bank("卡", 0, 40, "房租");
+            FrmQ_账户查询 q = new FrmQ_账户查询();
+            q.Show();
+            DataGridView dgv = (DataGridView)C(q, "dgv_账户");
+            Assert.Equal(2, dgv.Rows.Count);
+            Assert.Contains("收入合计: 100.00    支出合计: 40.00", C(q, "lb_合计").Text);
+            TestUi.Answer(() => Click(q, "btn_添加条件"), f =>
+            {
+                ((ComboBox)C(f, "cb_列名")).SelectedItem = "账户";
+                C(f, "txt_值").Text = "卡";
+                TestUi.Ok(f);
+            });
+            Assert.Equal(1, dgv.Rows.Count);
+            Assert.Equal("房租", dgv.Rows[0].Cells["备注"].Value);
+            Assert.Contains("收入合计: 0.00    支出合计: 40.00", C(q, "lb_合计").Text);
+            Click(q, "btn_重置");
+            Assert.Equal(2, dgv.Rows.Count);
+            string preview = "";
+            TestUi.Answer(() => Click(q, "btn_打印"), f =>
+            {
+                if (f is FrmPrint_DialogBase) f.BeginInvoke(new Action(() => TestUi.Ok(f)));
+                else { preview = f.Controls[0].Text; f.Close(); }
+            });
+            Assert.Contains("条件: 全部", preview);
+            Assert.Contains("钱包				100", preview);
+            q.Close();
+        }
+
+        [Fact]
         public void MissingTemplateIsReportedAndNothingPrints()
         {
             FrmPrint_DialogBase frm = new FrmPrint_DialogBase("没有.grf", "", true, false, false, false);
@@ -88,6 +120,29 @@ namespace Tests
             des.Close();
             frm.Close();
             Assert.Contains("[页脚] 完", File.ReadAllText(Path.Combine(dir, "账户查询.grf")));
+        }
+
+        [Fact]
+        public void TransferFromTheQueryMovesTheAmountBetweenBalances()
+        {
+            Bank("钱包", 100, 0, "存入");
+            Bank("卡", 0, 0, "");
+            FrmQ_账户查询 q = new FrmQ_账户查询();
+            q.Show();
+            DataGridView dgv = (DataGridView)C(q, "dgv_账户");
+            dgv.CurrentCell = dgv.Rows[0].Cells["账户"];
+            TestUi.Answer(() => Click(q, "btn_流转"), f =>
+            {
+                Assert.Equal("钱包", C(f, "cbx_从账户").Text);
+                Assert.Contains("100.00", C(f, "lb_从余额").Text);
+                ((ComboBox)C(f, "cbx_到账户")).SelectedItem = "卡";
+                C(f, "txt_金额").Text = "30";
+                TestUi.Ok(f);
+            });
+            Assert.Equal(70m, FrmD_Finance_流转.账户余额("钱包"));
+            Assert.Equal(30m, FrmD_Finance_流转.账户余额("卡"));
+            Assert.Equal(4, dgv.Rows.Count);
+            q.Close();
         }
 
         [Fact]
