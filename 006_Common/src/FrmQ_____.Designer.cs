@@ -26,8 +26,8 @@ namespace Common
 
         private void InitializeComponent()
         {
-            this.panel_Query = new Panel { Name = "panel_Query", Dock = DockStyle.Top, Height = 120 };
-            this.magicQuery1 = new MagicQuery { Name = "magicQuery1", Dock = DockStyle.Right, Width = 420 };
+            this.panel_Query = new Panel { Name = "panel_Query", Dock = DockStyle.Top, Height = 200 };
+            this.magicQuery1 = new MagicQuery { Name = "magicQuery1", Dock = DockStyle.Right, Width = 520 };
             this.dateInterval1 = new DateInterval { Name = "dateInterval1", Location = new Point(80, 8), Size = new Size(340, 30) };
             this.chk_按日期 = new CheckBox { Name = "chk_按日期", Text = "按日期", Location = new Point(8, 12), Size = new Size(70, 20) };
             this.btn_查询 = NewButton("btn_查询", "查询", 8, this.btn_查询_Click);
@@ -35,7 +35,7 @@ namespace Common
             this.btn_打印 = NewButton("btn_打印", "打印", 168, this.btn_打印_Click);
             this.btn_流转 = NewButton("btn_流转", "流转", 248, this.btn_流转_Click);
             this.dgv_账户 = new DataGridView { Name = "dgv_账户", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
-                SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells };
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             this.lb_合计 = new Label { Name = "lb_合计", Dock = DockStyle.Bottom, Height = 24 };
             this.panel_Query.Controls.Add(this.magicQuery1);
             this.panel_Query.Controls.Add(this.dateInterval1);
@@ -45,7 +45,7 @@ namespace Common
             this.panel_Main.Controls.Add(this.dgv_账户);
             this.panel_Main.Controls.Add(this.lb_合计);
             this.panel_Main.Controls.Add(this.panel_Query);
-            this.ClientSize = new Size(900, 560);
+            this.ClientSize = new Size(960, 540);
             this.Name = "FrmQ_账户查询";
             this.Text = "账户查询";
             this.Load += new System.EventHandler(this.FrmQ_账户查询_Load);

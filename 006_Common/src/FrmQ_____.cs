@@ -76,6 +76,8 @@ namespace Common
         {
             object[] values;
             FrmPrint_DialogBase frm = new FrmPrint_DialogBase("账户查询.grf", "账户查询", false, true, false, false);
+            frm.FrameWidth = 480;
+            frm.FrameHeight = 180;
             frm.ReportSQL = sql_查询;
             frm.ReportSQL_Cond = 条件(out values) + " ORDER BY p.日期, p.记录票ID";
             frm.ReportSQL_Values = values;

@@ -30,6 +30,8 @@ namespace Common
         /// </summary>
         public static void SetReportSetting(grproLib.GridppReport report)
         {
+            if (global_Set.printCompanyName == null)
+                Frm_EditReport.LoadSetting();
             report.ParameterByName("公司名称").AsString = global_Set.printCompanyName;
             report.ParameterByName("标题1").AsString = global_Set.sReportTitle1;
             report.ParameterByName("标题2").AsString = global_Set.sReportTitle2;

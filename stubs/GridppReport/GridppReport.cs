@@ -93,7 +93,7 @@ namespace grproLib
             StringBuilder sb = new StringBuilder("报表: " + Path.GetFileNameWithoutExtension(FileName) + "\r\n");
             parameters.ForEach(p => sb.Append(p.Name + ": " + p.AsString + "\r\n"));
             sb.Append("\r\n" + string.Join("\t", fields.ConvertAll(f => f.Name).ToArray()) + "\r\n");
-            rows.ForEach(r => sb.Append(string.Join("\t", Array.ConvertAll(r, v => Convert.ToString(v))) + "\r\n"));
+            rows.ForEach(r => sb.Append(string.Join("\t", Array.ConvertAll(r, v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : Convert.ToString(v))) + "\r\n"));
             return sb.ToString();
         }
 
