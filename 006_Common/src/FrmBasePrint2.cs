@@ -67,19 +67,13 @@ namespace Common
         #region 字段
         List<o_Report> _os_Report;
         string _WindowTitle;
-        int _WindowWidth;
-        int _WindowHeight;
-        bool _IsShowButton;
-        bool _Is_DirectPrint;
-        bool _Is_RepeatPrint;
-        bool _Is_ShowPrintDialog;
+        int _WindowWidth, _WindowHeight;
+        bool _IsShowButton, _Is_DirectPrint, _Is_RepeatPrint, _Is_ShowPrintDialog;
         PrintType _printType;
         #endregion
 
         #region 方法
-        /// <summary>
-        /// 勾选的报表填入明细后按printType预览、打印或只生成GridppReport；不重复打印时随后关闭窗口
-        /// </summary>
+        /// <summary>勾选的报表填入明细，按printType预览、打印或只生成；不重复打印时关闭</summary>
         public void Print()
         {
             for (int i = 0; i < _os_Report.Count; i++)

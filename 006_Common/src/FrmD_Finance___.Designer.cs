@@ -37,8 +37,7 @@ namespace Common
             AddRow("金额", this.txt_金额, 2);
             AddRow("日期", this.dtp_日期, 3);
             AddRow("备注", this.txt_备注, 4);
-            this.panel_Main.Controls.Add(this.lb_从余额);
-            this.panel_Main.Controls.Add(this.lb_到余额);
+            this.panel_Main.Controls.AddRange(new Control[] { this.lb_从余额, this.lb_到余额 });
             this.cbx_从账户.SelectedIndexChanged += new System.EventHandler(this.cbx_从账户_SelectedIndexChanged);
             this.cbx_到账户.SelectedIndexChanged += new System.EventHandler(this.cbx_到账户_SelectedIndexChanged);
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_流转_Click);

@@ -68,24 +68,13 @@ namespace Common
         #endregion
 
         #region 字段
-        public string TagName;
-        public int FrameWidth;
-        public int FrameHeight;
-        public string ReportFilePath;
-        public string ReportFileName;
-        public string ReportSQL;
-        public string ReportSQL_Cond;
+        public string TagName, ReportFilePath, ReportFileName, ReportSQL, ReportSQL_Cond;
+        public int FrameWidth, FrameHeight;
         /// <summary>ReportSQL + ReportSQL_Cond 中 @p0, @p1 ... 的值</summary>
         public object[] ReportSQL_Values = new object[0];
-        public Dictionary<string, string> ColumnTexts;
-        public Dictionary<string, string> StaticFieldTables;
-        public Dictionary<string, string> BarCodeFieldTables;
+        public Dictionary<string, string> ColumnTexts, StaticFieldTables, BarCodeFieldTables;
         public GridppReport gReport;
-        public bool IsPrint;
-        public bool IsNeedReportSQL = true;
-        public bool IsRepeatPrint;
-        public bool IsExitSubReport;
-        public bool _IsDirectPrint;
+        public bool IsPrint, IsNeedReportSQL = true, IsRepeatPrint, IsExitSubReport, _IsDirectPrint;
         #endregion
 
         #region 事件
@@ -101,10 +90,7 @@ namespace Common
                 Print();
         }
 
-        /// <summary>
-        /// 装入模板，由ReportSQL填入明细，静态框与条码字段写入参数，然后打印(IsPrint)或预览；
-        /// IsRepeatPrint时窗口留着再打印
-        /// </summary>
+        /// <summary>装入模板，填入明细和参数，打印(IsPrint)或预览；IsRepeatPrint时窗口留着</summary>
         private void btn_Ok_Print_Click(object sender, EventArgs e)
         {
             string file = Path.Combine(ReportFilePath, ReportFileName);
@@ -116,10 +102,9 @@ namespace Common
             }
             gReport.LoadFromFile(file);
             Utility.SetReportSetting(gReport);
-            foreach (KeyValuePair<string, string> kv in StaticFieldTables)
-                gReport.ParameterByName(kv.Key).AsString = kv.Value;
-            foreach (KeyValuePair<string, string> kv in BarCodeFieldTables)
-                gReport.ParameterByName(kv.Key).AsString = kv.Value;
+            foreach (Dictionary<string, string> d in new[] { StaticFieldTables, BarCodeFieldTables })
+                foreach (KeyValuePair<string, string> kv in d)
+                    gReport.ParameterByName(kv.Key).AsString = kv.Value;
             if (IsNeedReportSQL)
                 Utility.FillRecordToReport(gReport, Frame.Database.base_db.dbFunction.GetDataSet(ReportSQL + ReportSQL_Cond, ReportSQL_Values).Tables[0],
                     ColumnTexts, null, null, null, false);

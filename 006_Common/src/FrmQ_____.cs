@@ -13,22 +13,14 @@ namespace Common
         public FrmQ_账户查询()
         {
             InitializeComponent();
-            this.magicQuery1.columnMsgs = new columnMsg[] { 列("y.银行名称", "账户", typeof(string)), 列("p.分类", "分类", typeof(string)),
-                列("p.往来", "往来", typeof(string)), 列("p.摘要", "摘要", typeof(string)), 列("p.收入", "收入", typeof(decimal)),
-                列("p.支出", "支出", typeof(decimal)), 列("p.备注", "备注", typeof(string)) };
+            this.magicQuery1.columnMsgs = Array.ConvertAll(new[] { "y.银行名称", "p.分类", "p.往来", "p.摘要", "p.收入", "p.支出", "p.备注" }, c => new columnMsg
+                { db_name = c, show_name = c[0] == 'y' ? "账户" : c.Substring(2), data_Type = c == "p.收入" || c == "p.支出" ? typeof(decimal) : typeof(string) });
         }
 
-        static columnMsg 列(string db_name, string show_name, Type type)
-        {
-            return new columnMsg { db_name = db_name, show_name = show_name, data_Type = type };
-        }
-
-        const string sql_查询 = "SELECT p.记录票ID, p.日期, y.银行名称 AS 账户, p.分类, p.往来, p.摘要, p.收入, p.支出, p.备注 "
+        const string sql_查询 = "SELECT p.日期, y.银行名称 AS 账户, p.分类, p.往来, p.摘要, p.收入, p.支出, p.备注 "
             + "FROM t_Piao_In p LEFT JOIN t_YinHang y ON p.银行ID = y.银行ID";
 
-        /// <summary>
-        /// 条件：MagicQuery的条件，勾选按日期时加上日期区间
-        /// </summary>
+        /// <summary>MagicQuery的条件，勾选按日期时加上日期区间</summary>
         string 条件(out object[] values)
         {
             string where = this.magicQuery1.getWhere();
@@ -45,7 +37,6 @@ namespace Common
             if (ds == null)
                 return;
             this.dgv_账户.DataSource = ds.Tables[0];
-            this.dgv_账户.Columns["记录票ID"].Visible = false;
             Func<string, string> sum = c => { object v = ds.Tables[0].Compute("SUM(" + c + ")", ""); return (v is DBNull ? 0 : Convert.ToDecimal(v)).ToString("0.00"); };
             this.lb_合计.Text = "收入合计: " + sum("收入") + "    支出合计: " + sum("支出");
         }
@@ -54,16 +45,6 @@ namespace Common
         {
             this.magicQuery1.清空条件();
             this.chk_按日期.Checked = false;
-        }
-
-        private void FrmQ_账户查询_Load(object sender, EventArgs e)
-        {
-            查询();
-        }
-
-        private void magicQuery1_MagicQuery查询事件(object sender, EventArgs e)
-        {
-            查询();
         }
 
         private void dateInterval1_ValueChanged(object sender, EventArgs e)
@@ -81,7 +62,6 @@ namespace Common
             frm.ReportSQL = sql_查询;
             frm.ReportSQL_Cond = 条件(out values) + " ORDER BY p.日期, p.记录票ID";
             frm.ReportSQL_Values = values;
-            frm.ColumnTexts.Add("记录票ID", "编号");
             frm.StaticFieldTables.Add("条件", this.chk_按日期.Checked ? this.dateInterval1._BeginDate.ToShortDateString() + " - " + this.dateInterval1._EndDate.ToShortDateString() : "全部");
             frm.StaticFieldTables.Add("合计", this.lb_合计.Text);
             frm.ShowDialog(this);

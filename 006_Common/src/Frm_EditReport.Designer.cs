@@ -36,9 +36,7 @@ namespace Common
             this.btn_设计 = new Button { Name = "btn_设计", Text = "设计", Location = new Point(420, 210), Size = new Size(75, 25) };
             this.btn_保存.Click += new System.EventHandler(this.btn_保存_Click);
             this.btn_设计.Click += new System.EventHandler(this.btn_设计_Click);
-            this.panel_Main.Controls.Add(this.lst_模板);
-            this.panel_Main.Controls.Add(this.btn_保存);
-            this.panel_Main.Controls.Add(this.btn_设计);
+            this.panel_Main.Controls.AddRange(new Control[] { this.lst_模板, this.btn_保存, this.btn_设计 });
             this.Name = "Frm_EditReport";
             this.Text = "报表设计";
             this.Load += new System.EventHandler(this.Frm_EditReport_Load);

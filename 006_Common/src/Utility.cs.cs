@@ -25,62 +25,44 @@ namespace Common
             public int MatchColumnIndex;
         }
 
-        /// <summary>
-        /// 报表设置(公司名称、标题、脚注、样式)写入报表参数
-        /// </summary>
+        /// <summary>报表设置(公司名称、标题、脚注、样式)写入报表参数</summary>
         public static void SetReportSetting(grproLib.GridppReport report)
         {
             if (global_Set.printCompanyName == null)
                 Frm_EditReport.LoadSetting();
-            report.ParameterByName("公司名称").AsString = global_Set.printCompanyName;
-            report.ParameterByName("标题1").AsString = global_Set.sReportTitle1;
-            report.ParameterByName("标题2").AsString = global_Set.sReportTitle2;
-            report.ParameterByName("脚注1").AsString = global_Set.sReportFootnote1;
-            report.ParameterByName("脚注2").AsString = global_Set.sReportFootnote2;
-            report.ParameterByName("样式").AsString = global_Set.sReportStyle;
+            string[] names = { "公司名称", "标题1", "标题2", "脚注1", "脚注2", "样式" };
+            string[] values = { global_Set.printCompanyName, global_Set.sReportTitle1, global_Set.sReportTitle2,
+                global_Set.sReportFootnote1, global_Set.sReportFootnote2, global_Set.sReportStyle };
+            for (int i = 0; i < names.Length; i++)
+                report.ParameterByName(names[i]).AsString = values[i];
         }
 
         /// <summary>
-        /// 表格数据填入报表明细：列名按columnTexts显示，hide中的列不显示，
-        /// isClear时只用show中的列，add中的列追加为空列
+        /// 表格数据填入报表明细：列名按columnTexts显示，不显示hide中的列，isClear时只用show中的列，追加add中的空列
         /// </summary>
         public static void FillRecordToReport(grproLib.GridppReport report, DataTable dt, Dictionary<string, string> columnTexts,
             string[] hide, string[] show, string[] add, bool isClear)
         {
             report.PrepareRecordset();
             List<MatchColumn> list = new List<MatchColumn>();
-            List<string> names = new List<string>();
-            foreach (DataColumn col in dt.Columns)
-            {
-                names.Add(col.ColumnName);
-            }
-            if (isClear && show != null)
-            {
-                names = new List<string>(show);
-            }
-            if (add != null)
-            {
-                names.AddRange(add);
-            }
+            List<string> names = new List<string>(isClear && show != null ? show : new string[0]);
+            if (!(isClear && show != null))
+                foreach (DataColumn col in dt.Columns)
+                    names.Add(col.ColumnName);
+            names.AddRange(add ?? new string[0]);
             foreach (string name in names)
             {
-                if (hide != null && System.Array.IndexOf(hide, name) >= 0)
-                {
-                    continue;
-                }
                 string text;
+                if (hide != null && System.Array.IndexOf(hide, name) >= 0)
+                    continue;
                 if (columnTexts == null || !columnTexts.TryGetValue(name, out text))
-                {
                     text = name;
-                }
                 list.Add(new MatchColumn { grField = report.FieldByName(text), MatchColumnIndex = dt.Columns.IndexOf(name) });
             }
             foreach (DataRow row in dt.Rows)
             {
                 foreach (MatchColumn mc in list)
-                {
                     mc.grField.Value = mc.MatchColumnIndex < 0 ? null : row[mc.MatchColumnIndex];
-                }
                 report.Post();
             }
         }

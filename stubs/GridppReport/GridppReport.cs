@@ -6,20 +6,11 @@ namespace grproLib
     using System;
     using System.Collections.Generic;
     using System.IO;
-    using System.Text;
     using System.Windows.Forms;
 
-    public interface IGRField
-    {
-        string Name { get; }
-        object Value { get; set; }
-    }
+    public interface IGRField { object Value { get; set; } }
 
-    public interface IGRParameter
-    {
-        string Name { get; }
-        string AsString { get; set; }
-    }
+    public interface IGRParameter { string AsString { get; set; } }
 
     public interface GridppReport
     {
@@ -38,14 +29,13 @@ namespace grproLib
     {
         class Item : IGRField, IGRParameter
         {
-            public string Name { get; set; }
+            public string Name;
             public object Value { get; set; }
             public string AsString { get { return Convert.ToString(Value); } set { Value = value; } }
         }
 
         public string Text = "";
-        readonly List<Item> parameters = new List<Item>();
-        readonly List<Item> fields = new List<Item>();
+        readonly List<Item> parameters = new List<Item>(), fields = new List<Item>();
         readonly List<object[]> rows = new List<object[]>();
 
         public string FileName { get; private set; }
@@ -66,9 +56,7 @@ namespace grproLib
         {
             Item item = list.Find(i => i.Name == name);
             if (item == null)
-            {
                 list.Add(item = new Item { Name = name });
-            }
             return item;
         }
 
@@ -82,46 +70,34 @@ namespace grproLib
             rows.Clear();
         }
 
-        public void Post()
-        {
-            rows.Add(fields.ConvertAll(f => f.Value).ToArray());
-            fields.ForEach(f => f.Value = null);
-        }
+        public void Post() { rows.Add(fields.ConvertAll(f => f.Value).ToArray()); }
 
         public string Render()
         {
-            StringBuilder sb = new StringBuilder("报表: " + Path.GetFileNameWithoutExtension(FileName) + "\r\n");
-            parameters.ForEach(p => sb.Append(p.Name + ": " + p.AsString + "\r\n"));
-            sb.Append("\r\n" + string.Join("\t", fields.ConvertAll(f => f.Name).ToArray()) + "\r\n");
-            rows.ForEach(r => sb.Append(string.Join("\t", Array.ConvertAll(r, v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : Convert.ToString(v))) + "\r\n"));
-            return sb.ToString();
+            string s = "报表: " + Path.GetFileNameWithoutExtension(FileName) + "\r\n";
+            parameters.ForEach(p => s += p.Name + ": " + p.AsString + "\r\n");
+            s += "\r\n" + string.Join("\t", fields.ConvertAll(f => f.Name).ToArray()) + "\r\n";
+            rows.ForEach(r => s += string.Join("\t", Array.ConvertAll(r, v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : Convert.ToString(v))) + "\r\n");
+            return s;
         }
 
         public void PrintPreview(bool showModal)
         {
             Form f = new Form { Text = "打印预览 - " + Path.GetFileName(FileName), Width = 800, Height = 500 };
-            TextBox box = new TextBox { Name = "txt_Preview", Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Text = Render() };
+            TextBox box = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill, Text = Render() };
             f.Controls.Add(box);
             f.Shown += (s, e) => box.Select(0, 0);
             if (showModal)
-            {
                 f.ShowDialog();
-                f.Dispose();
-            }
             else
-            {
                 f.Show();
-            }
         }
 
         public void Print(bool showPrintDialog)
         {
             string file = Path.ChangeExtension(FileName, ".print.txt");
-            if (showPrintDialog && MessageBox.Show("打印到 " + file, "打印", MessageBoxButtons.OKCancel) != DialogResult.OK)
-            {
-                return;
-            }
-            File.AppendAllText(file, Render() + "\r\n");
+            if (!showPrintDialog || MessageBox.Show("打印到 " + file, "打印", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                File.AppendAllText(file, Render() + "\r\n");
         }
     }
 }
@@ -148,13 +124,10 @@ namespace AxgrdesLib
         public AxGRDesigner()
         {
             Controls.Add(box);
-            box.TextChanged += (s, e) => { if (report != null) report.Text = box.Text; };
+            box.TextChanged += (s, e) => report.Text = box.Text;
         }
 
-        protected override void OnLayout(LayoutEventArgs e)
-        {
-            box.Bounds = ClientRectangle;
-        }
+        protected override void OnLayout(LayoutEventArgs e) { box.Bounds = ClientRectangle; }
 
         public GridppReport Report
         {
@@ -170,19 +143,15 @@ namespace AxgrdesLib
         {
             switch (action)
             {
-                case GRDesignerAction.dsaUndo:
-                case GRDesignerAction.dsaRedo: box.Undo(); break;
                 case GRDesignerAction.dsaCut: box.Cut(); break;
                 case GRDesignerAction.dsaCopy: box.Copy(); break;
                 case GRDesignerAction.dsaPaste: box.Paste(); break;
                 case GRDesignerAction.dsaDelete: box.SelectedText = ""; break;
                 case GRDesignerAction.dsaSelectAll: box.SelectAll(); break;
+                default: box.Undo(); break;
             }
         }
 
-        public void PrepareInsertControl(int controlType)
-        {
-            box.SelectedText = "[控件" + controlType + "]";
-        }
+        public void PrepareInsertControl(int controlType) { box.SelectedText = "[控件" + controlType + "]"; }
     }
 }
