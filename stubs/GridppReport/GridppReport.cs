@@ -12,20 +12,11 @@ namespace grproLib
 
     public interface IGRParameter { string AsString { get; set; } }
 
-    public interface GridppReport
+    public class GridppReportClass : GridppReport
     {
-        string FileName { get; }
-        void LoadFromFile(string fileName);
-        void SaveToFile(string fileName);
-        IGRParameter ParameterByName(string name);
-        void PrepareRecordset();
-        IGRField FieldByName(string name);
-        void Post();
-        void PrintPreview(bool showModal);
-        void Print(bool showPrintDialog);
     }
 
-    public class GridppReportClass : GridppReport
+    public class GridppReport
     {
         class Item : IGRField, IGRParameter
         {
@@ -119,7 +110,7 @@ namespace AxgrdesLib
     public class AxGRDesigner : Control
     {
         readonly TextBox box = new TextBox { Name = "txt_Template", Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsTab = true };
-        GridppReportClass report;
+        GridppReport report;
 
         public AxGRDesigner()
         {
@@ -132,7 +123,7 @@ namespace AxgrdesLib
         public GridppReport Report
         {
             get { return report; }
-            set { report = (GridppReportClass)value; box.Text = report.Text; }
+            set { report = value; box.Text = report.Text; }
         }
 
         public GRDesignerWindowLayout WindowLayout { get; set; }
