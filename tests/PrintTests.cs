@@ -82,7 +82,10 @@ namespace Tests
                 else { preview = f.Controls[0].Text; f.Close(); }
             });
             Assert.Contains("条件: 全部", preview);
-            Assert.Contains("钱包				100", preview);
+            Assert.Contains("钱包\t\t\t\t100", preview);
+            ((CheckBox)C(q, "chk_按日期")).Checked = true;
+            Click(q, "btn_查询");
+            Assert.Equal(2, dgv.Rows.Count);
             q.Close();
         }
 
