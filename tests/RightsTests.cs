@@ -13,9 +13,11 @@ namespace Tests
 {
     public class RightsTests
     {
+        static int run;
+
         public RightsTests()
         {
-            string xml = Path.Combine(Path.GetDirectoryName(TestDb.Use("rights")), "rights.xml");
+            string xml = Path.Combine(Path.GetDirectoryName(TestDb.Use("rights" + ++run)), "rights.xml");
             string rows = "";
             for (int i = 1; i <= 3; i++)
             {
@@ -92,8 +94,8 @@ namespace Tests
         [Fact]
         public void Operators_DuplicateNameRefused()
         {
+            new db_Operator().Insert(new { 操作员名称 = "张三", 密码 = "" });
             FrmQ_Operator q = Open<FrmQ_Operator>();
-            AddOperator(q, "张三");
             string boxes = AddOperator(q, "张三");
             Assert.Contains("已经存在", boxes);
             Assert.Single(Q("SELECT * FROM t_Operator").Rows);
