@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using System.Data;
+using Frame;
+
 namespace Common
 {
     /// <summary>
@@ -19,6 +23,48 @@ namespace Common
             /// This is the index of the matched column, stored beside the field it belongs to.
             /// </summary>
             public int MatchColumnIndex;
+        }
+
+        /// <summary>报表设置(公司名称、标题、脚注、样式)写入报表参数</summary>
+        public static void SetReportSetting(grproLib.GridppReport report)
+        {
+            if (global_Set.printCompanyName == null)
+                Frm_EditReport.LoadSetting();
+            string[] names = { "公司名称", "标题1", "标题2", "脚注1", "脚注2", "样式" };
+            string[] values = { global_Set.printCompanyName, global_Set.sReportTitle1, global_Set.sReportTitle2,
+                global_Set.sReportFootnote1, global_Set.sReportFootnote2, global_Set.sReportStyle };
+            for (int i = 0; i < names.Length; i++)
+                report.ParameterByName(names[i]).AsString = values[i];
+        }
+
+        /// <summary>
+        /// 表格数据填入报表明细：列名按columnTexts显示，不显示hide中的列，isClear时只用show中的列，追加add中的空列
+        /// </summary>
+        public static void FillRecordToReport(grproLib.GridppReport report, DataTable dt, Dictionary<string, string> columnTexts,
+            string[] hide, string[] show, string[] add, bool isClear)
+        {
+            report.PrepareRecordset();
+            List<MatchColumn> list = new List<MatchColumn>();
+            List<string> names = new List<string>(isClear && show != null ? show : new string[0]);
+            if (!(isClear && show != null))
+                foreach (DataColumn col in dt.Columns)
+                    names.Add(col.ColumnName);
+            names.AddRange(add ?? new string[0]);
+            foreach (string name in names)
+            {
+                string text;
+                if (hide != null && System.Array.IndexOf(hide, name) >= 0)
+                    continue;
+                if (columnTexts == null || !columnTexts.TryGetValue(name, out text))
+                    text = name;
+                list.Add(new MatchColumn { grField = report.FieldByName(text), MatchColumnIndex = dt.Columns.IndexOf(name) });
+            }
+            foreach (DataRow row in dt.Rows)
+            {
+                foreach (MatchColumn mc in list)
+                    mc.grField.Value = mc.MatchColumnIndex < 0 ? null : row[mc.MatchColumnIndex];
+                report.Post();
+            }
         }
     }
 
