@@ -9,17 +9,11 @@ namespace RightManage
 
         private void InitializeComponent()
         {
-            this.lv_Right = new ListView();
-            this.lv_Right.CheckBoxes = true;
-            this.lv_Right.Dock = DockStyle.Fill;
-            this.lv_Right.Name = "lv_Right";
-            this.lv_Right.View = View.List;
-            this.panel_Main.Controls.Add(this.lv_Right);
-            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            this.panel_Main.Controls.Add(this.lv_Right = new ListView { CheckBoxes = true, Dock = DockStyle.Fill, View = View.List });
+            this.btn_Ok.Click += this.btn_Ok_Click;
             this.ClientSize = new Size(420, 400);
-            this.Name = "FrmD_ChooseRight";
             this.Text = "选择权限";
-            this.Load += new System.EventHandler(this.FrmD_ChooseRight_Load);
+            this.Load += this.FrmD_ChooseRight_Load;
         }
     }
 }

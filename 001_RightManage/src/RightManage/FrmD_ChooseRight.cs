@@ -1,7 +1,6 @@
 namespace RightManage
 {
     using System;
-    using System.Collections.Generic;
     using System.Data;
     using System.Windows.Forms;
 
@@ -11,12 +10,8 @@ namespace RightManage
     
     public partial class FrmD_ChooseRight : FrmBaseDialog
     {
-        /// <summary>
-        /// 权限类别 to list ("" = all), 权限IDs not to list and the chosen 权限IDs, comma-separated.
-        /// </summary>
-        public string _strRightType;
-        public string _strNoShowRights;
-        public string _strRightIDs;
+        /// <summary>权限类别 to list ("" = all), 权限IDs not to list, the chosen 权限IDs (comma-separated).</summary>
+        public string _strRightType, _strNoShowRights, _strRightIDs;
 
         /// <summary>
         /// 输入权限中选择权限的窗口
@@ -37,50 +32,39 @@ namespace RightManage
 
         private void FrmD_ChooseRight_Load(object sender, EventArgs e)
         {
-            List<string> noShow = new List<string>(_strNoShowRights.Split(','));
-            FillRights(lv_Right, new db_Right().SelectAll().Tables[0], delegate(DataRow r)
-            {
-                return !noShow.Contains(Convert.ToString(r["权限ID"]))
-                    && (_strRightType == "" || Convert.ToString(r["权限类别"]) == _strRightType);
-            });
+            FillRights(lv_Right, _strRightType == "" ? null : "权限类别 = '" + _strRightType + "'", "," + _strNoShowRights + ",", false);
         }
 
         private void btn_Ok_Click(object sender, EventArgs e)
         {
-            List<string> ids = new List<string>();
+            _strRightIDs = "";
             foreach (ListViewItem item in lv_Right.CheckedItems)
             {
-                ids.Add((string)item.Tag);
+                _strRightIDs += (_strRightIDs == "" ? "" : ",") + item.Tag;
             }
-            _strRightIDs = string.Join(",", ids.ToArray());
         }
 
-        /// <summary>
-        /// Lists the rights rows that keep accepts in lv (text: 业务权限名称, else 菜单标题; Tag: 权限ID).
-        /// </summary>
-        internal static void FillRights(ListView lv, DataTable rights, Predicate<DataRow> keep)
+        /// <summary>Lists in lv the rights of filter (null = all) whose 权限ID is (listed) or is not in ids; Tag = 权限ID.</summary>
+        internal static void FillRights(ListView lv, string filter, string ids, bool listed)
         {
             lv.Items.Clear();
-            foreach (DataRow r in rights.Rows)
+            foreach (DataRow r in new db_Right().SelectByCondition(filter).Tables[0].Rows)
             {
-                if (keep(r))
+                if (ids.Contains("," + r["权限ID"] + ",") == listed)
                 {
-                    string name = rights.Columns.Contains("业务权限名称") ? Convert.ToString(r["业务权限名称"]) : "";
-                    ListViewItem item = lv.Items.Add(name != "" ? name : Convert.ToString(r["菜单标题"]));
-                    item.Tag = Convert.ToString(r["权限ID"]);
+                    string name = r.Table.Columns.Contains("业务权限名称") ? r["业务权限名称"] + "" : "";
+                    lv.Items.Add(name != "" ? name : r["菜单标题"] + "").Tag = r["权限ID"] + "";
                 }
             }
         }
 
-        /// <summary>
-        /// The 权限IDs that sql (one parameter) selects, as text.
-        /// </summary>
-        internal static List<string> RightIDs(string sql, object value)
+        /// <summary>The 权限IDs that sql (one parameter) selects, as ",id,id,".</summary>
+        internal static string Held(string sql, object value)
         {
-            List<string> ids = new List<string>();
+            string ids = ",";
             foreach (DataRow r in base_db.dbFunction.GetDataSet(sql, value).Tables[0].Rows)
             {
-                ids.Add(Convert.ToString(r[0]));
+                ids += r[0] + ",";
             }
             return ids;
         }

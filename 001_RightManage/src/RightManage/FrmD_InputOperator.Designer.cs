@@ -11,17 +11,17 @@ namespace RightManage
 
         private void InitializeComponent()
         {
-            this.txt_Name = new TextBox { Name = "txt_Name", Location = new Point(120, 28), Size = new Size(220, 21) };
-            this.txt_Password = new TextBox { Name = "txt_Password", Location = new Point(120, 68), Size = new Size(220, 21), PasswordChar = '*' };
-            this.cb_Role = new ComboBox { Name = "cb_Role", Location = new Point(120, 108), Size = new Size(220, 21), DropDownStyle = ComboBoxStyle.DropDownList };
-            this.panel_Main.Controls.AddRange(new Control[] { this.txt_Name, this.txt_Password, this.cb_Role,
-                new Label { Text = "操作员名称", Location = new Point(30, 30), Size = new Size(80, 20) },
-                new Label { Text = "密码", Location = new Point(30, 70), Size = new Size(80, 20) },
-                new Label { Text = "角色", Location = new Point(30, 110), Size = new Size(80, 20) } });
-            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
+            string[] texts = { "操作员名称", "密码", "角色" };
+            Control[] boxes = { this.txt_Name = new TextBox(), this.txt_Password = new TextBox { PasswordChar = '*' },
+                this.cb_Role = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList } };
+            for (int i = 0; i < 3; i++)
+            {
+                Frame.CommonX.Add(this.panel_Main, new Label(), "", texts[i], 30, 30 + 40 * i, 80, 20);
+                Frame.CommonX.Add(this.panel_Main, boxes[i], "", "", 120, 28 + 40 * i, 220, 21);
+            }
+            this.btn_Ok.Click += this.btn_Ok_Click;
             this.ClientSize = new Size(400, 230);
-            this.Name = "FrmD_InputOperator";
-            this.Load += new System.EventHandler(this.FrmD_InputOperator_Load);
+            this.Load += this.FrmD_InputOperator_Load;
         }
     }
 }

@@ -10,15 +10,11 @@ namespace RightManage
 
     public partial class FrmD_InputOperator : FrmBaseDialog
     {
-        /// <summary>
-        /// "新增" adds an operator, "修改" edits the one of _intOperatorID.
-        /// </summary>
+        /// <summary>"新增" adds an operator, "修改" edits the one of _intOperatorID.</summary>
         public string _strOperatorType;
         public int _intOperatorID;
         private string m_strChName;
-        /// <summary>
-        /// Index of the operator's role in m_dtRole (the rows of cb_Role), -1 for none.
-        /// </summary>
+        /// <summary>Index of the operator's role in m_dtRole (the rows of cb_Role), -1 for none.</summary>
         private int int_存在本机使用数组下标;
         private DataTable m_dtRole;
      
@@ -38,34 +34,30 @@ namespace RightManage
         private void FrmD_InputOperator_Load(object sender, EventArgs e)
         {
             this.Text = _strOperatorType + m_strChName;
-            m_dtRole = new db_Role().SelectAll().Tables[0];
+            string role = "";
             if (_strOperatorType == "修改")
             {
-                DataRow op = base_db.dbFunction.GetDataSet("SELECT * FROM t_Operator WHERE 操作员ID = @p0", _intOperatorID).Tables[0].Rows[0];
-                txt_Name.Text = Convert.ToString(op["操作员名称"]);
-                txt_Password.Text = Convert.ToString(op["密码"]);
-                DataTable dt = base_db.dbFunction.GetDataSet("SELECT 角色ID FROM t_OperatorRole WHERE 操作员ID = @p0", _intOperatorID).Tables[0];
-                for (int i = 0; i < m_dtRole.Rows.Count && dt.Rows.Count > 0; i++)
-                {
-                    if (Convert.ToInt32(m_dtRole.Rows[i]["角色ID"]) == Convert.ToInt32(dt.Rows[0][0]))
-                    {
-                        int_存在本机使用数组下标 = i;
-                    }
-                }
+                DataRow op = base_db.dbFunction.GetDataSet("SELECT 操作员名称, 密码, (SELECT 角色ID FROM t_OperatorRole r WHERE r.操作员ID = o.操作员ID)"
+                    + " FROM t_Operator o WHERE 操作员ID = @p0", _intOperatorID).Tables[0].Rows[0];
+                txt_Name.Text = op[0] + "";
+                txt_Password.Text = op[1] + "";
+                role = op[2] + "";
             }
+            m_dtRole = new db_Role().SelectAll().Tables[0];
             foreach (DataRow r in m_dtRole.Rows)
             {
-                cb_Role.Items.Add(Convert.ToString(r["角色名称"]));
+                if (r["角色ID"] + "" == role)
+                {
+                    int_存在本机使用数组下标 = cb_Role.Items.Count;
+                }
+                cb_Role.Items.Add(r["角色名称"] + "");
             }
             cb_Role.SelectedIndex = int_存在本机使用数组下标;
         }
 
-        /// <summary>
-        /// Refuses a name another operator holds; else writes t_Operator and the operator's t_OperatorRole row.
-        /// </summary>
+        /// <summary>Refuses a name another operator holds; else writes t_Operator and the operator's t_OperatorRole row.</summary>
         private void btn_Ok_Click(object sender, EventArgs e)
         {
-            int count = 0;
             string name = txt_Name.Text.Trim();
             if (base_db.dbFunction.GetDataSet("SELECT 操作员ID FROM t_Operator WHERE 操作员名称 = @p0 AND 操作员ID <> @p1", name, _intOperatorID).Tables[0].Rows.Count > 0)
             {
@@ -73,18 +65,18 @@ namespace RightManage
                 this.DialogResult = DialogResult.None;
                 return;
             }
-            db_Operator db = new db_Operator();
+            object op = new { 操作员ID = _intOperatorID, 操作员名称 = name, 密码 = txt_Password.Text };
             if (_strOperatorType == "新增")
             {
-                db.Insert(new { 操作员名称 = name, 密码 = txt_Password.Text });
-                _intOperatorID = Convert.ToInt32(base_db.dbFunction.GetDataSet("SELECT 操作员ID FROM t_Operator WHERE 操作员名称 = @p0", name).Tables[0].Rows[0][0]);
+                new db_Operator().Insert(op);
+                _intOperatorID = Convert.ToInt32(base_db.dbFunction.GetDataSet("SELECT last_insert_rowid()").Tables[0].Rows[0][0]);
             }
             else
             {
-                db.Update(new { 操作员ID = _intOperatorID, 操作员名称 = name, 密码 = txt_Password.Text });
+                new db_Operator().Update(op);
             }
             int_存在本机使用数组下标 = cb_Role.SelectedIndex;
-            base_db.dbFunction.ExecuteSQL("DELETE FROM t_OperatorRole WHERE 操作员ID = @p0", ref count, _intOperatorID);
+            new db_OperatorRole().DeleteByCond("操作员ID = " + _intOperatorID);
             if (int_存在本机使用数组下标 >= 0)
             {
                 new db_OperatorRole().Insert(new { 操作员ID = _intOperatorID, 角色ID = Convert.ToInt32(m_dtRole.Rows[int_存在本机使用数组下标]["角色ID"]) });

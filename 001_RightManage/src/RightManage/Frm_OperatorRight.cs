@@ -1,7 +1,6 @@
 namespace RightManage 
 {
     using System;
-    using System.Collections.Generic;
     using System.Data;
     using System.Data.SqlClient;
     using System.Drawing.Printing;
@@ -39,6 +38,7 @@ namespace RightManage
 
         private DataTable m_dtOperator;
         private int m_iOperatorID = -1;
+        private string m_strHeld;
 
         private void mthReturn()
         {
@@ -50,48 +50,40 @@ namespace RightManage
             m_dtOperator = new db_Operator().SelectAll().Tables[0];
             foreach (DataRow r in m_dtOperator.Rows)
             {
-                cb_Operator.Items.Add(Convert.ToString(r["操作员名称"]));
+                cb_Operator.Items.Add(r["操作员名称"] + "");
             }
         }
 
-        /// <summary>
-        /// Lists the rights the chosen operator holds directly (t_OperatorRight).
-        /// </summary>
+        /// <summary>Lists the rights the chosen operator holds directly (t_OperatorRight).</summary>
         private void cb_Operator_SelectedIndexChanged(object sender, EventArgs e)
         {
             m_iOperatorID = Convert.ToInt32(m_dtOperator.Rows[cb_Operator.SelectedIndex]["操作员ID"]);
-            List<string> held = FrmD_ChooseRight.RightIDs("SELECT 权限ID FROM t_OperatorRight WHERE 操作员ID = @p0", m_iOperatorID);
-            FrmD_ChooseRight.FillRights(lv_Right, new db_Right().SelectAll().Tables[0], delegate(DataRow r) { return held.Contains(Convert.ToString(r["权限ID"])); });
+            m_strHeld = FrmD_ChooseRight.Held("SELECT 权限ID FROM t_OperatorRight WHERE 操作员ID = @p0", m_iOperatorID);
+            FrmD_ChooseRight.FillRights(lv_Right, null, m_strHeld, true);
         }
 
         private void btn_Add_Click(object sender, EventArgs e)
         {
-            if (m_iOperatorID < 0)
-            {
-                return;
-            }
-            FrmD_ChooseRight frm = new FrmD_ChooseRight();
-            frm._strNoShowRights = string.Join(",", FrmD_ChooseRight.RightIDs("SELECT 权限ID FROM t_OperatorRight WHERE 操作员ID = @p0", m_iOperatorID).ToArray());
-            if (frm.ShowDialog() == DialogResult.OK && frm._strRightIDs != "")
+            FrmD_ChooseRight frm = new FrmD_ChooseRight { _strNoShowRights = m_strHeld };
+            if (m_iOperatorID >= 0 && frm.ShowDialog() == DialogResult.OK && frm._strRightIDs != "")
             {
                 foreach (string id in frm._strRightIDs.Split(','))
                 {
                     new db_OperatorRight().Insert(new { 操作员ID = m_iOperatorID, 权限ID = Convert.ToInt32(id) });
                 }
-                cb_Operator_SelectedIndexChanged(cb_Operator, e);
+                cb_Operator_SelectedIndexChanged(null, e);
             }
         }
 
         private void btn_Remove_Click(object sender, EventArgs e)
         {
-            int count = 0;
             foreach (ListViewItem item in lv_Right.SelectedItems)
             {
-                base_db.dbFunction.ExecuteSQL("DELETE FROM t_OperatorRight WHERE 操作员ID = @p0 AND 权限ID = @p1", ref count, m_iOperatorID, Convert.ToInt32(item.Tag));
+                new db_OperatorRight().DeleteByCond("操作员ID = " + m_iOperatorID + " AND 权限ID = " + Convert.ToInt32(item.Tag));
             }
             if (m_iOperatorID >= 0)
             {
-                cb_Operator_SelectedIndexChanged(cb_Operator, e);
+                cb_Operator_SelectedIndexChanged(null, e);
             }
         }
     }

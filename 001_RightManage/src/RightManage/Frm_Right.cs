@@ -1,7 +1,6 @@
 namespace RightManage 
 {
     using System;
-    using System.Collections.Generic;
     using System.Data;
     using System.Data.SqlClient;
     using System.Drawing.Printing;
@@ -54,9 +53,7 @@ namespace RightManage
         private DataTable m_dtRole;
         private int m_iRoleID = -1;
 
-        /// <summary>
-        /// The roles (t_Role) in dg_Main; the role shown is the one whose rights the two lists hold.
-        /// </summary>
+        /// <summary>The roles (t_Role) in dg_Main; the two lists hold the rights of the role shown.</summary>
         protected override void Biz_QueryAll(string condition)
         {
             m_dtRole = new db_Role().SelectByCondition(condition).Tables[0];
@@ -65,21 +62,18 @@ namespace RightManage
 
         protected override DataRow GetItem(int i)
         {
-            return m_dtRole != null && i >= 0 && i < m_dtRole.Rows.Count ? m_dtRole.Rows[i] : null;
+            return m_dtRole != null && i < m_dtRole.Rows.Count ? m_dtRole.Rows[i] : null;
         }
 
-        /// <summary>
-        /// grp lists the rights (rows of the rights XML) role index holds in t_RoleRight, nxpRight the others.
-        /// </summary>
+        /// <summary>grp lists the rights (rows of the rights XML) the role holds in t_RoleRight, nxpRight the others.</summary>
         protected override void ShowTexts(int index)
         {
             DataRow row = GetItem(index);
-            m_iRoleID = row == null ? -1 : Convert.ToInt32(row["角色ID"]);
-            lb_Role.Text = row == null ? "" : Convert.ToString(row["角色名称"]);
-            List<string> held = FrmD_ChooseRight.RightIDs("SELECT 权限ID FROM t_RoleRight WHERE 角色ID = @p0", m_iRoleID);
-            DataTable rights = new db_Right().SelectAll().Tables[0];
-            FrmD_ChooseRight.FillRights(grp, rights, delegate(DataRow r) { return held.Contains(Convert.ToString(r["权限ID"])); });
-            FrmD_ChooseRight.FillRights(nxpRight, rights, delegate(DataRow r) { return !held.Contains(Convert.ToString(r["权限ID"])); });
+            m_iRoleID = Convert.ToInt32(row["角色ID"]);
+            lb_Role.Text = row["角色名称"] + "";
+            string held = FrmD_ChooseRight.Held("SELECT 权限ID FROM t_RoleRight WHERE 角色ID = @p0", m_iRoleID);
+            FrmD_ChooseRight.FillRights(grp, null, held, true);
+            FrmD_ChooseRight.FillRights(nxpRight, null, held, false);
         }
 
         private void lv_ItemDrag(object sender, ItemDragEventArgs e)
@@ -87,9 +81,7 @@ namespace RightManage
             ((ListView)sender).DoDragDrop(e.Item, DragDropEffects.Move);
         }
 
-        /// <summary>
-        /// A right dropped on grp is granted to the role, one dropped on nxpRight is taken from it.
-        /// </summary>
+        /// <summary>A right dropped on grp is granted to the role, one dropped on nxpRight is taken from it.</summary>
         private void lv_DragDrop(object sender, DragEventArgs e)
         {
             ListViewItem item = (ListViewItem)e.Data.GetData(typeof(ListViewItem));
@@ -97,7 +89,6 @@ namespace RightManage
             {
                 return;
             }
-            int count = 0;
             int rightID = Convert.ToInt32(item.Tag);
             if (sender == grp)
             {
@@ -105,7 +96,7 @@ namespace RightManage
             }
             else
             {
-                base_db.dbFunction.ExecuteSQL("DELETE FROM t_RoleRight WHERE 角色ID = @p0 AND 权限ID = @p1", ref count, m_iRoleID, rightID);
+                new db_RoleRight().DeleteByCond("角色ID = " + m_iRoleID + " AND 权限ID = " + rightID);
             }
             item.ListView.Items.Remove(item);
             ((ListView)sender).Items.Add(item);

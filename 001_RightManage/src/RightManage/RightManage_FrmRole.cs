@@ -36,9 +36,7 @@ namespace RightManage
         private db_Role m_dbRole = new db_Role();
         private DataTable m_dtRole;
 
-        /// <summary>
-        /// Roles of t_Role that match condition ("" = all), shown in dg_Main.
-        /// </summary>
+        /// <summary>Roles of t_Role that match condition ("" = all), shown in dg_Main.</summary>
         protected override void Biz_QueryAll(string condition)
         {
             m_dtRole = m_dbRole.SelectByCondition(condition).Tables[0];
@@ -47,36 +45,25 @@ namespace RightManage
 
         protected override DataRow GetItem(int i)
         {
-            return m_dtRole != null && i >= 0 && i < m_dtRole.Rows.Count ? m_dtRole.Rows[i] : null;
+            return m_dtRole != null && i < m_dtRole.Rows.Count ? m_dtRole.Rows[i] : null;
         }
 
         protected override void ShowTexts(int index)
         {
-            DataRow row = GetItem(index);
-            txt_角色名称.Text = row == null ? "" : Convert.ToString(row["角色名称"]);
-            txt_备注.Text = row == null ? "" : Convert.ToString(row["备注"]);
+            txt_角色名称.Text = GetItem(index)["角色名称"] + "";
+            txt_备注.Text = GetItem(index)["备注"] + "";
         }
 
         protected override bool SaveAll(string status)
         {
-            if (status == "新增")
-            {
-                return m_dbRole.Insert(new { 角色名称 = txt_角色名称.Text.Trim(), 备注 = txt_备注.Text });
-            }
-            return m_dbRole.Update(new { 角色ID = Convert.ToInt32(GetItem(iNowPoint_base)["角色ID"]), 角色名称 = txt_角色名称.Text.Trim(), 备注 = txt_备注.Text });
+            object role = new { 角色ID = status == "新增" ? 0 : Convert.ToInt32(GetItem(iNowPoint_base)["角色ID"]), 角色名称 = txt_角色名称.Text.Trim(), 备注 = txt_备注.Text };
+            return status == "新增" ? m_dbRole.Insert(role) : m_dbRole.Update(role);
         }
 
-        /// <summary>
-        /// Deletes the current role together with its rights and its operators' links to it.
-        /// </summary>
+        /// <summary>Deletes the current role together with its rights and its operators' links to it.</summary>
         protected override bool Delete()
         {
-            DataRow row = GetItem(iNowPoint_base);
-            if (row == null)
-            {
-                return false;
-            }
-            string cond = "角色ID = " + Convert.ToInt32(row["角色ID"]);
+            string cond = "角色ID = " + Convert.ToInt32(GetItem(iNowPoint_base)["角色ID"]);
             new db_RoleRight().DeleteByCond(cond);
             new db_OperatorRole().DeleteByCond(cond);
             return m_dbRole.DeleteByCond(cond);
@@ -84,7 +71,6 @@ namespace RightManage
 
         protected override void Load_AllFieldTo(ComboBox comboBox)
         {
-            comboBox.Items.Clear();
             comboBox.Items.AddRange(new object[] { "角色名称", "备注" });
         }
 
