@@ -16,7 +16,7 @@ namespace RightManage
         private ButtonX btnDel;
         private DataGridView xpEx;
 
-        /// <summary>Builds the window (its constructor calls only this) and lists the operators.</summary>
+        /// <summary>Builds the window and lists the operators.</summary>
         private void InitializeBLLDAL()
         {
             this.InitializeComponent();
@@ -41,8 +41,8 @@ namespace RightManage
             {
                 return;
             }
-            FrmD_InputOperator frm = new FrmD_InputOperator { _strOperatorType = isNew ? "新增" : "修改" };
-            frm._intOperatorID = isNew ? 0 : Convert.ToInt32(xpEx.CurrentRow.Cells["操作员ID"].Value);
+            FrmD_InputOperator frm = new FrmD_InputOperator { _strOperatorType = isNew ? "新增" : "修改",
+                _intOperatorID = isNew ? 0 : Convert.ToInt32(xpEx.CurrentRow.Cells["操作员ID"].Value) };
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 mthRefresh();

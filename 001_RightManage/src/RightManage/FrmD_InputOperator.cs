@@ -14,7 +14,7 @@ namespace RightManage
         public string _strOperatorType;
         public int _intOperatorID;
         private string m_strChName;
-        /// <summary>Index of the operator's role in m_dtRole (the rows of cb_Role), -1 for none.</summary>
+        /// <summary>Row of the operator's role in m_dtRole and cb_Role, -1 for none.</summary>
         private int int_存在本机使用数组下标;
         private DataTable m_dtRole;
      

@@ -53,7 +53,6 @@ namespace RightManage
         private DataTable m_dtRole;
         private int m_iRoleID = -1;
 
-        /// <summary>The roles (t_Role) in dg_Main; the two lists hold the rights of the role shown.</summary>
         protected override void Biz_QueryAll(string condition)
         {
             m_dtRole = new db_Role().SelectByCondition(condition).Tables[0];
@@ -65,7 +64,7 @@ namespace RightManage
             return m_dtRole != null && i < m_dtRole.Rows.Count ? m_dtRole.Rows[i] : null;
         }
 
-        /// <summary>grp lists the rights (rows of the rights XML) the role holds in t_RoleRight, nxpRight the others.</summary>
+        /// <summary>grp lists the rights the role holds (t_RoleRight), nxpRight the others.</summary>
         protected override void ShowTexts(int index)
         {
             DataRow row = GetItem(index);

@@ -36,7 +36,6 @@ namespace RightManage
         private db_Role m_dbRole = new db_Role();
         private DataTable m_dtRole;
 
-        /// <summary>Roles of t_Role that match condition ("" = all), shown in dg_Main.</summary>
         protected override void Biz_QueryAll(string condition)
         {
             m_dtRole = m_dbRole.SelectByCondition(condition).Tables[0];
