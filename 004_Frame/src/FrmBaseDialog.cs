@@ -11,6 +11,7 @@ namespace Frame
         private IContainer components;
         protected Panel panel_Bottom;
         protected Panel panel_BottomBtn;
+        public string _strOperatorType;
 
         /// <summary>
         /// Adds OK and Cancel buttons in a bottom panel on top of the base frame.

@@ -22,6 +22,7 @@ namespace Frame
         public ControlParameters InParameters;
         private Container components;
         protected BalloonTip balloonTipBase;
+        protected bool _isShowPl_top;
 
         public FrmBaseFrame()
         {

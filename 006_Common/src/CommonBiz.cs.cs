@@ -12,7 +12,6 @@ namespace Common
             return To_过滤特殊字符(Parameters.Biz_Common.ShuRuMa(Code));
         }
 
-        // 过滤掉不能用作编码的字符（只留字母和数字）
         public static string To_过滤特殊字符(string Code)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder();

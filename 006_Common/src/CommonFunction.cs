@@ -45,7 +45,6 @@ namespace Common
         /// <param name="msg"></param>
         public static void MessageBox(string msg)
         {
-            // A new message window is made when there is none or the last one was closed.
             if (FrmD_Msg == null || FrmD_Msg.IsDisposed)
             {
                 FrmD_Msg = new FrmD_CommonDialog();

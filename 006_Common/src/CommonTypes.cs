@@ -41,10 +41,8 @@ namespace Common
         Type_只输出对象GridppReport = 4,
     }
 
-    // DateInterval / MonthInterval 的 ValueChanged
     public delegate void ValueChangeHanlder(object sender, EventArgs e);
 
-    // MagicQuery 的 MagicQuery查询事件（条件改变后）
     public delegate void NewCondQueryHanlder(object sender, EventArgs e);
 
     public struct columnMsg
@@ -56,7 +54,6 @@ namespace Common
         public Type data_Type;
     }
 
-    // Designer shorthand for Common's controls: name, place and size a control.
     internal static class Lay
     {
         internal static T At<T>(this T c, string name, int x, int y, int w, int h, string text = null) where T : Control
@@ -81,7 +78,6 @@ namespace Common
             return d;
         }
 
-        // 列名、符号、值：Frm_添加条件 and FrmD_BuildCondition
         internal static void CondBoxes(Control parent, out ComboBox cb_列名, out ComboBox cb_符号, out TextBox txt_值)
         {
             cb_列名 = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList }.At("cb_列名", 20, 20, 120, 21);

@@ -40,7 +40,6 @@ namespace Common
             e.DrawFocusRectangle();
         }
 
-        // 添加：在FrmD_BuildCondition里从数据列表的列生成一个条件
         private void button1_Click(object sender, EventArgs e)
         {
             FrmD_BuildCondition frm = new FrmD_BuildCondition();

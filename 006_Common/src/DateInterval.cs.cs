@@ -50,7 +50,6 @@ namespace Common
             this.contextMenu.Show(this.btn_Select, 0, this.btn_Select.Height);
         }
 
-        // 范围菜单（以当前日期为准）：今天、本月、本年、上月、上年，选择某天、选择某月
         private void toolStripMenuItem_Click(object sender, EventArgs e)
         {
             DateTime d = this.currentDate.Date;
@@ -87,7 +86,6 @@ namespace Common
             this.dtp_ToTime.Value = to;
         }
 
-        // 显示开始日期所在月的上一个月
         public void ShowPreviousMonth()
         {
             DateTime d = this.dtp_FromTime.Value.Date;
@@ -95,14 +93,12 @@ namespace Common
             this.SetRange(month.AddMonths(-1), month.AddDays(-1));
         }
 
-        // 设置当前日期：两个日期都显示这一天，范围菜单以它为准
         public void SetCurrentDate(DateTime date)
         {
             this.currentDate = date;
             this.SetRange(date, date);
         }
 
-        // 横向：一行排开；纵向：开始、结束日期上下两行
         public void SetHorizontal(bool horizontal)
         {
             this.isHorizontal = horizontal;
@@ -182,13 +178,11 @@ namespace Common
             }
         }
 
-        // 开始日期的零点，如 2026-01-01 00:00:00
         public string _strBeginDate
         {
             get { return this.dtp_FromTime.Value.ToString("yyyy-MM-dd 00:00:00"); }
         }
 
-        // 结束日期的最后一秒，如 2026-01-31 23:59:59
         public string _strEndDate
         {
             get { return this.dtp_ToTime.Value.ToString("yyyy-MM-dd 23:59:59"); }

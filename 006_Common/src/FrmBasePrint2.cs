@@ -73,7 +73,6 @@ namespace Common
         #endregion
 
         #region 方法
-        /// <summary>勾选的报表填入明细，按printType预览、打印或只生成；不重复打印时关闭</summary>
         public void Print()
         {
             for (int i = 0; i < _os_Report.Count; i++)

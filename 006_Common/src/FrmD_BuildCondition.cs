@@ -28,7 +28,6 @@ namespace Common
         }
 
         string[] _对应的填写的表列_ = new string[0];
-        // 生成的条件：sName列、sType符号、sText值、sCode条件片段
         public string sType, sName, sCode, sText;
         public bool isEnable;
 

@@ -12,12 +12,10 @@ namespace Common
 
         public FrmD_CommonDialog()
         {
-            // InitializeComponent creates label1 and timer1; ShowMsg starts the timer.
             this.InitializeComponent();
 
         }
 
-        // 显示消息，timer1到时后自动关闭
         public void ShowMsg(string msg)
         {
             this.label1.Text = msg;

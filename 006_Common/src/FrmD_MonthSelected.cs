@@ -10,7 +10,6 @@ namespace Common
             InitializeComponent();
         }
 
-        // 选中月份的第一天
         public System.DateTime SelectedMonth
         {
             get { return this.dtp_Month.Value.Date.AddDays(1 - this.dtp_Month.Value.Day); }

@@ -7,8 +7,6 @@ namespace Common
 {
     public partial class FrmD_新增商品 : FrmBaseDialog
     {
-        public string _strOperatorType;
-        // The record entered; the caller sets the one to edit.
         public o_Goods obj = new o_Goods();
 
         #region 初始化

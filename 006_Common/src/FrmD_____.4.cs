@@ -8,8 +8,6 @@ namespace Common
 {
     public partial class FrmD_增加往来 : FrmBaseDialog
     { 
-        public string _strOperatorType;
-        // The record entered; the caller sets the one to edit.
         public o_WangLai obj = new o_WangLai();
 
         /// <summary>

@@ -20,7 +20,6 @@ namespace Common
         } 
         Type _DataType;
 
-        // 可选的列（MagicQuery给出）
         public columnMsg[] Columns
         {
             get { return _Columns; }
@@ -58,7 +57,6 @@ namespace Common
         #endregion
 
         #region 方法
-        // 按数据类型列出可用的比较符号
         void 生成条件()
         {
             cb_符号.Items.Clear();

@@ -7,8 +7,6 @@ namespace Common
 {
     public partial class FrmD_增加摘要 : FrmBaseDialog
     { 
-        public string _strOperatorType;
-        // The record entered; the caller sets the one to edit.
         public o_ZhaiYao obj = new o_ZhaiYao();
 
         public FrmD_增加摘要()

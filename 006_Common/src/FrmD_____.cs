@@ -7,8 +7,6 @@ namespace Common
 {
     public partial class FrmD_增加银行 : FrmBaseDialog
     {
-        public string _strOperatorType;
-        // The record entered; the caller sets the one to edit.
         public o_YinHang obj = new o_YinHang();
 
         /// <summary>

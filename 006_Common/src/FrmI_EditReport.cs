@@ -129,9 +129,6 @@ namespace Common
             this.AxGRDesigner1.Report = this.Report;
         }
 
-        /// <summary>
-        /// 装入模板到设计器
-        /// </summary>
         public void OpenReport(string file)
         {
             this.Report.LoadFromFile(file);

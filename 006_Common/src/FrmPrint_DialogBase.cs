@@ -70,7 +70,6 @@ namespace Common
         #region 字段
         public string TagName, ReportFilePath, ReportFileName, ReportSQL, ReportSQL_Cond;
         public int FrameWidth, FrameHeight;
-        /// <summary>ReportSQL + ReportSQL_Cond 中 @p0, @p1 ... 的值</summary>
         public object[] ReportSQL_Values = new object[0];
         public Dictionary<string, string> ColumnTexts, StaticFieldTables, BarCodeFieldTables;
         public GridppReport gReport;
@@ -90,7 +89,6 @@ namespace Common
                 Print();
         }
 
-        /// <summary>装入模板，填入明细和参数，打印(IsPrint)或预览；IsRepeatPrint时窗口留着</summary>
         private void btn_Ok_Print_Click(object sender, EventArgs e)
         {
             string file = Path.Combine(ReportFilePath, ReportFileName);

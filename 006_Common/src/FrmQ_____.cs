@@ -20,7 +20,6 @@ namespace Common
         const string sql_查询 = "SELECT p.日期, y.银行名称 AS 账户, p.分类, p.往来, p.摘要, p.收入, p.支出, p.备注 "
             + "FROM t_Piao_In p LEFT JOIN t_YinHang y ON p.银行ID = y.银行ID";
 
-        /// <summary>MagicQuery的条件，勾选按日期时加上日期区间</summary>
         string 条件(out object[] values)
         {
             string where = this.magicQuery1.getWhere();

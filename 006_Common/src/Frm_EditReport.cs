@@ -12,9 +12,6 @@ namespace Common
             InitializeComponent();
         }
 
-        /// <summary>
-        /// 报表设置文件(报表目录下)，每行 名称=值
-        /// </summary>
         public static string SettingFile
         {
             get { return Path.Combine(global_Set.ReportPath ?? "", "ReportSetting.txt"); }
@@ -22,9 +19,6 @@ namespace Common
 
         static readonly string[] 设置项 = { "printCompanyName", "sReportTitle1", "sReportTitle2", "sReportFootnote1", "sReportFootnote2", "sReportStyle" };
 
-        /// <summary>
-        /// 读入报表设置文件到global_Set
-        /// </summary>
         public static void LoadSetting()
         {
             if (!File.Exists(SettingFile))

@@ -12,14 +12,11 @@ namespace Common
         private void InitializeComponent()
         {
             BasicData.布局列表(this.panel_Main, this._isShowPl_top, out this.p_top, out this.txt_查找, out this.dgvList,
-                out this.btn_刷新, out this.btn_新增, out this.btn_修改, out this.btn_删除);
+                out this.btn_刷新, out this.btn_新增, out this.btn_修改, out this.btn_删除, db, 刷新列表, 编辑, false);
             this.txt_查找.TextChanged += this.txt_查找_TextChanged;
             this.btn_刷新.Click += this.btn_刷新_Click;
-            this.btn_新增.Click += this.btn_新增_Click;
-            this.btn_修改.Click += this.btn_修改_Click;
-            this.btn_删除.Click += this.btn_删除_Click;
             this.dgvList.CellDoubleClick += this.dgvList_CellDoubleClick;
-            this.Load += this.Frm_分类_Load;
+            this.Load += (s, e) => 刷新列表();
             this.Name = "Frm_分类";
             this.Text = "商品分类";
         }

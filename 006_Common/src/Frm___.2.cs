@@ -8,7 +8,6 @@ namespace Common
 { 
     public partial class Frm_分类 : FrmBaseFrame
     {
-        private bool _isShowPl_top;
         private db_FenLei db = new db_FenLei();
 
         #region 初始化
@@ -43,49 +42,14 @@ namespace Common
             刷新列表();
         }
 
-        private void Frm_分类_Load(object sender, EventArgs e)
-        {
-            刷新列表();
-        }
-
         private void 刷新列表()
         {
             this.dgvList.DataSource = db.Select_查找(this.txt_查找.Text).Tables[0];
         }
 
-        private void 编辑(int id)
+        private Form 编辑(int id)
         {
-            FrmD_增加分类 frm = new FrmD_增加分类 { _strOperatorType = id == 0 ? "新增" : "修改" };
-            if (id != 0)
-            {
-                frm.obj = db.SelectObjs<o_FenLei>("分类ID=" + id)[0];
-            }
-            if (frm.ShowDialog() == DialogResult.OK)
-            {
-                刷新列表();
-            }
-        }
-
-        private void btn_新增_Click(object sender, EventArgs e)
-        {
-            编辑(0);
-        }
-
-        private void btn_修改_Click(object sender, EventArgs e)
-        {
-            int id = BasicData.选中ID(this.dgvList);
-            if (id != 0)
-            {
-                编辑(id);
-            }
-        }
-
-        private void btn_删除_Click(object sender, EventArgs e)
-        {
-            if (BasicData.删除(this.dgvList, db))
-            {
-                刷新列表();
-            }
+            return new FrmD_增加分类 { _strOperatorType = id == 0 ? "新增" : "修改", obj = id == 0 ? new o_FenLei() : db.SelectObjs<o_FenLei>("分类ID=" + id)[0] };
         }
     }
 }

@@ -12,14 +12,9 @@ namespace Common
         private void InitializeComponent()
         {
             BasicData.布局列表(this.panel_Main, this._isShowPl_top, out this.p_top, out this.txt_查找, out this.dgvList,
-                out this.btn_刷新, out this.btn_新增, out this.btn_修改, out this.btn_删除);
-            this.txt_查找.TextChanged += this.txt_查找_TextChanged;
-            this.btn_刷新.Click += this.btn_刷新_Click;
-            this.btn_新增.Click += this.btn_新增_Click;
-            this.btn_修改.Click += this.btn_修改_Click;
-            this.btn_删除.Click += this.btn_删除_Click;
+                out this.btn_刷新, out this.btn_新增, out this.btn_修改, out this.btn_删除, db, 刷新列表, 编辑);
             this.dgvList.CellDoubleClick += this.dgvList_CellDoubleClick;
-            this.Load += this.Frm_往来_Load;
+            this.Load += (s, e) => 刷新列表();
             this.Name = "Frm_往来";
             this.Text = "往来单位";
         }

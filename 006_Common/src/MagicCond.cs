@@ -53,7 +53,6 @@ namespace Common
 
         public bool is_OR
         {
-            // Read-only outside Common: MagicQuery sets it from Frm_添加条件, a click on label1 toggles it.
             get
             {
                 return this.isOr;

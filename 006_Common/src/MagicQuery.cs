@@ -84,7 +84,6 @@ namespace Common
         }
         bool m_is_horizon;
 
-        // 可加条件的列（db_name用于SQL，show_name显示，is_HavingSql的进HAVING）
         [Browsable(false)]
         public columnMsg[] columnMsgs
         {
@@ -118,7 +117,6 @@ namespace Common
             return  get_where_clip(true);
         }
 
-        // 条件依次以“并且/或者”相连，整体加括号；没有条件时为空串
         string get_where_clip(bool isHaving)
         {
             string where = "";
@@ -133,7 +131,6 @@ namespace Common
             return where == "" ? "" : "(" + where + ")";
         }
 
-        // 一个条件的SQL：包含/不包含/开头是用LIKE，数值不加引号
         internal static string Clip(string column, string op, string value, bool isNumber)
         {
             string v = value.Replace("'", "''");
@@ -151,7 +148,6 @@ namespace Common
             return t != null && (t == typeof(decimal) || t == typeof(double) || t == typeof(float) || t == typeof(int) || t == typeof(long));
         }
 
-        // 条件改变：刷新dgv_Using，触发MagicQuery查询事件
         void MagicQuery产生响应()
         {
             dataGridView3.Rows.Clear();

@@ -84,7 +84,6 @@ namespace Common
             }
             set
             {
-                // Choosing the content type loads its items from the database.
                 this.contentType = value;
                 this.LoadData();
             }
@@ -103,7 +102,6 @@ namespace Common
             this.components = new System.ComponentModel.Container();
         }
 
-        // 按ContentType从数据库装入选项（Add_Space时首项为空）
         public void LoadData()
         {
             string[] sql = { "", "SELECT 摘要 FROM t_ZhaiYao", "SELECT 银行名称 FROM t_YinHang ORDER BY 排序", "SELECT 分类名称 FROM t_FenLei" };
@@ -122,7 +120,6 @@ namespace Common
             }
         }
 
-        // 回车、下、上键按allowEnter/allowDown/allowUp移动焦点
         private void Cb_Month_KeyDown(object sender, KeyEventArgs e)
         {
             bool forward = (e.KeyCode == Keys.Enter && this.allowEnterValue) || (e.KeyCode == Keys.Down && this.allowDownValue);

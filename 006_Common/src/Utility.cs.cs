@@ -25,7 +25,6 @@ namespace Common
             public int MatchColumnIndex;
         }
 
-        /// <summary>报表设置(公司名称、标题、脚注、样式)写入报表参数</summary>
         public static void SetReportSetting(grproLib.GridppReport report)
         {
             if (global_Set.printCompanyName == null)
@@ -37,9 +36,6 @@ namespace Common
                 report.ParameterByName(names[i]).AsString = values[i];
         }
 
-        /// <summary>
-        /// 表格数据填入报表明细：列名按columnTexts显示，不显示hide中的列，isClear时只用show中的列，追加add中的空列
-        /// </summary>
         public static void FillRecordToReport(grproLib.GridppReport report, DataTable dt, Dictionary<string, string> columnTexts,
             string[] hide, string[] show, string[] add, bool isClear)
         {

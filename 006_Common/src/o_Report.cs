@@ -75,9 +75,6 @@ namespace Common
         }
 
  
-        /// <summary>
-        /// 报表设置、分类字典和控件/值对写入报表参数
-        /// </summary>
         void SetReportCateProp()
         {
             Utility.SetReportSetting(Gpt报表);

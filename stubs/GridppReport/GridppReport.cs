@@ -1,6 +1,3 @@
-// Stand-in for the Grid++Report engine (grproLib) and designer (grdesLib, AxgrdesLib): a template is a
-// text file kept whole; preview shows the template's name, its parameters and the data rows in a
-// window; Print writes the same text to "<template>.print.txt" beside the template (the report folder).
 namespace grproLib
 {
     using System;
@@ -106,7 +103,6 @@ namespace AxgrdesLib
     using grproLib;
     using System.Windows.Forms;
 
-    /// <summary>The designer: edits the template text of its Report.</summary>
     public class AxGRDesigner : Control
     {
         readonly TextBox box = new TextBox { Name = "txt_Template", Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsTab = true };

@@ -45,7 +45,6 @@ namespace Common.Controls
             this.RefreshMonths();
         }
 
-        // 切换显示：一个月（intervalMode 2）与全年（intervalMode 1），以当前日期为准
         public void RefreshMonths()
         {
             this.intervalMode = 3 - this.intervalMode;
