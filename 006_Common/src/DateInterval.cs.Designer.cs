@@ -13,10 +13,10 @@ namespace Common
             this.dtp_ToTime = Lay.DateBox("dtp_ToTime", "yyyy-MM-dd", 0, 2, 100, this.dtp_ValueChanged);
             this.lb_In = new Label().At("lb_In", 0, 0, 18, 16, "至");
             this.btn_Select = new ButtonX().At("btn_Select", 0, 0, 48, 23, "选择");
-            this.btn_Select.Click += new EventHandler(this.btn_Select_Click);
+            this.btn_Select.Click += this.btn_Select_Click;
             this.lb_PreMonth = new ButtonX().At("lb_PreMonth", 0, 0, 48, 23, "上月");
-            this.lb_PreMonth.Click += new EventHandler(this.lb_PreMonth_Click);
-            EventHandler click = new EventHandler(this.toolStripMenuItem_Click);
+            this.lb_PreMonth.Click += this.lb_PreMonth_Click;
+            EventHandler click = this.toolStripMenuItem_Click;
             this.toolStripMenuItem1 = new ToolStripMenuItem("今天", null, click);
             this.toolStripMenuItem2 = new ToolStripMenuItem("本月", null, click);
             this.toolStripMenuItem3 = new ToolStripMenuItem("本年", null, click);

@@ -19,13 +19,13 @@ namespace Common
             this.btn_Print.Name = "btn_Print";
             this.btn_Print.Size = new Size(75, 24);
             this.btn_Print.Text = "打印";
-            this.btn_Print.Click += new System.EventHandler(this.btn_Print_Click);
+            this.btn_Print.Click += this.btn_Print_Click;
             this.panel_Main.Controls.Add(this.clb_报表);
             this.panel_Bottom.Controls.Add(this.btn_Print);
             this.Name = "FrmBasePrint";
             this.Text = "打印";
-            this.Load += new System.EventHandler(this.FrmBasePrint_Load);
-            this.Shown += new System.EventHandler(this.FrmBasePrint_Shown);
+            this.Load += this.FrmBasePrint_Load;
+            this.Shown += this.FrmBasePrint_Shown;
         }
     }
 }

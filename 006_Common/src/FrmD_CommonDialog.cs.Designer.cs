@@ -9,7 +9,7 @@ namespace Common
             this.components = new System.ComponentModel.Container();
             this.label1 = new Label { Dock = DockStyle.Fill, Name = "label1", TextAlign = System.Drawing.ContentAlignment.MiddleCenter };
             this.timer1 = new Timer(this.components) { Interval = 2000 };
-            this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timer1.Tick += this.timer1_Tick;
             this.Controls.Add(this.label1);
             this.ClientSize = new System.Drawing.Size(300, 80);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;

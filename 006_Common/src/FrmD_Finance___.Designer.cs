@@ -5,10 +5,8 @@ namespace Common
 {
     public partial class FrmD_Finance_流转
     {
-        private MyComboBox cbx_从账户;
-        private MyComboBox cbx_到账户;
-        private Label lb_从余额;
-        private Label lb_到余额;
+        private MyComboBox cbx_从账户, cbx_到账户;
+        private Label lb_从余额, lb_到余额;
         private Frame.TextNumBox txt_金额;
         private DevComponents.Editors.DateTimeAdv.DateTimeInput dtp_日期;
         private TextBox txt_备注;
@@ -38,14 +36,14 @@ namespace Common
             AddRow("日期", this.dtp_日期, 3);
             AddRow("备注", this.txt_备注, 4);
             this.panel_Main.Controls.AddRange(new Control[] { this.lb_从余额, this.lb_到余额 });
-            this.cbx_从账户.SelectedIndexChanged += new System.EventHandler(this.cbx_从账户_SelectedIndexChanged);
-            this.cbx_到账户.SelectedIndexChanged += new System.EventHandler(this.cbx_到账户_SelectedIndexChanged);
-            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_流转_Click);
+            this.cbx_从账户.SelectedIndexChanged += this.cbx_从账户_SelectedIndexChanged;
+            this.cbx_到账户.SelectedIndexChanged += this.cbx_到账户_SelectedIndexChanged;
+            this.btn_Ok.Click += this.btn_Ok_流转_Click;
             this.ClientSize = new Size(420, 260);
             this.Name = "FrmD_Finance_流转";
             this.Text = "资金流转";
-            this.Load += new System.EventHandler(this.FrmD_Finance_流转_Load);
-            this.Shown += new System.EventHandler(this.FrmD_Finance_流转_Shown);
+            this.Load += this.FrmD_Finance_流转_Load;
+            this.Shown += this.FrmD_Finance_流转_Shown;
         }
     }
 }

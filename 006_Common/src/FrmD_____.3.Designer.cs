@@ -6,8 +6,7 @@ namespace Common
     partial class FrmD_增加分类
     {
         private TextBox txt_分类名称;
-        private ComboBox cb_收入或支出;
-        private ComboBox cb_商品增减;
+        private ComboBox cb_收入或支出, cb_商品增减;
 
         private void InitializeComponent()
         {

@@ -14,11 +14,11 @@ namespace Common
             this.lb_报表.Name = "lb_报表";
             this.lb_报表.Size = new Size(600, 40);
             this.panel_Main.Controls.Add(this.lb_报表);
-            this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Print_Click);
+            this.btn_Ok.Click += this.btn_Ok_Print_Click;
             this.Name = "FrmPrint_DialogBase";
             this.Text = "打印";
-            this.Load += new System.EventHandler(this.FrmPrint_DialogBase_Load);
-            this.Shown += new System.EventHandler(this.FrmPrint_DialogBase_Shown);
+            this.Load += this.FrmPrint_DialogBase_Load;
+            this.Shown += this.FrmPrint_DialogBase_Shown;
         }
     }
 }

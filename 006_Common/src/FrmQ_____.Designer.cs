@@ -9,10 +9,7 @@ namespace Common
         private MagicQuery magicQuery1;
         private DateInterval dateInterval1;
         private CheckBox chk_按日期;
-        private Button btn_查询;
-        private Button btn_重置;
-        private Button btn_打印;
-        private Button btn_流转;
+        private Button btn_查询, btn_重置, btn_打印, btn_流转;
         private DataGridView dgv_账户;
         private Label lb_合计;
 
@@ -44,7 +41,7 @@ namespace Common
             this.ClientSize = new Size(960, 540);
             this.Name = "FrmQ_账户查询";
             this.Text = "账户查询";
-            this.Load += new System.EventHandler(this.btn_查询_Click);
+            this.Load += this.btn_查询_Click;
         }
     }
 }

@@ -5,15 +5,9 @@ namespace Common
 {
     public partial class Frm_EditReport
     {
-        private TextBox txt_公司名称;
-        private TextBox txt_标题1;
-        private TextBox txt_标题2;
-        private TextBox txt_脚注1;
-        private TextBox txt_脚注2;
-        private TextBox txt_样式;
+        private TextBox txt_公司名称, txt_标题1, txt_标题2, txt_脚注1, txt_脚注2, txt_样式;
         private ListBox lst_模板;
-        private Button btn_保存;
-        private Button btn_设计;
+        private Button btn_保存, btn_设计;
 
         private TextBox AddField(string text, int row)
         {
@@ -34,12 +28,12 @@ namespace Common
             this.lst_模板 = new ListBox { Name = "lst_模板", Location = new Point(420, 12), Size = new Size(340, 180) };
             this.btn_保存 = new Button { Name = "btn_保存", Text = "保存", Location = new Point(96, 210), Size = new Size(75, 25) };
             this.btn_设计 = new Button { Name = "btn_设计", Text = "设计", Location = new Point(420, 210), Size = new Size(75, 25) };
-            this.btn_保存.Click += new System.EventHandler(this.btn_保存_Click);
-            this.btn_设计.Click += new System.EventHandler(this.btn_设计_Click);
+            this.btn_保存.Click += this.btn_保存_Click;
+            this.btn_设计.Click += this.btn_设计_Click;
             this.panel_Main.Controls.AddRange(new Control[] { this.lst_模板, this.btn_保存, this.btn_设计 });
             this.Name = "Frm_EditReport";
             this.Text = "报表设计";
-            this.Load += new System.EventHandler(this.Frm_EditReport_Load);
+            this.Load += this.Frm_EditReport_Load;
         }
     }
 }

@@ -15,9 +15,9 @@ namespace Common
             this.contextMenuStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripMenuItem1, this.toolStripMenuItem2 });
             this.Panel_Conds = new Panel { AutoScroll = true, Dock = DockStyle.Fill, Name = "Panel_Conds", ContextMenuStrip = this.contextMenuStrip1 };
             this.btn_添加条件 = new ButtonX().At("btn_添加条件", 4, 4, 72, 24, "添加条件");
-            this.btn_添加条件.Click += new EventHandler(this.btn_添加条件_Click);
+            this.btn_添加条件.Click += this.btn_添加条件_Click;
             this.btn_查询 = new ButtonX { Visible = this.m_show_checkbox }.At("btn_查询", 4, 32, 72, 24, "查询");
-            this.btn_查询.Click += new EventHandler(this.btn_查询_Click);
+            this.btn_查询.Click += this.btn_查询_Click;
             this.panel_Right = new Panel { Dock = DockStyle.Right, Name = "panel_Right", Width = 80 };
             this.panel_Right.Controls.AddRange(new Control[] { this.btn_添加条件, this.btn_查询 });
             this.dataGridView3 = new DataGridView { AllowUserToAddRows = false, ReadOnly = true, RowHeadersVisible = false, Dock = DockStyle.Fill, Name = "dataGridView3" };

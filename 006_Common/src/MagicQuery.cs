@@ -190,7 +190,7 @@ namespace Common
             cond.Dock = is横向 ? DockStyle.Left : DockStyle.Top;
             cond.ContextMenuStrip = contextMenuStrip1;
             cond.panel_Fill.ContextMenuStrip = contextMenuStrip1;
-            cond.CondChanged += new EventHandler(btn_查询_Click);
+            cond.CondChanged += btn_查询_Click;
             Panel_Conds.Controls.Add(cond);
             cond.BringToFront();
             conds.Add(cond);

@@ -23,22 +23,14 @@ namespace grproLib
         }
 
         public string Text = "";
-        readonly List<Item> parameters = new List<Item>(), fields = new List<Item>();
-        readonly List<object[]> rows = new List<object[]>();
+        List<Item> parameters = new List<Item>(), fields = new List<Item>();
+        List<object[]> rows = new List<object[]>();
 
         public string FileName { get; private set; }
 
-        public void LoadFromFile(string fileName)
-        {
-            Text = File.ReadAllText(fileName);
-            FileName = fileName;
-        }
+        public void LoadFromFile(string fileName) { Text = File.ReadAllText(FileName = fileName); }
 
-        public void SaveToFile(string fileName)
-        {
-            File.WriteAllText(fileName, Text);
-            FileName = fileName;
-        }
+        public void SaveToFile(string fileName) { File.WriteAllText(FileName = fileName, Text); }
 
         static Item Find(List<Item> list, string name)
         {
@@ -52,19 +44,15 @@ namespace grproLib
 
         public IGRField FieldByName(string name) { return Find(fields, name); }
 
-        public void PrepareRecordset()
-        {
-            fields.Clear();
-            rows.Clear();
-        }
+        public void PrepareRecordset() { fields.Clear(); rows.Clear(); }
 
         public void Post() { rows.Add(fields.ConvertAll(f => f.Value).ToArray()); }
 
-        public string Render()
+        string Render()
         {
             string s = "报表: " + Path.GetFileNameWithoutExtension(FileName) + "\r\n";
             parameters.ForEach(p => s += p.Name + ": " + p.AsString + "\r\n");
-            s += "\r\n" + string.Join("\t", fields.ConvertAll(f => f.Name).ToArray()) + "\r\n";
+            s += "\r\n" + string.Join("\t", fields.ConvertAll(f => f.Name)) + "\r\n";
             rows.ForEach(r => s += string.Join("\t", Array.ConvertAll(r, v => v is DateTime ? ((DateTime)v).ToString("yyyy-MM-dd") : Convert.ToString(v))) + "\r\n");
             return s;
         }
@@ -105,7 +93,7 @@ namespace AxgrdesLib
 
     public class AxGRDesigner : Control
     {
-        readonly TextBox box = new TextBox { Name = "txt_Template", Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsTab = true };
+        TextBox box = new TextBox { Name = "txt_Template", Multiline = true, ScrollBars = ScrollBars.Both, WordWrap = false, AcceptsTab = true };
         GridppReport report;
 
         public AxGRDesigner()
