@@ -35,12 +35,10 @@ namespace Common
             parent.Controls.Add(p_top);
         }
 
-        public static void 行(Control parent, int row, string caption, Control c)
+        public static T 行<T>(Control parent, int row, string name, T c) where T : Control
         {
-            parent.Controls.Add(new Label { Text = caption, Location = new Point(16, 19 + row * 32), Size = new Size(80, 20) });
-            c.Location = new Point(100, 16 + row * 32);
-            c.Size = new Size(280, 24);
-            parent.Controls.Add(c);
+            parent.Controls.Add(new Label { Text = name.Substring(name.IndexOf('_') + 1), Location = new Point(16, 19 + row * 32), Size = new Size(80, 20) });
+            return Frame.CommonX.Add(parent, c, name, c.Text, 100, 16 + row * 32, 280, 24);
         }
 
         public static int 选中ID(DataGridView dgvList)
@@ -56,11 +54,11 @@ namespace Common
                 && db.DeleteByCond(dgvList.Columns[0].DataPropertyName + "=" + id);
         }
 
-        public static void 保存(Frame.FrmBaseDialog dlg, string strName, Func<bool> isExist, Func<bool> save)
+        public static void 保存(Frame.FrmBaseDialog dlg, string strName, Func<bool> isExist, base_db db, object obj)
         {
             string msg = strName == "" ? "名称不能为空!"
                 : isExist() ? "“" + strName + "”已经存在!"
-                : save() ? null : "保存失败:" + base_db.dbFunction.sErrMsg;
+                : (dlg._strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj)) ? null : "保存失败:" + base_db.dbFunction.sErrMsg;
             if (msg != null)
             {
                 MessageBox.Show(msg);

@@ -113,10 +113,7 @@ namespace Common
         {
             this.beginDate = this.dtp_FromTime.Value;
             this.endDate = this.dtp_ToTime.Value;
-            if (this.ValueChanged != null)
-            {
-                this.ValueChanged(this, e);
-            }
+            this.ValueChanged?.Invoke(this, e);
         }
 
 
@@ -178,14 +175,8 @@ namespace Common
             }
         }
 
-        public string _strBeginDate
-        {
-            get { return this.dtp_FromTime.Value.ToString("yyyy-MM-dd 00:00:00"); }
-        }
+        public string _strBeginDate => this.dtp_FromTime.Value.ToString("yyyy-MM-dd 00:00:00");
 
-        public string _strEndDate
-        {
-            get { return this.dtp_ToTime.Value.ToString("yyyy-MM-dd 23:59:59"); }
-        }
+        public string _strEndDate => this.dtp_ToTime.Value.ToString("yyyy-MM-dd 23:59:59");
     }
 }

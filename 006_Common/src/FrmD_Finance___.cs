@@ -55,22 +55,14 @@ namespace Common
         private bool 检查输入()
         {
             decimal money;
-            if (账户ID(this.cbx_从账户.Text) == 0 || 账户ID(this.cbx_到账户.Text) == 0)
+            string msg = 账户ID(this.cbx_从账户.Text) == 0 || 账户ID(this.cbx_到账户.Text) == 0 ? "请选择转出和转入账户"
+                : this.cbx_从账户.Text == this.cbx_到账户.Text ? "转出和转入不能是同一个账户"
+                : !decimal.TryParse(this.txt_金额.Text, out money) || money <= 0 ? "请输入大于0的金额" : null;
+            if (msg != null)
             {
-                MessageBox.Show("请选择转出和转入账户");
-                return false;
+                MessageBox.Show(msg);
             }
-            if (this.cbx_从账户.Text == this.cbx_到账户.Text)
-            {
-                MessageBox.Show("转出和转入不能是同一个账户");
-                return false;
-            }
-            if (!decimal.TryParse(this.txt_金额.Text, out money) || money <= 0)
-            {
-                MessageBox.Show("请输入大于0的金额");
-                return false;
-            }
-            return true;
+            return msg == null;
         }
 
         private void btn_Ok_流转_Click(object sender, EventArgs e)

@@ -42,8 +42,7 @@ namespace Common
             obj.商品备注 = this.txt_商品备注.Text.Trim();
             obj.拼音码 = CommonBiz.ShuRuMa(obj.品名);
             db_Goods db = new db_Goods();
-            BasicData.保存(this, obj.品名, () => db.isExist(obj.品名, obj.商品ID),
-                () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
+            BasicData.保存(this, obj.品名, () => db.isExist(obj.品名, obj.商品ID), db, obj);
         }
     }
 }

@@ -10,14 +10,11 @@ namespace Common
 
         private void InitializeComponent()
         {
-            this.txt_分类名称 = new TextBox { Name = "txt_分类名称" };
-            this.cb_收入或支出 = new ComboBox { Name = "cb_收入或支出", DropDownStyle = ComboBoxStyle.DropDownList };
+            this.txt_分类名称 = BasicData.行(this.panel_Main, 0, "txt_分类名称", new TextBox());
+            this.cb_收入或支出 = BasicData.行(this.panel_Main, 1, "cb_收入或支出", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
+            this.cb_商品增减 = BasicData.行(this.panel_Main, 2, "cb_商品增减", new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList });
             this.cb_收入或支出.Items.AddRange(new object[] { "收入", "支出" });
-            this.cb_商品增减 = new ComboBox { Name = "cb_商品增减", DropDownStyle = ComboBoxStyle.DropDownList };
             this.cb_商品增减.Items.AddRange(new object[] { "", "增加", "减少" });
-            BasicData.行(this.panel_Main, 0, "分类名称", this.txt_分类名称);
-            BasicData.行(this.panel_Main, 1, "收入或支出", this.cb_收入或支出);
-            BasicData.行(this.panel_Main, 2, "商品增减", this.cb_商品增减);
             this.btn_Ok.Click += this.btn_Ok_Click;
             this.Load += this.FrmD_增加分类_Load;
             this.Name = "FrmD_增加分类";

@@ -35,8 +35,7 @@ namespace Common
             obj.商品增减 = this.cb_商品增减.Text.Trim();
             obj.分类编码 = CommonBiz.ShuRuMa(obj.分类名称);
             db_FenLei db = new db_FenLei();
-            BasicData.保存(this, obj.分类名称, () => db.isExist(obj.分类名称, obj.分类ID),
-                () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
+            BasicData.保存(this, obj.分类名称, () => db.isExist(obj.分类名称, obj.分类ID), db, obj);
         }
     }
 }

@@ -9,12 +9,9 @@ namespace Common
 
         private void InitializeComponent()
         {
-            this.txt_名称 = new TextBox { Name = "txt_名称" };
-            this.txt_联系方式 = new TextBox { Name = "txt_联系方式" };
-            this.txt_备注 = new TextBox { Name = "txt_备注" };
-            BasicData.行(this.panel_Main, 0, "名称", this.txt_名称);
-            BasicData.行(this.panel_Main, 1, "联系方式", this.txt_联系方式);
-            BasicData.行(this.panel_Main, 2, "备注", this.txt_备注);
+            this.txt_名称 = BasicData.行(this.panel_Main, 0, "txt_名称", new TextBox());
+            this.txt_联系方式 = BasicData.行(this.panel_Main, 1, "txt_联系方式", new TextBox());
+            this.txt_备注 = BasicData.行(this.panel_Main, 2, "txt_备注", new TextBox());
             this.btn_Ok.Click += this.btn_Ok_Click;
             this.Load += this.FrmD_增加往来_Load;
             this.Name = "FrmD_增加往来";

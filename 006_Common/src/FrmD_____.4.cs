@@ -35,8 +35,7 @@ namespace Common
             obj.备注 = this.txt_备注.Text.Trim();
             obj.编码 = CommonBiz.ShuRuMa(obj.名称);
             db_WangLai db = new db_WangLai();
-            BasicData.保存(this, obj.名称, () => db.isExist(obj.名称, obj.往来ID),
-                () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
+            BasicData.保存(this, obj.名称, () => db.isExist(obj.名称, obj.往来ID), db, obj);
         }
     }
 }

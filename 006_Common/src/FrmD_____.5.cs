@@ -35,25 +35,13 @@ namespace Common
         }
         columnMsg[] _Columns = new columnMsg[0];
 
-        public columnMsg 选中列
-        {
-            get { return _Columns[cb_列名.SelectedIndex]; }
-        }
+        public columnMsg 选中列 => _Columns[cb_列名.SelectedIndex];
 
-        public string 符号
-        {
-            get { return cb_符号.Text; }
-        }
+        public string 符号 => cb_符号.Text;
 
-        public string 条件值
-        {
-            get { return txt_值.Text; }
-        }
+        public string 条件值 => txt_值.Text;
 
-        public bool is_OR
-        {
-            get { return rb_或者.Checked; }
-        }
+        public bool is_OR => rb_或者.Checked;
         #endregion
 
         #region 方法

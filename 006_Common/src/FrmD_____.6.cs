@@ -30,8 +30,7 @@ namespace Common
             obj.摘要 = this.txt_摘要.Text.Trim();
             obj.摘要拼音码 = CommonBiz.ShuRuMa(obj.摘要);
             db_ZhaiYao db = new db_ZhaiYao();
-            BasicData.保存(this, obj.摘要, () => db.isExist(obj.摘要, obj.摘要ID),
-                () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
+            BasicData.保存(this, obj.摘要, () => db.isExist(obj.摘要, obj.摘要ID), db, obj);
         }
     }
 }

@@ -40,8 +40,7 @@ namespace Common
             obj.排序 = n;
             obj.备注 = this.txt_备注.Text.Trim();
             db_YinHang db = new db_YinHang();
-            BasicData.保存(this, obj.银行名称, () => db.isExist(obj.银行名称, obj.银行ID),
-                () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
+            BasicData.保存(this, obj.银行名称, () => db.isExist(obj.银行名称, obj.银行ID), db, obj);
         }
     }
 }

@@ -99,10 +99,7 @@ namespace Common
                 return;
             }
             gReport.LoadFromFile(file);
-            Utility.SetReportSetting(gReport);
-            foreach (Dictionary<string, string> d in new[] { StaticFieldTables, BarCodeFieldTables })
-                foreach (KeyValuePair<string, string> kv in d)
-                    gReport.ParameterByName(kv.Key).AsString = kv.Value;
+            Utility.SetReportSetting(gReport, StaticFieldTables, BarCodeFieldTables);
             if (IsNeedReportSQL)
                 Utility.FillRecordToReport(gReport, Frame.Database.base_db.dbFunction.GetDataSet(ReportSQL + ReportSQL_Cond, ReportSQL_Values).Tables[0],
                     ColumnTexts, null, null, null, false);

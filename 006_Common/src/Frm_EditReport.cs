@@ -12,10 +12,7 @@ namespace Common
             InitializeComponent();
         }
 
-        public static string SettingFile
-        {
-            get { return Path.Combine(global_Set.ReportPath ?? "", "ReportSetting.txt"); }
-        }
+        public static string SettingFile => Path.Combine(global_Set.ReportPath ?? "", "ReportSetting.txt");
 
         static readonly string[] 设置项 = { "printCompanyName", "sReportTitle1", "sReportTitle2", "sReportFootnote1", "sReportFootnote2", "sReportStyle" };
 
@@ -31,7 +28,7 @@ namespace Common
             }
         }
 
-        TextBox[] 设置框 { get { return new TextBox[] { txt_公司名称, txt_标题1, txt_标题2, txt_脚注1, txt_脚注2, txt_样式 }; } }
+        TextBox[] 设置框 => new TextBox[] { txt_公司名称, txt_标题1, txt_标题2, txt_脚注1, txt_脚注2, txt_样式 };
 
         private void Frm_EditReport_Load(object sender, EventArgs e)
         {

@@ -69,10 +69,7 @@ namespace Common
         private void label1_Click(object sender, EventArgs e)
         {
             this.is_OR = !this.isOr;
-            if (this.CondChanged != null)
-            {
-                this.CondChanged(this, e);
-            }
+            this.CondChanged?.Invoke(this, e);
         }
 
         private void ShowColumn()

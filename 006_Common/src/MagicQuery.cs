@@ -155,10 +155,7 @@ namespace Common
             {
                 dataGridView3.Rows.Add(cond.is_OR ? "或者" : "并且", cond.columnMsg.show_name, cond.cb_符号.Text, cond.txt_条件值.Text);
             }
-            if (MagicQuery查询事件 != null)
-            {
-                MagicQuery查询事件(this, EventArgs.Empty);
-            }
+            MagicQuery查询事件?.Invoke(this, EventArgs.Empty);
         }
 
         public void 清空条件()

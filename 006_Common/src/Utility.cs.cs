@@ -25,7 +25,7 @@ namespace Common
             public int MatchColumnIndex;
         }
 
-        public static void SetReportSetting(grproLib.GridppReport report)
+        public static void SetReportSetting(grproLib.GridppReport report, params Dictionary<string, string>[] ds)
         {
             if (global_Set.printCompanyName == null)
                 Frm_EditReport.LoadSetting();
@@ -34,6 +34,9 @@ namespace Common
                 global_Set.sReportFootnote1, global_Set.sReportFootnote2, global_Set.sReportStyle };
             for (int i = 0; i < names.Length; i++)
                 report.ParameterByName(names[i]).AsString = values[i];
+            foreach (Dictionary<string, string> d in ds)
+                foreach (KeyValuePair<string, string> kv in d)
+                    report.ParameterByName(kv.Key).AsString = kv.Value;
         }
 
         public static void FillRecordToReport(grproLib.GridppReport report, DataTable dt, Dictionary<string, string> columnTexts,

@@ -77,11 +77,7 @@ namespace Common
  
         void SetReportCateProp()
         {
-            Utility.SetReportSetting(Gpt报表);
-            foreach (KeyValuePair<string, string> kv in d分类)
-                Gpt报表.ParameterByName(kv.Key).AsString = kv.Value;
-            foreach (KeyValuePair<string, string> kv in d分类为何报表)
-                Gpt报表.ParameterByName(kv.Key).AsString = kv.Value;
+            Utility.SetReportSetting(Gpt报表, d分类, d分类为何报表);
             for (int i = 0; strs控件 != null && args != null && i < strs控件.Length && i < args.Length; i++)
                 Gpt报表.ParameterByName(strs控件[i]).AsString = args[i];
         }

@@ -78,10 +78,7 @@ namespace Common.Controls
         {
             this.beginMonth = this._BeginMonth;
             this.endMonth = this._EndMonth;
-            if (this.ValueChanged != null)
-            {
-                this.ValueChanged(this, e);
-            }
+            this.ValueChanged?.Invoke(this, e);
         }
 
         public event ValueChangeHanlder ValueChanged;
@@ -126,14 +123,8 @@ namespace Common.Controls
             }
         }
 
-        public string _strBeginDate
-        {
-            get { return this._BeginMonth.ToString("yyyy-MM-dd 00:00:00"); }
-        }
+        public string _strBeginDate => this._BeginMonth.ToString("yyyy-MM-dd 00:00:00");
 
-        public string _strEndDate
-        {
-            get { return this._EndMonth.ToString("yyyy-MM-dd 23:59:59"); }
-        }
+        public string _strEndDate => this._EndMonth.ToString("yyyy-MM-dd 23:59:59");
     }
 }
