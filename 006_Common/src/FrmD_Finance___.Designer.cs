@@ -21,10 +21,8 @@ namespace Common
 
         private void InitializeComponent()
         {
-            this.cbx_从账户 = new MyComboBox { Name = "cbx_从账户", DropDownStyle = ComboBoxStyle.DropDownList };
-            this.cbx_到账户 = new MyComboBox { Name = "cbx_到账户", DropDownStyle = ComboBoxStyle.DropDownList };
-            this.cbx_从账户.ContentType = EnumContentType.付款账户;
-            this.cbx_到账户.ContentType = EnumContentType.付款账户;
+            this.cbx_从账户 = new MyComboBox { Name = "cbx_从账户", DropDownStyle = ComboBoxStyle.DropDownList, ContentType = EnumContentType.付款账户 };
+            this.cbx_到账户 = new MyComboBox { Name = "cbx_到账户", DropDownStyle = ComboBoxStyle.DropDownList, ContentType = EnumContentType.付款账户 };
             this.lb_从余额 = new Label { Name = "lb_从余额", Location = new Point(264, 15), Size = new Size(140, 20) };
             this.lb_到余额 = new Label { Name = "lb_到余额", Location = new Point(264, 47), Size = new Size(140, 20) };
             this.txt_金额 = new Frame.TextNumBox { Name = "txt_金额" };

@@ -27,10 +27,7 @@ namespace Common
             {
                 _Columns = value;
                 cb_列名.Items.Clear();
-                foreach (columnMsg col in value)
-                {
-                    cb_列名.Items.Add(col.show_name);
-                }
+                cb_列名.Items.AddRange(Array.ConvertAll(value, c => (object)c.show_name));
             }
         }
         columnMsg[] _Columns = new columnMsg[0];
@@ -48,14 +45,8 @@ namespace Common
         void 生成条件()
         {
             cb_符号.Items.Clear();
-            if (MagicQuery.IsNumber(_DataType) || _DataType == typeof(DateTime))
-            {
-                cb_符号.Items.AddRange(new object[] { "=", "<>", ">", ">=", "<", "<=" });
-            }
-            else
-            {
-                cb_符号.Items.AddRange(new object[] { "=", "<>", "包含", "不包含", "开头是" });
-            }
+            cb_符号.Items.AddRange(MagicQuery.IsNumber(_DataType) || _DataType == typeof(DateTime)
+                ? new object[] { "=", "<>", ">", ">=", "<", "<=" } : new object[] { "=", "<>", "包含", "不包含", "开头是" });
             cb_符号.SelectedIndex = 0;
         }
 

@@ -15,9 +15,8 @@ namespace Common
 
         private Button NewButton(string text, int x, System.EventHandler click)
         {
-            Button b = new Button { Name = "btn_" + text, Text = text, Location = new Point(x, 44), Size = new Size(75, 25) };
+            Button b = Frame.CommonX.Add(this.panel_Query, new Button(), "btn_" + text, text, x, 44, 75, 25);
             b.Click += click;
-            this.panel_Query.Controls.Add(b);
             return b;
         }
 

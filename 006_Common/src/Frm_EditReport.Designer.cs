@@ -12,9 +12,7 @@ namespace Common
         private TextBox AddField(string text, int row)
         {
             this.panel_Main.Controls.Add(new Label { Text = text, Location = new Point(12, 15 + row * 32), Size = new Size(80, 20) });
-            TextBox box = new TextBox { Name = "txt_" + text, Location = new Point(96, 12 + row * 32), Size = new Size(300, 23) };
-            this.panel_Main.Controls.Add(box);
-            return box;
+            return Frame.CommonX.Add(this.panel_Main, new TextBox(), "txt_" + text, "", 96, 12 + row * 32, 300, 23);
         }
 
         private void InitializeComponent()
@@ -26,11 +24,11 @@ namespace Common
             this.txt_脚注2 = AddField("脚注2", 4);
             this.txt_样式 = AddField("样式", 5);
             this.lst_模板 = new ListBox { Name = "lst_模板", Location = new Point(420, 12), Size = new Size(340, 180) };
-            this.btn_保存 = new Button { Name = "btn_保存", Text = "保存", Location = new Point(96, 210), Size = new Size(75, 25) };
-            this.btn_设计 = new Button { Name = "btn_设计", Text = "设计", Location = new Point(420, 210), Size = new Size(75, 25) };
+            this.btn_保存 = Frame.CommonX.Add(this.panel_Main, new Button(), "btn_保存", "保存", 96, 210, 75, 25);
+            this.btn_设计 = Frame.CommonX.Add(this.panel_Main, new Button(), "btn_设计", "设计", 420, 210, 75, 25);
             this.btn_保存.Click += this.btn_保存_Click;
             this.btn_设计.Click += this.btn_设计_Click;
-            this.panel_Main.Controls.AddRange(new Control[] { this.lst_模板, this.btn_保存, this.btn_设计 });
+            this.panel_Main.Controls.Add(this.lst_模板);
             this.Name = "Frm_EditReport";
             this.Text = "报表设计";
             this.Load += this.Frm_EditReport_Load;

@@ -122,11 +122,8 @@ namespace Common
             string where = "";
             foreach (MagicCond cond in conds)
             {
-                if (cond.columnMsg.is_HavingSql != isHaving)
-                {
-                    continue;
-                }
-                where += (where == "" ? "" : cond.is_OR ? " OR " : " AND ") + Clip(cond.columnMsg.db_name, cond.cb_符号.Text, cond.txt_条件值.Text, IsNumber(cond.columnMsg.data_Type));
+                if (cond.columnMsg.is_HavingSql == isHaving)
+                    where += (where == "" ? "" : cond.is_OR ? " OR " : " AND ") + Clip(cond.columnMsg.db_name, cond.cb_符号.Text, cond.txt_条件值.Text, IsNumber(cond.columnMsg.data_Type));
             }
             return where == "" ? "" : "(" + where + ")";
         }
