@@ -18,7 +18,6 @@ namespace Common
         }
         #endregion
 
-        /// <summary>转出账户(打开时选中)</summary>
         public string str_从账户;
 
         private void FrmD_Finance_流转_Load(object sender, EventArgs e)
@@ -36,14 +35,12 @@ namespace Common
             this.cbx_到账户.Focus();
         }
 
-        /// <summary>账户名称对应的银行ID，没有时为0</summary>
         private static int 账户ID(string name)
         {
             DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet("SELECT 银行ID FROM t_YinHang WHERE 银行名称 = @p0", name);
             return ds == null || ds.Tables[0].Rows.Count == 0 ? 0 : Convert.ToInt32(ds.Tables[0].Rows[0][0]);
         }
 
-        /// <summary>账户余额：其收支记录的收入减支出</summary>
         public static decimal 账户余额(string name)
         {
             return Convert.ToDecimal(Frame.Database.base_db.dbFunction.GetDataSet("SELECT IFNULL(SUM(收入 - 支出), 0) FROM t_Piao_In WHERE 银行ID = @p0", 账户ID(name)).Tables[0].Rows[0][0]);
@@ -58,25 +55,16 @@ namespace Common
         private bool 检查输入()
         {
             decimal money;
-            if (账户ID(this.cbx_从账户.Text) == 0 || 账户ID(this.cbx_到账户.Text) == 0)
+            string msg = 账户ID(this.cbx_从账户.Text) == 0 || 账户ID(this.cbx_到账户.Text) == 0 ? "请选择转出和转入账户"
+                : this.cbx_从账户.Text == this.cbx_到账户.Text ? "转出和转入不能是同一个账户"
+                : !decimal.TryParse(this.txt_金额.Text, out money) || money <= 0 ? "请输入大于0的金额" : null;
+            if (msg != null)
             {
-                MessageBox.Show("请选择转出和转入账户");
-                return false;
+                MessageBox.Show(msg);
             }
-            if (this.cbx_从账户.Text == this.cbx_到账户.Text)
-            {
-                MessageBox.Show("转出和转入不能是同一个账户");
-                return false;
-            }
-            if (!decimal.TryParse(this.txt_金额.Text, out money) || money <= 0)
-            {
-                MessageBox.Show("请输入大于0的金额");
-                return false;
-            }
-            return true;
+            return msg == null;
         }
 
-        /// <summary>记一笔转出账户的支出和转入账户的收入</summary>
         private void btn_Ok_流转_Click(object sender, EventArgs e)
         {
             if (!检查输入())

@@ -7,8 +7,6 @@ namespace Common
 {
     public partial class FrmD_新增商品 : FrmBaseDialog
     {
-        public string _strOperatorType;
-        // The record entered; the caller sets the one to edit.
         public o_Goods obj = new o_Goods();
 
         #region 初始化
@@ -44,8 +42,7 @@ namespace Common
             obj.商品备注 = this.txt_商品备注.Text.Trim();
             obj.拼音码 = CommonBiz.ShuRuMa(obj.品名);
             db_Goods db = new db_Goods();
-            BasicData.保存(this, obj.品名, () => db.isExist(obj.品名, obj.商品ID),
-                () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
+            BasicData.保存(this, obj.品名, () => db.isExist(obj.品名, obj.商品ID), db, obj);
         }
     }
 }

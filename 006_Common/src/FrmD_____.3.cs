@@ -8,8 +8,6 @@ namespace Common
 {
     public partial class FrmD_增加分类 : FrmBaseDialog
     {
-        public string _strOperatorType;
-        // The record entered; the caller sets the one to edit.
         public o_FenLei obj = new o_FenLei();
 
         /// <summary>
@@ -37,8 +35,7 @@ namespace Common
             obj.商品增减 = this.cb_商品增减.Text.Trim();
             obj.分类编码 = CommonBiz.ShuRuMa(obj.分类名称);
             db_FenLei db = new db_FenLei();
-            BasicData.保存(this, obj.分类名称, () => db.isExist(obj.分类名称, obj.分类ID),
-                () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
+            BasicData.保存(this, obj.分类名称, () => db.isExist(obj.分类名称, obj.分类ID), db, obj);
         }
     }
 }

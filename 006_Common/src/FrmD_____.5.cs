@@ -20,7 +20,6 @@ namespace Common
         } 
         Type _DataType;
 
-        // 可选的列（MagicQuery给出）
         public columnMsg[] Columns
         {
             get { return _Columns; }
@@ -28,48 +27,26 @@ namespace Common
             {
                 _Columns = value;
                 cb_列名.Items.Clear();
-                foreach (columnMsg col in value)
-                {
-                    cb_列名.Items.Add(col.show_name);
-                }
+                cb_列名.Items.AddRange(Array.ConvertAll(value, c => (object)c.show_name));
             }
         }
         columnMsg[] _Columns = new columnMsg[0];
 
-        public columnMsg 选中列
-        {
-            get { return _Columns[cb_列名.SelectedIndex]; }
-        }
+        public columnMsg 选中列 => _Columns[cb_列名.SelectedIndex];
 
-        public string 符号
-        {
-            get { return cb_符号.Text; }
-        }
+        public string 符号 => cb_符号.Text;
 
-        public string 条件值
-        {
-            get { return txt_值.Text; }
-        }
+        public string 条件值 => txt_值.Text;
 
-        public bool is_OR
-        {
-            get { return rb_或者.Checked; }
-        }
+        public bool is_OR => rb_或者.Checked;
         #endregion
 
         #region 方法
-        // 按数据类型列出可用的比较符号
         void 生成条件()
         {
             cb_符号.Items.Clear();
-            if (MagicQuery.IsNumber(_DataType) || _DataType == typeof(DateTime))
-            {
-                cb_符号.Items.AddRange(new object[] { "=", "<>", ">", ">=", "<", "<=" });
-            }
-            else
-            {
-                cb_符号.Items.AddRange(new object[] { "=", "<>", "包含", "不包含", "开头是" });
-            }
+            cb_符号.Items.AddRange(MagicQuery.IsNumber(_DataType) || _DataType == typeof(DateTime)
+                ? new object[] { "=", "<>", ">", ">=", "<", "<=" } : new object[] { "=", "<>", "包含", "不包含", "开头是" });
             cb_符号.SelectedIndex = 0;
         }
 

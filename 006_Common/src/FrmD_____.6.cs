@@ -7,8 +7,6 @@ namespace Common
 {
     public partial class FrmD_增加摘要 : FrmBaseDialog
     { 
-        public string _strOperatorType;
-        // The record entered; the caller sets the one to edit.
         public o_ZhaiYao obj = new o_ZhaiYao();
 
         public FrmD_增加摘要()
@@ -32,8 +30,7 @@ namespace Common
             obj.摘要 = this.txt_摘要.Text.Trim();
             obj.摘要拼音码 = CommonBiz.ShuRuMa(obj.摘要);
             db_ZhaiYao db = new db_ZhaiYao();
-            BasicData.保存(this, obj.摘要, () => db.isExist(obj.摘要, obj.摘要ID),
-                () => _strOperatorType == "修改" ? db.Update(obj) : db.Insert(obj));
+            BasicData.保存(this, obj.摘要, () => db.isExist(obj.摘要, obj.摘要ID), db, obj);
         }
     }
 }

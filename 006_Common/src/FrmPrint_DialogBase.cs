@@ -70,7 +70,6 @@ namespace Common
         #region 字段
         public string TagName, ReportFilePath, ReportFileName, ReportSQL, ReportSQL_Cond;
         public int FrameWidth, FrameHeight;
-        /// <summary>ReportSQL + ReportSQL_Cond 中 @p0, @p1 ... 的值</summary>
         public object[] ReportSQL_Values = new object[0];
         public Dictionary<string, string> ColumnTexts, StaticFieldTables, BarCodeFieldTables;
         public GridppReport gReport;
@@ -90,7 +89,6 @@ namespace Common
                 Print();
         }
 
-        /// <summary>装入模板，填入明细和参数，打印(IsPrint)或预览；IsRepeatPrint时窗口留着</summary>
         private void btn_Ok_Print_Click(object sender, EventArgs e)
         {
             string file = Path.Combine(ReportFilePath, ReportFileName);
@@ -101,10 +99,7 @@ namespace Common
                 return;
             }
             gReport.LoadFromFile(file);
-            Utility.SetReportSetting(gReport);
-            foreach (Dictionary<string, string> d in new[] { StaticFieldTables, BarCodeFieldTables })
-                foreach (KeyValuePair<string, string> kv in d)
-                    gReport.ParameterByName(kv.Key).AsString = kv.Value;
+            Utility.SetReportSetting(gReport, StaticFieldTables, BarCodeFieldTables);
             if (IsNeedReportSQL)
                 Utility.FillRecordToReport(gReport, Frame.Database.base_db.dbFunction.GetDataSet(ReportSQL + ReportSQL_Cond, ReportSQL_Values).Tables[0],
                     ColumnTexts, null, null, null, false);

@@ -9,18 +9,14 @@ namespace Common
         private MagicQuery magicQuery1;
         private DateInterval dateInterval1;
         private CheckBox chk_按日期;
-        private Button btn_查询;
-        private Button btn_重置;
-        private Button btn_打印;
-        private Button btn_流转;
+        private Button btn_查询, btn_重置, btn_打印, btn_流转;
         private DataGridView dgv_账户;
         private Label lb_合计;
 
         private Button NewButton(string text, int x, System.EventHandler click)
         {
-            Button b = new Button { Name = "btn_" + text, Text = text, Location = new Point(x, 44), Size = new Size(75, 25) };
+            Button b = Frame.CommonX.Add(this.panel_Query, new Button(), "btn_" + text, text, x, 44, 75, 25);
             b.Click += click;
-            this.panel_Query.Controls.Add(b);
             return b;
         }
 
@@ -44,7 +40,7 @@ namespace Common
             this.ClientSize = new Size(960, 540);
             this.Name = "FrmQ_账户查询";
             this.Text = "账户查询";
-            this.Load += new System.EventHandler(this.btn_查询_Click);
+            this.Load += this.btn_查询_Click;
         }
     }
 }

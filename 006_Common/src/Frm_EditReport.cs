@@ -12,19 +12,10 @@ namespace Common
             InitializeComponent();
         }
 
-        /// <summary>
-        /// 报表设置文件(报表目录下)，每行 名称=值
-        /// </summary>
-        public static string SettingFile
-        {
-            get { return Path.Combine(global_Set.ReportPath ?? "", "ReportSetting.txt"); }
-        }
+        public static string SettingFile => Path.Combine(global_Set.ReportPath ?? "", "ReportSetting.txt");
 
         static readonly string[] 设置项 = { "printCompanyName", "sReportTitle1", "sReportTitle2", "sReportFootnote1", "sReportFootnote2", "sReportStyle" };
 
-        /// <summary>
-        /// 读入报表设置文件到global_Set
-        /// </summary>
         public static void LoadSetting()
         {
             if (!File.Exists(SettingFile))
@@ -37,7 +28,7 @@ namespace Common
             }
         }
 
-        TextBox[] 设置框 { get { return new TextBox[] { txt_公司名称, txt_标题1, txt_标题2, txt_脚注1, txt_脚注2, txt_样式 }; } }
+        TextBox[] 设置框 => new TextBox[] { txt_公司名称, txt_标题1, txt_标题2, txt_脚注1, txt_脚注2, txt_样式 };
 
         private void Frm_EditReport_Load(object sender, EventArgs e)
         {

@@ -53,7 +53,6 @@ namespace Common
 
         public bool is_OR
         {
-            // Read-only outside Common: MagicQuery sets it from Frm_添加条件, a click on label1 toggles it.
             get
             {
                 return this.isOr;
@@ -70,10 +69,7 @@ namespace Common
         private void label1_Click(object sender, EventArgs e)
         {
             this.is_OR = !this.isOr;
-            if (this.CondChanged != null)
-            {
-                this.CondChanged(this, e);
-            }
+            this.CondChanged?.Invoke(this, e);
         }
 
         private void ShowColumn()

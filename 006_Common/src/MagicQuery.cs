@@ -84,7 +84,6 @@ namespace Common
         }
         bool m_is_horizon;
 
-        // 可加条件的列（db_name用于SQL，show_name显示，is_HavingSql的进HAVING）
         [Browsable(false)]
         public columnMsg[] columnMsgs
         {
@@ -118,22 +117,17 @@ namespace Common
             return  get_where_clip(true);
         }
 
-        // 条件依次以“并且/或者”相连，整体加括号；没有条件时为空串
         string get_where_clip(bool isHaving)
         {
             string where = "";
             foreach (MagicCond cond in conds)
             {
-                if (cond.columnMsg.is_HavingSql != isHaving)
-                {
-                    continue;
-                }
-                where += (where == "" ? "" : cond.is_OR ? " OR " : " AND ") + Clip(cond.columnMsg.db_name, cond.cb_符号.Text, cond.txt_条件值.Text, IsNumber(cond.columnMsg.data_Type));
+                if (cond.columnMsg.is_HavingSql == isHaving)
+                    where += (where == "" ? "" : cond.is_OR ? " OR " : " AND ") + Clip(cond.columnMsg.db_name, cond.cb_符号.Text, cond.txt_条件值.Text, IsNumber(cond.columnMsg.data_Type));
             }
             return where == "" ? "" : "(" + where + ")";
         }
 
-        // 一个条件的SQL：包含/不包含/开头是用LIKE，数值不加引号
         internal static string Clip(string column, string op, string value, bool isNumber)
         {
             string v = value.Replace("'", "''");
@@ -151,7 +145,6 @@ namespace Common
             return t != null && (t == typeof(decimal) || t == typeof(double) || t == typeof(float) || t == typeof(int) || t == typeof(long));
         }
 
-        // 条件改变：刷新dgv_Using，触发MagicQuery查询事件
         void MagicQuery产生响应()
         {
             dataGridView3.Rows.Clear();
@@ -159,10 +152,7 @@ namespace Common
             {
                 dataGridView3.Rows.Add(cond.is_OR ? "或者" : "并且", cond.columnMsg.show_name, cond.cb_符号.Text, cond.txt_条件值.Text);
             }
-            if (MagicQuery查询事件 != null)
-            {
-                MagicQuery查询事件(this, EventArgs.Empty);
-            }
+            MagicQuery查询事件?.Invoke(this, EventArgs.Empty);
         }
 
         public void 清空条件()
@@ -194,7 +184,7 @@ namespace Common
             cond.Dock = is横向 ? DockStyle.Left : DockStyle.Top;
             cond.ContextMenuStrip = contextMenuStrip1;
             cond.panel_Fill.ContextMenuStrip = contextMenuStrip1;
-            cond.CondChanged += new EventHandler(btn_查询_Click);
+            cond.CondChanged += btn_查询_Click;
             Panel_Conds.Controls.Add(cond);
             cond.BringToFront();
             conds.Add(cond);

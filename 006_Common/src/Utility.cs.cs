@@ -25,8 +25,7 @@ namespace Common
             public int MatchColumnIndex;
         }
 
-        /// <summary>报表设置(公司名称、标题、脚注、样式)写入报表参数</summary>
-        public static void SetReportSetting(grproLib.GridppReport report)
+        public static void SetReportSetting(grproLib.GridppReport report, params Dictionary<string, string>[] ds)
         {
             if (global_Set.printCompanyName == null)
                 Frm_EditReport.LoadSetting();
@@ -35,11 +34,11 @@ namespace Common
                 global_Set.sReportFootnote1, global_Set.sReportFootnote2, global_Set.sReportStyle };
             for (int i = 0; i < names.Length; i++)
                 report.ParameterByName(names[i]).AsString = values[i];
+            foreach (Dictionary<string, string> d in ds)
+                foreach (KeyValuePair<string, string> kv in d)
+                    report.ParameterByName(kv.Key).AsString = kv.Value;
         }
 
-        /// <summary>
-        /// 表格数据填入报表明细：列名按columnTexts显示，不显示hide中的列，isClear时只用show中的列，追加add中的空列
-        /// </summary>
         public static void FillRecordToReport(grproLib.GridppReport report, DataTable dt, Dictionary<string, string> columnTexts,
             string[] hide, string[] show, string[] add, bool isClear)
         {

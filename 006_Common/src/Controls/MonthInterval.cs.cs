@@ -45,7 +45,6 @@ namespace Common.Controls
             this.RefreshMonths();
         }
 
-        // 切换显示：一个月（intervalMode 2）与全年（intervalMode 1），以当前日期为准
         public void RefreshMonths()
         {
             this.intervalMode = 3 - this.intervalMode;
@@ -79,10 +78,7 @@ namespace Common.Controls
         {
             this.beginMonth = this._BeginMonth;
             this.endMonth = this._EndMonth;
-            if (this.ValueChanged != null)
-            {
-                this.ValueChanged(this, e);
-            }
+            this.ValueChanged?.Invoke(this, e);
         }
 
         public event ValueChangeHanlder ValueChanged;
@@ -127,14 +123,8 @@ namespace Common.Controls
             }
         }
 
-        public string _strBeginDate
-        {
-            get { return this._BeginMonth.ToString("yyyy-MM-dd 00:00:00"); }
-        }
+        public string _strBeginDate => this._BeginMonth.ToString("yyyy-MM-dd 00:00:00");
 
-        public string _strEndDate
-        {
-            get { return this._EndMonth.ToString("yyyy-MM-dd 23:59:59"); }
-        }
+        public string _strEndDate => this._EndMonth.ToString("yyyy-MM-dd 23:59:59");
     }
 }
