@@ -1,3 +1,6 @@
+// Stand-in for the report engine (grproLib) and its designer (grdesLib, AxgrdesLib): a template is a text file
+// kept whole; preview shows the template's name, its parameters and the data rows in a window; Print writes the
+// same text to "<template>.print.txt" in the report folder.
 namespace grproLib
 {
     using System;
