@@ -10,8 +10,7 @@ namespace RightManage
 
     public partial class FrmD_InputOperator : FrmBaseDialog
     {
-        /// <summary>"新增" adds an operator, "修改" edits the one of _intOperatorID.</summary>
-        public string _strOperatorType;
+        /// <summary>The operator that _strOperatorType "修改" edits.</summary>
         public int _intOperatorID;
         private string m_strChName;
         /// <summary>Row of the operator's role in m_dtRole and cb_Role, -1 for none.</summary>
