@@ -28,14 +28,10 @@ namespace WorkForms
         }
 
         /// <summary>
-        /// dgv_Main holds one row per voucher (Tag o_Piao_In) followed by one shaded row per goods line
-        /// (Tag o_Zhang_In, only the columns 商品..说明 apply). Nothing is written before Save.
+        /// dgv_Main: one row per voucher (Tag o_Piao_In), then one shaded row per goods line (Tag o_Zhang_In).
         /// </summary>
         private static readonly string[] 票列 = { "日期", "银行", "分类", "往来", "摘要", "收入", "支出", "余额", "别人欠我", "我欠别人", "备注" };
         private static readonly string[] 帐列 = { "商品", "单价", "数量", "金额", "说明" };
-        /// <summary>
-        /// True while a reload is due (at the start and after a save).
-        /// </summary>
         private bool _is_刷新查询;
         private int _月份;
         private ArrayList deleted_票;
@@ -46,44 +42,18 @@ namespace WorkForms
         private Dictionary<string, int> 银行ID = new Dictionary<string, int>();
         private Dictionary<string, string> 商品增减 = new Dictionary<string, string>();
 
-        private static decimal 数(object v)
+        private static string 文(DataGridViewRow r, string col)
+        {
+            return Convert.ToString(r.Cells[col].Value);
+        }
+
+        private static decimal 数(DataGridViewRow r, string col)
         {
             decimal d;
-            decimal.TryParse(Convert.ToString(v), out d);
+            decimal.TryParse(文(r, col), out d);
             return d;
         }
 
-        private void 加载选项()
-        {
-            银行ID.Clear();
-            商品增减.Clear();
-            foreach (o_YinHang o in new db_YinHang().SelectObjs<o_YinHang>(null))
-            {
-                银行ID[o.银行名称] = o.银行ID;
-            }
-            foreach (o_FenLei o in new db_FenLei().SelectObjs<o_FenLei>(null))
-            {
-                商品增减[o.分类名称] = o.商品增减;
-            }
-            cb_银行.LoadData();
-            cb_分类.LoadData();
-            cb_摘要.LoadData();
-            cb_往来.Items.Clear();
-            cb_往来.Items.Add("");
-            foreach (o_WangLai o in new db_WangLai().SelectObjs<o_WangLai>(null))
-            {
-                cb_往来.Items.Add(o.名称);
-            }
-            lst_商品.Items.Clear();
-            foreach (o_Goods o in new db_Goods().SelectObjs<o_Goods>(null))
-            {
-                lst_商品.Items.Add(o.品名);
-            }
-        }
-
-        /// <summary>
-        /// Loads the vouchers of the month _月份 of the year in lb_年份 with their goods lines.
-        /// </summary>
         public void RefreshData()
         {
             int year;
@@ -92,76 +62,79 @@ namespace WorkForms
                 return;
             }
             set_隐藏录入控件(false);
-            加载选项();
+            银行ID.Clear();
+            商品增减.Clear();
+            cb_往来.Items.Clear();
+            cb_往来.Items.Add("");
+            lst_商品.Items.Clear();
+            foreach (o_YinHang o in new db_YinHang().SelectObjs<o_YinHang>(null))
+            {
+                银行ID[o.银行名称] = o.银行ID;
+            }
+            foreach (o_FenLei o in new db_FenLei().SelectObjs<o_FenLei>(null))
+            {
+                商品增减[o.分类名称] = o.商品增减;
+            }
+            foreach (o_WangLai o in new db_WangLai().SelectObjs<o_WangLai>(null))
+            {
+                cb_往来.Items.Add(o.名称);
+            }
+            foreach (o_Goods o in new db_Goods().SelectObjs<o_Goods>(null))
+            {
+                lst_商品.Items.Add(o.品名);
+            }
+            cb_银行.LoadData();
+            cb_分类.LoadData();
+            cb_摘要.LoadData();
             deleted_票.Clear();
             deleted_帐.Clear();
             dgv_Main.Rows.Clear();
             DateTime from = new DateTime(year, _月份, 1);
-            Dictionary<int, List<o_Zhang_In>> lines = new Dictionary<int, List<o_Zhang_In>>();
-            foreach (DataRow r in new db_Zhang_In().SelectByDate(from, from.AddMonths(1)).Tables[0].Rows)
-            {
-                o_Zhang_In z = base_db.ToObj<o_Zhang_In>(r);
-                if (!lines.ContainsKey(z.记录票ID))
-                {
-                    lines[z.记录票ID] = new List<o_Zhang_In>();
-                }
-                lines[z.记录票ID].Add(z);
-            }
+            DataRowCollection lines = new db_Zhang_In().SelectByDate(from, from.AddMonths(1)).Tables[0].Rows;
             foreach (o_Piao_In p in new db_Piao_In().SelectByDate(from, from.AddMonths(1)))
             {
                 插入行(dgv_Main.Rows.Count, p);
-                if (lines.ContainsKey(p.记录票ID))
+                foreach (DataRow r in lines)
                 {
-                    foreach (o_Zhang_In z in lines[p.记录票ID])
+                    if (Convert.ToInt32(r["记录票ID"]) == p.记录票ID)
                     {
-                        插入行(dgv_Main.Rows.Count, z);
+                        插入行(dgv_Main.Rows.Count, base_db.ToObj<o_Zhang_In>(r));
                     }
                 }
             }
             _is_刷新查询 = false;
         }
 
-        /// <summary>
-        /// Inserts a row for a voucher or a goods line at index and shows the object's values.
-        /// </summary>
         private DataGridViewRow 插入行(int index, object o)
         {
             dgv_Main.Rows.Insert(index, 1);
             DataGridViewRow row = dgv_Main.Rows[index];
             row.Tag = o;
             o_Piao_In p = o as o_Piao_In;
+            o_Zhang_In z = o as o_Zhang_In;
+            object[] v;
             if (p != null)
             {
                 string bank = "";
                 foreach (KeyValuePair<string, int> kv in 银行ID)
                 {
-                    if (kv.Value == p.银行ID)
-                    {
-                        bank = kv.Key;
-                    }
+                    bank = kv.Value == p.银行ID ? kv.Key : bank;
                 }
-                object[] v = { p.日期 == DateTime.MinValue ? "" : p.日期.ToString("yyyy-MM-dd"), bank, p.分类, p.往来, p.摘要, p.收入, p.支出, p.余额, p.别人欠我, p.我欠别人, p.备注 };
-                for (int i = 0; i < 票列.Length; i++)
-                {
-                    row.Cells[票列[i]].Value = v[i] is decimal ? ((decimal)v[i]).ToString("0.##") : v[i];
-                }
+                v = new object[] { p.日期 == DateTime.MinValue ? "" : p.日期.ToString("yyyy-MM-dd"), bank, p.分类, p.往来, p.摘要, p.收入, p.支出, p.余额, p.别人欠我, p.我欠别人, p.备注 };
             }
             else
             {
-                o_Zhang_In z = (o_Zhang_In)o;
                 row.DefaultCellStyle.BackColor = Color.Honeydew;
-                object[] v = { z.商品, z.单价.ToString("0.##"), z.数量.ToString("0.##"), z.金额.ToString("0.##"), z.说明 };
-                for (int i = 0; i < 帐列.Length; i++)
-                {
-                    row.Cells[帐列[i]].Value = v[i];
-                }
+                v = new object[] { z.商品, z.单价, z.数量, z.金额, z.说明 };
+            }
+            string[] cols = p != null ? 票列 : 帐列;
+            for (int i = 0; i < cols.Length; i++)
+            {
+                row.Cells[cols[i]].Value = v[i] is decimal ? ((decimal)v[i]).ToString("0.##") : v[i];
             }
             return row;
         }
 
-        /// <summary>
-        /// The row index of the voucher that the row at index belongs to, or -1.
-        /// </summary>
         private int 票行(int index)
         {
             while (index >= 0 && !(dgv_Main.Rows[index].Tag is o_Piao_In))
@@ -172,16 +145,14 @@ namespace WorkForms
         }
 
         /// <summary>
-        /// A new voucher row at the end, dated in the shown month, on the account of the last voucher.
+        /// A new voucher at the end, dated in the shown month, on the account of the last voucher.
         /// </summary>
         private DataGridViewRow 新增票()
         {
             set_隐藏录入控件(true);
-            o_Piao_In p = new o_Piao_In();
             DateTime now = DateTime.Now;
-            p.日期 = new DateTime(int.Parse(lb_年份.Text), _月份, now.Year.ToString() == lb_年份.Text && now.Month == _月份 ? now.Day : 1);
             int last = 票行(dgv_Main.Rows.Count - 1);
-            DataGridViewRow row = 插入行(dgv_Main.Rows.Count, p);
+            DataGridViewRow row = 插入行(dgv_Main.Rows.Count, new o_Piao_In { 日期 = new DateTime(int.Parse(lb_年份.Text), _月份, now.Year.ToString() == lb_年份.Text && now.Month == _月份 ? now.Day : 1) });
             if (last >= 0)
             {
                 row.Cells["银行"].Value = dgv_Main.Rows[last].Cells["银行"].Value;
@@ -191,7 +162,7 @@ namespace WorkForms
         }
 
         /// <summary>
-        /// A new goods line after the last line of the current voucher, or null without a voucher.
+        /// A new goods line after the current voucher's lines, or null without a voucher.
         /// </summary>
         private DataGridViewRow 新增帐()
         {
@@ -201,10 +172,8 @@ namespace WorkForms
             {
                 return null;
             }
-            index++;
-            while (index < dgv_Main.Rows.Count && dgv_Main.Rows[index].Tag is o_Zhang_In)
+            while (++index < dgv_Main.Rows.Count && dgv_Main.Rows[index].Tag is o_Zhang_In)
             {
-                index++;
             }
             DataGridViewRow row = 插入行(index, new o_Zhang_In());
             dgv_Main.CurrentCell = row.Cells["商品"];
@@ -222,7 +191,7 @@ namespace WorkForms
         }
 
         /// <summary>
-        /// Removes the current row (a voucher with its goods lines); saved ones wait in deleted_票 / deleted_帐.
+        /// Removes the current row (a voucher with its lines); saved ones wait in deleted_票 / deleted_帐 for Save.
         /// </summary>
         private void btn_删除_Click(object sender, EventArgs e)
         {
@@ -232,29 +201,25 @@ namespace WorkForms
                 return;
             }
             int index = dgv_Main.CurrentRow.Index;
-            o_Piao_In p = dgv_Main.Rows[index].Tag as o_Piao_In;
-            if (p == null)
-            {
-                if (((o_Zhang_In)dgv_Main.Rows[index].Tag).记录帐ID > 0)
-                {
-                    deleted_帐.Add(((o_Zhang_In)dgv_Main.Rows[index].Tag).记录帐ID);
-                }
-                dgv_Main.Rows.RemoveAt(index);
-                return;
-            }
-            if (p.记录票ID > 0)
+            o_Piao_In p = dgv_Main.CurrentRow.Tag as o_Piao_In;
+            o_Zhang_In z = dgv_Main.CurrentRow.Tag as o_Zhang_In;
+            if (p != null && p.记录票ID > 0)
             {
                 deleted_票.Add(p.记录票ID);
+            }
+            if (z != null && z.记录帐ID > 0)
+            {
+                deleted_帐.Add(z.记录帐ID);
             }
             do
             {
                 dgv_Main.Rows.RemoveAt(index);
             }
-            while (index < dgv_Main.Rows.Count && dgv_Main.Rows[index].Tag is o_Zhang_In);
+            while (p != null && index < dgv_Main.Rows.Count && dgv_Main.Rows[index].Tag is o_Zhang_In);
         }
 
         /// <summary>
-        /// Keeps the texts of the current row (key -1: "票" or "帐") for btn_粘贴.
+        /// Keeps the current row's texts (key -1: "票" or "帐") for btn_粘贴.
         /// </summary>
         private void btn_复制_Click(object sender, EventArgs e)
         {
@@ -268,13 +233,10 @@ namespace WorkForms
             CopyRowText[-1] = is票 ? "票" : "帐";
             foreach (string col in is票 ? 票列 : 帐列)
             {
-                CopyRowText[dgv_Main.Columns[col].Index] = Convert.ToString(dgv_Main.CurrentRow.Cells[col].Value);
+                CopyRowText[dgv_Main.Columns[col].Index] = 文(dgv_Main.CurrentRow, col);
             }
         }
 
-        /// <summary>
-        /// Adds the copied row as a new voucher, or as a new goods line of the current voucher.
-        /// </summary>
         private void btn_粘贴_Click(object sender, EventArgs e)
         {
             if (!CopyRowText.ContainsKey(-1))
@@ -326,8 +288,7 @@ namespace WorkForms
         }
 
         /// <summary>
-        /// Writes the deletions, vouchers and goods lines (金额 = 单价 × 数量) in one transaction and
-        /// recomputes every account's running balance.
+        /// Writes deletions, vouchers and goods lines (金额 = 单价 × 数量) in one transaction, then ReCalc余额.
         /// </summary>
         public bool Save()
         {
@@ -346,42 +307,36 @@ namespace WorkForms
             o_Piao_In p = null;
             foreach (DataGridViewRow row in dgv_Main.Rows)
             {
+                o_Zhang_In z = row.Tag as o_Zhang_In;
                 if (!ok)
                 {
                     break;
                 }
-                if (row.Tag is o_Piao_In)
+                if (z == null)
                 {
                     p = (o_Piao_In)row.Tag;
                     DateTime d;
-                    if (DateTime.TryParse(Convert.ToString(row.Cells["日期"].Value), out d))
-                    {
-                        p.日期 = d;
-                    }
-                    string bank = Convert.ToString(row.Cells["银行"].Value);
-                    p.银行ID = 银行ID.ContainsKey(bank) ? 银行ID[bank] : 0;
-                    p.分类 = Convert.ToString(row.Cells["分类"].Value);
+                    p.日期 = DateTime.TryParse(文(row, "日期"), out d) ? d : p.日期;
+                    p.银行ID = 银行ID.ContainsKey(文(row, "银行")) ? 银行ID[文(row, "银行")] : 0;
+                    p.分类 = 文(row, "分类");
                     p.商品增减 = 商品增减.ContainsKey(p.分类) ? 商品增减[p.分类] : "";
-                    p.往来 = Convert.ToString(row.Cells["往来"].Value);
-                    p.摘要 = Convert.ToString(row.Cells["摘要"].Value);
-                    p.收入 = 数(row.Cells["收入"].Value);
-                    p.支出 = 数(row.Cells["支出"].Value);
-                    p.别人欠我 = 数(row.Cells["别人欠我"].Value);
-                    p.我欠别人 = 数(row.Cells["我欠别人"].Value);
-                    p.备注 = Convert.ToString(row.Cells["备注"].Value);
+                    p.往来 = 文(row, "往来");
+                    p.摘要 = 文(row, "摘要");
+                    p.收入 = 数(row, "收入");
+                    p.支出 = 数(row, "支出");
+                    p.别人欠我 = 数(row, "别人欠我");
+                    p.我欠别人 = 数(row, "我欠别人");
+                    p.备注 = 文(row, "备注");
                     ok = p.记录票ID == 0 ? db票.Insert(p) : db票.Update(p);
+                    continue;
                 }
-                else
-                {
-                    o_Zhang_In z = (o_Zhang_In)row.Tag;
-                    z.记录票ID = p.记录票ID;
-                    z.商品 = Convert.ToString(row.Cells["商品"].Value);
-                    z.单价 = 数(row.Cells["单价"].Value);
-                    z.数量 = 数(row.Cells["数量"].Value);
-                    z.金额 = z.单价 * z.数量;
-                    z.说明 = Convert.ToString(row.Cells["说明"].Value);
-                    ok = z.记录帐ID == 0 ? db帐.Insert(z) : db帐.Update(z);
-                }
+                z.记录票ID = p.记录票ID;
+                z.商品 = 文(row, "商品");
+                z.单价 = 数(row, "单价");
+                z.数量 = 数(row, "数量");
+                z.金额 = z.单价 * z.数量;
+                z.说明 = 文(row, "说明");
+                ok = z.记录帐ID == 0 ? db帐.Insert(z) : db帐.Update(z);
             }
             if (!(ok && db票.ReCalc余额()))
             {
@@ -390,45 +345,25 @@ namespace WorkForms
                 return false;
             }
             base_db.dbFunction.Commit();
-            _is_刷新查询 = true;
             RefreshData();
             return true;
         }
 
         /// <summary>
-        /// Puts the entry control that fits the current cell over it: MyComboBox for account, category,
-        /// counterparty and summary, TextNumBox for amounts and quantity, txt_单价 for the price,
-        /// MyDateBox for the date, panel_商品列表 for the goods, a text box for notes.
+        /// Shows the entry control that fits the current cell over it (named after the column, else
+        /// txt_文本 for notes, txt_数值 for amounts; the goods list below it).
         /// </summary>
         public void Edit_当前单元格()
         {
             set_隐藏录入控件(true);
             DataGridViewCell c = dgv_Main.CurrentCell;
-            if (c == null)
+            string col = c == null ? "" : c.OwningColumn.Name;
+            if (c == null || Array.IndexOf(c.OwningRow.Tag is o_Piao_In ? 票列 : 帐列, col) < 0 || col == "余额" || col == "金额")
             {
                 return;
             }
-            string col = c.OwningColumn.Name;
-            if (Array.IndexOf(c.OwningRow.Tag is o_Piao_In ? 票列 : 帐列, col) < 0 || col == "余额" || col == "金额")
-            {
-                return;
-            }
-            Control ctl = txt_文本;
-            switch (col)
-            {
-                case "日期": ctl = txt_日期; break;
-                case "银行": ctl = cb_银行; break;
-                case "分类": ctl = cb_分类; break;
-                case "往来": ctl = cb_往来; break;
-                case "摘要": ctl = cb_摘要; break;
-                case "单价": ctl = txt_单价; break;
-                case "商品": ctl = panel_商品列表; break;
-                case "收入": case "支出": case "别人欠我": case "我欠别人": case "数量": ctl = txt_数值; break;
-            }
-            if (ctl != panel_商品列表)
-            {
-                ctl.Text = Convert.ToString(c.Value);
-            }
+            Control ctl = col == "商品" ? panel_商品列表 : dgv_Main.Controls["cb_" + col] ?? dgv_Main.Controls["txt_" + col] ?? (col == "备注" || col == "说明" ? txt_文本 : txt_数值);
+            ctl.Text = Convert.ToString(c.Value);
             cell_录入 = c;
             ctl_录入 = ctl;
             SetControls位置();
@@ -437,37 +372,21 @@ namespace WorkForms
             if (ctl == panel_商品列表)
             {
                 lst_商品.SelectedItem = c.Value;
-                lst_商品.Focus();
             }
-            else
-            {
-                ctl.Focus();
-            }
+            (ctl == panel_商品列表 ? lst_商品 : ctl).Focus();
         }
 
-        /// <summary>
-        /// Keeps the shown entry control over its cell (the goods list below it).
-        /// </summary>
         public void SetControls位置()
         {
-            if (ctl_录入 == null)
+            if (ctl_录入 != null)
             {
-                return;
-            }
-            Rectangle r = dgv_Main.GetCellDisplayRectangle(cell_录入.ColumnIndex, cell_录入.RowIndex, false);
-            if (ctl_录入 == panel_商品列表)
-            {
-                panel_商品列表.Location = new Point(r.X, r.Bottom);
-            }
-            else
-            {
-                ctl_录入.Bounds = r;
+                Rectangle r = dgv_Main.GetCellDisplayRectangle(cell_录入.ColumnIndex, cell_录入.RowIndex, false);
+                ctl_录入.Bounds = ctl_录入 == panel_商品列表 ? new Rectangle(r.X, r.Bottom, 180, 160) : r;
             }
         }
 
         /// <summary>
-        /// Hides the entry controls; with is_写回 the shown one's text is first written into its cell
-        /// (the date as yyyy-MM-dd, 金额 of a goods line recomputed).
+        /// Hides the entry controls; with is_写回 the shown one's text goes into its cell first.
         /// </summary>
         public void set_隐藏录入控件(bool is_写回)
         {
@@ -476,19 +395,14 @@ namespace WorkForms
             if (is_写回 && ctl != null && ctl != panel_商品列表 && cell_录入.RowIndex >= 0)
             {
                 DateTime d;
-                string text = ctl.Text.Trim();
-                if (ctl == txt_日期)
-                {
-                    text = DateTime.TryParse(text, out d) ? d.ToString("yyyy-MM-dd") : Convert.ToString(cell_录入.Value);
-                }
-                cell_录入.Value = text;
                 DataGridViewRow row = cell_录入.OwningRow;
+                cell_录入.Value = ctl != txt_日期 ? ctl.Text.Trim() : DateTime.TryParse(ctl.Text, out d) ? d.ToString("yyyy-MM-dd") : cell_录入.Value;
                 if (row.Tag is o_Zhang_In)
                 {
-                    row.Cells["金额"].Value = (数(row.Cells["单价"].Value) * 数(row.Cells["数量"].Value)).ToString("0.##");
+                    row.Cells["金额"].Value = (数(row, "单价") * 数(row, "数量")).ToString("0.##");
                 }
             }
-            foreach (Control c in new Control[] { txt_日期, cb_银行, cb_分类, cb_往来, cb_摘要, txt_数值, txt_单价, txt_文本, panel_商品列表 })
+            foreach (Control c in 录入控件)
             {
                 c.Visible = false;
             }
@@ -528,13 +442,12 @@ namespace WorkForms
         /// </summary>
         private void lst_商品_Click(object sender, EventArgs e)
         {
-            if (lst_商品.SelectedItem == null || cell_录入 == null)
+            if (lst_商品.SelectedItem != null && cell_录入 != null)
             {
-                return;
+                cell_录入.Value = lst_商品.SelectedItem;
+                dgv_Main.CurrentCell = cell_录入.OwningRow.Cells["单价"];
+                Edit_当前单元格();
             }
-            cell_录入.Value = lst_商品.SelectedItem;
-            dgv_Main.CurrentCell = cell_录入.OwningRow.Cells["单价"];
-            Edit_当前单元格();
         }
 
         private void dgv_Main_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
