@@ -16,14 +16,11 @@ namespace WorkForms
             InitializeComponent();
         }
 
-        /// <summary>
-        /// After a confirmation empties the vouchers and their lines and the basic data ticked, in one
-        /// transaction; operators and rights are never touched.
-        /// </summary>
+        /// <summary>After a confirmation empties the vouchers, their lines and the ticked basic data in one transaction.</summary>
         private void btn_清空_Click(object sender, EventArgs e)
         {
-            List<string> tables = new List<string>(new string[] { "t_Zhang_In", "t_Piao_In" });
-            foreach (CheckBox chk in new CheckBox[] { chk_银行, chk_分类, chk_往来, chk_商品, chk_摘要 })
+            List<string> tables = new List<string> { "t_Zhang_In", "t_Piao_In" };
+            foreach (CheckBox chk in chks)
             {
                 if (chk.Checked)
                 {
@@ -44,13 +41,12 @@ namespace WorkForms
             if (ok)
             {
                 base_db.dbFunction.Commit();
-                lb_结果.Text = "已清空：" + string.Join("、", tables.ToArray());
             }
             else
             {
                 base_db.dbFunction.Rollback();
-                lb_结果.Text = "清空失败：" + base_db.dbFunction.sErrMsg;
             }
+            lb_结果.Text = ok ? "已清空：" + string.Join("、", tables.ToArray()) : "清空失败：" + base_db.dbFunction.sErrMsg;
         }
     }
 }

@@ -21,36 +21,24 @@ namespace WorkForms
 
         private void InitializeComponent()
         {
-            lb_往来 = new Label();
-            txt_金额 = new TextNumBox();
-            cb_账户 = new MyComboBox();
+            lb_往来 = CommonX.Add(panel_Main, new Label(), "lb_往来", "", 20, 12, 360, 20);
+            txt_金额 = new TextNumBox { InputType = TextNumBox.enumInputType.小数, DecimalPlaces = 2, AllowNegative = false };
+            cb_账户 = new MyComboBox { ContentType = EnumContentType.付款账户, Add_Space = false, DropDownStyle = ComboBoxStyle.DropDownList };
             txt_日期 = new MyDateBox();
             string[] captions = { "金额", "账户", "日期" };
             Control[] inputs = { txt_金额, cb_账户, txt_日期 };
-            lb_往来.Location = new Point(20, 12);
-            lb_往来.Size = new Size(360, 20);
-            panel_Main.Controls.Add(lb_往来);
             for (int i = 0; i < inputs.Length; i++)
             {
-                panel_Main.Controls.Add(new Label { Text = captions[i], Location = new Point(20, 44 + i * 32), Size = new Size(60, 20) });
-                inputs[i].Location = new Point(90, 42 + i * 32);
-                inputs[i].Size = new Size(200, 22);
+                CommonX.Add(panel_Main, new Label(), "", captions[i], 20, 44 + i * 32, 60, 20);
+                inputs[i].Name = (i == 1 ? "cb_" : "txt_") + captions[i];
+                inputs[i].SetBounds(90, 42 + i * 32, 200, 22);
                 panel_Main.Controls.Add(inputs[i]);
             }
-            txt_金额.Name = "txt_金额";
-            txt_金额.InputType = TextNumBox.enumInputType.小数;
-            txt_金额.DecimalPlaces = 2;
-            txt_金额.AllowNegative = false;
-            cb_账户.Name = "cb_账户";
-            cb_账户.ContentType = EnumContentType.付款账户;
-            cb_账户.Add_Space = false;
-            cb_账户.DropDownStyle = ComboBoxStyle.DropDownList;
-            txt_日期.Name = "txt_日期";
             ClientSize = new Size(400, 220);
             Name = "FrmD_付款";
             Text = "付款";
-            Load += new EventHandler(FrmD_付款_Load);
-            btn_Ok.Click += new EventHandler(btn_Ok_付款_Click);
+            Load += FrmD_付款_Load;
+            btn_Ok.Click += btn_Ok_付款_Click;
         }
 
         private void FrmD_付款_Load(object sender, EventArgs e)
@@ -83,12 +71,8 @@ namespace WorkForms
                 DialogResult = DialogResult.None;
                 return;
             }
-            o_Piao_In piao = new o_Piao_In();
             DateTime day;
-            piao.银行ID = Convert.ToInt32(accounts.Tables[0].Rows[0][0]);
-            piao.日期 = DateTime.TryParse(txt_日期.Text, out day) ? day : DateTime.Today;
-            piao.往来 = _str_往来;
-            piao.摘要 = _str_我还or还我.Trim();
+            o_Piao_In piao = new o_Piao_In { 银行ID = Convert.ToInt32(accounts.Tables[0].Rows[0][0]), 日期 = DateTime.TryParse(txt_日期.Text, out day) ? day : DateTime.Today, 往来 = _str_往来, 摘要 = _str_我还or还我.Trim() };
             if (FrmQ_欠款查询.欠款列(_str_我还or还我) == "别人欠我")
             {
                 piao.收入 = amount;

@@ -9,16 +9,14 @@ namespace WorkForms
 
         private void InitializeComponent()
         {
-            this.lb_备份路径 = new Label();
-            this.lb_备份路径.Dock = DockStyle.Fill;
-            this.lb_备份路径.Name = "lb_备份路径";
+            this.lb_备份路径 = new Label { Dock = DockStyle.Fill, Name = "lb_备份路径" };
             this.panel_Main.Controls.Add(this.lb_备份路径);
             this.btn_Ok.Text = "保存";
-            this.btn_Ok.Click += new System.EventHandler(this.btn_保存_Click);
+            this.btn_Ok.Click += this.btn_保存_Click;
             this.ClientSize = new Size(480, 200);
             this.Name = "FrmD_保存资料";
             this.Text = "保存资料";
-            this.Load += new System.EventHandler(this.FrmD_保存资料_Load);
+            this.Load += this.FrmD_保存资料_Load;
         }
     }
 }

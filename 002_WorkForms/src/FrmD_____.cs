@@ -22,10 +22,7 @@ namespace WorkForms
                 + "备份到：" + Path.GetFullPath(global_Set.DB_备份路径);
         }
 
-        /// <summary>
-        /// Copies the database file into DB_备份路径 as DB_备份前缀 + date and time, with the
-        /// connection closed meanwhile, and says where it went.
-        /// </summary>
+        /// <summary>Copies the database file (connection closed) into DB_备份路径 as DB_备份前缀 + date and time.</summary>
         private void btn_保存_Click(object sender, EventArgs e)
         {
             string file = Path.Combine(Path.GetFullPath(global_Set.DB_备份路径),

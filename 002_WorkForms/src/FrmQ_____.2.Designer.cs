@@ -22,35 +22,27 @@ namespace WorkForms
         private void InitializeComponent()
         {
             dateInterval1 = new DateInterval();
-            cb_图形状 = new ComboBox();
-            cb_类型 = new ComboBox();
-            cb_单位 = new ComboBox();
-            chk_支出 = new CheckBox();
+            cb_图形状 = new ComboBox { Name = "cb_图形状" };
+            cb_类型 = new ComboBox { Name = "cb_类型" };
+            cb_单位 = new ComboBox { Name = "cb_单位" };
+            chk_支出 = new CheckBox { Name = "chk_支出", Text = "支出", Checked = true };
             btn_查询 = new Button();
             grid_view = new Panel();
             dgv_Main = new DataGridView();
-            cb_图形状.Name = "cb_图形状";
-            cb_类型.Name = "cb_类型";
-            cb_单位.Name = "cb_单位";
-            chk_支出.Name = "chk_支出";
-            chk_支出.Text = "支出";
-            chk_支出.Checked = true;
             LayoutReport(panel_Main, dateInterval1, new Control[] { cb_图形状, cb_类型, cb_单位, chk_支出, btn_查询 }, grid_view, dgv_Main);
             ClientSize = new Size(800, 560);
             Name = "FrmQ_收支统计";
             Text = "收支统计";
-            Load += new EventHandler(FrmQ_费用曲线图_Load);
-            btn_查询.Click += new EventHandler(btn_查询_Click);
-            chk_支出.CheckedChanged += new EventHandler(chk_支出_CheckedChanged);
-            cb_图形状.SelectedValueChanged += new EventHandler(cb_图形状_SelectedValueChanged);
-            cb_类型.SelectedValueChanged += new EventHandler(cb_类型_SelectedValueChanged);
-            cb_单位.SelectedValueChanged += new EventHandler(cb_单位_SelectedValueChanged);
-            grid_view.Paint += new PaintEventHandler(grid_view_Paint);
+            Load += FrmQ_费用曲线图_Load;
+            btn_查询.Click += btn_查询_Click;
+            chk_支出.CheckedChanged += chk_支出_CheckedChanged;
+            cb_图形状.SelectedValueChanged += cb_图形状_SelectedValueChanged;
+            cb_类型.SelectedValueChanged += cb_类型_SelectedValueChanged;
+            cb_单位.SelectedValueChanged += cb_单位_SelectedValueChanged;
+            grid_view.Paint += grid_view_Paint;
         }
 
-        /// <summary>
-        /// The statistics screens' layout: the range and a row of choices over the chart grid_view and the grid.
-        /// </summary>
+        /// <summary>The statistics screens' layout: the range and a row of choices over the chart grid_view and the grid.</summary>
         public static void LayoutReport(Control panel_Main, DateInterval dateInterval1, Control[] row, Panel grid_view, DataGridView dgv_Main)
         {
             Panel panel_条件 = new Panel { Dock = DockStyle.Top, Height = 64 };
@@ -59,8 +51,7 @@ namespace WorkForms
             panel_条件.Controls.Add(dateInterval1);
             for (int i = 0; i < row.Length; i++)
             {
-                row[i].Location = new Point(4 + i * 100, 34);
-                row[i].Size = new Size(92, 24);
+                row[i].SetBounds(4 + i * 100, 34, 92, 24);
                 panel_条件.Controls.Add(row[i]);
                 if (row[i] is ComboBox)
                 {
@@ -77,9 +68,7 @@ namespace WorkForms
             dgv_Main.Name = "dgv_Main";
             dgv_Main.ReadOnly = true;
             dgv_Main.AllowUserToAddRows = false;
-            panel_Main.Controls.Add(grid_view);
-            panel_Main.Controls.Add(dgv_Main);
-            panel_Main.Controls.Add(panel_条件);
+            panel_Main.Controls.AddRange(new Control[] { grid_view, dgv_Main, panel_条件 });
         }
 
         private void InitWindowShow()
@@ -91,9 +80,7 @@ namespace WorkForms
             _IsInitOk = true;
         }
 
-        /// <summary>
-        /// Income and expense of each month (or year) of the chosen range.
-        /// </summary>
+        /// <summary>Income and expense of each month (or year) of the chosen range.</summary>
         public DataTable Get收支()
         {
             string period = cb_类型.SelectedIndex == 1 ? "substr(日期, 1, 4)" : "substr(日期, 1, 7)";
@@ -116,62 +103,44 @@ namespace WorkForms
             }
         }
 
-        /// <summary>
-        /// Draws the columns of dt (labels in its first column) as bars or lines, values divided by unit.
-        /// </summary>
+        /// <summary>Draws the columns of dt (labels in its first column) as bars or lines, values divided by unit.</summary>
         public static void DrawChart(Graphics g, Rectangle area, DataTable dt, string[] columns, bool isLine, decimal unit)
         {
-            Brush[] brushes = { Brushes.SteelBlue, Brushes.IndianRed, Brushes.SeaGreen };
+            Brush[] brushes = { Brushes.SteelBlue, Brushes.IndianRed };
             Font font = SystemFonts.DefaultFont;
             Rectangle plot = new Rectangle(area.X + 60, area.Y + 20, area.Width - 80, area.Height - 50);
-            decimal max = 0;
-            foreach (DataRow row in dt.Rows)
+            Func<int, int, float> 值 = (i, c) => dt.Rows[i][columns[c]] == DBNull.Value ? 0 : (float)Math.Abs(Convert.ToDecimal(dt.Rows[i][columns[c]]) / unit);
+            float max = 0, slot = (float)plot.Width / Math.Max(1, dt.Rows.Count), w = slot * 0.8f / columns.Length;
+            for (int i = 0; i < dt.Rows.Count * columns.Length; i++)
             {
-                foreach (string col in columns)
-                {
-                    max = Math.Max(max, Math.Abs(row[col] == DBNull.Value ? 0 : Convert.ToDecimal(row[col]) / unit));
-                }
+                max = Math.Max(max, 值(i / columns.Length, i % columns.Length));
             }
-            g.DrawLine(Pens.Black, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
-            g.DrawLine(Pens.Black, plot.Left, plot.Top, plot.Left, plot.Bottom);
+            g.DrawLines(Pens.Black, new[] { new Point(plot.Left, plot.Top), new Point(plot.Left, plot.Bottom), new Point(plot.Right, plot.Bottom) });
             g.DrawString(max.ToString("0.##"), font, Brushes.Black, area.X + 2, plot.Top);
             for (int c = 0; c < columns.Length; c++)
             {
                 g.DrawString(columns[c], font, brushes[c], plot.Right - 60 * (columns.Length - c), area.Y + 2);
-            }
-            if (dt.Rows.Count == 0 || max == 0)
-            {
-                return;
-            }
-            float slot = (float)plot.Width / dt.Rows.Count;
-            PointF[][] lines = new PointF[columns.Length][];
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                g.DrawString(dt.Rows[i][0].ToString(), font, Brushes.Black, plot.Left + i * slot, plot.Bottom + 4);
-                for (int c = 0; c < columns.Length; c++)
+                PointF[] line = new PointF[max > 0 ? dt.Rows.Count : 0];
+                for (int i = 0; i < line.Length; i++)
                 {
-                    object v = dt.Rows[i][columns[c]];
-                    float h = (float)(Math.Abs(v == DBNull.Value ? 0 : Convert.ToDecimal(v) / unit) / max) * plot.Height;
-                    float w = slot * 0.8f / columns.Length;
+                    float h = 值(i, c) / max * plot.Height;
+                    line[i] = new PointF(plot.Left + i * slot + slot / 2, plot.Bottom - h);
+                    if (c == 0)
+                    {
+                        g.DrawString(dt.Rows[i][0].ToString(), font, Brushes.Black, plot.Left + i * slot, plot.Bottom + 4);
+                    }
                     if (isLine)
                     {
-                        (lines[c] = lines[c] ?? new PointF[dt.Rows.Count])[i] = new PointF(plot.Left + i * slot + slot / 2, plot.Bottom - h);
+                        g.FillEllipse(brushes[c], line[i].X - 3, line[i].Y - 3, 6, 6);
                     }
                     else
                     {
                         g.FillRectangle(brushes[c], plot.Left + i * slot + slot * 0.1f + c * w, plot.Bottom - h, w, h);
                     }
                 }
-            }
-            for (int c = 0; isLine && c < columns.Length; c++)
-            {
-                if (lines[c].Length > 1)
+                if (isLine && line.Length > 1)
                 {
-                    g.DrawLines(new Pen(brushes[c], 2), lines[c]);
-                }
-                foreach (PointF p in lines[c])
-                {
-                    g.FillEllipse(brushes[c], p.X - 3, p.Y - 3, 6, 6);
+                    g.DrawLines(new Pen(brushes[c], 2), line);
                 }
             }
         }

@@ -21,24 +21,22 @@ namespace WorkForms
         private void InitializeComponent()
         {
             dateInterval1 = new DateInterval();
-            cb_统计类型 = new ComboBox();
-            cb_图形状 = new ComboBox();
+            cb_统计类型 = new ComboBox { Name = "cb_统计类型" };
+            cb_图形状 = new ComboBox { Name = "cb_图形状" };
             btn_查询 = new Button();
             grid_view = new Panel();
             dgv_Main = new DataGridView();
-            cb_统计类型.Name = "cb_统计类型";
             cb_统计类型.Items.AddRange(new object[] { "分类收入", "分类支出", "商品进货", "商品出货", "商品库存" });
-            cb_图形状.Name = "cb_图形状";
             cb_图形状.Items.AddRange(new object[] { "柱形图", "折线图" });
             FrmQ_收支统计.LayoutReport(panel_Main, dateInterval1, new Control[] { cb_统计类型, cb_图形状, btn_查询 }, grid_view, dgv_Main);
             cb_统计类型.SelectedIndex = cb_图形状.SelectedIndex = 0;
             ClientSize = new Size(800, 560);
             Name = "FrmQ_分类收支";
             Text = "分类收支";
-            btn_查询.Click += new EventHandler(btn_查询_Click);
-            cb_统计类型.SelectedIndexChanged += new EventHandler(cb_统计类型_SelectedIndexChanged);
-            cb_图形状.SelectedValueChanged += new EventHandler(cb_图形状_SelectedValueChanged);
-            grid_view.Paint += new PaintEventHandler(grid_view_Paint);
+            btn_查询.Click += btn_查询_Click;
+            cb_统计类型.SelectedIndexChanged += cb_统计类型_SelectedIndexChanged;
+            cb_图形状.SelectedValueChanged += cb_图形状_SelectedValueChanged;
+            grid_view.Paint += grid_view_Paint;
             _IsInitOk = true;
         }
 

@@ -7,24 +7,17 @@ namespace WorkForms
     public partial class FrmQ_欠款查询
     {
         public string _str_往来;
-        /// <summary>
-        /// "还我钱\t": what others owe me (别人欠我); "我还钱\t": what I owe others (我欠别人).
-        /// </summary>
+        /// <summary>"还我钱\t": what others owe me (别人欠我); "我还钱\t": what I owe others (我欠别人).</summary>
         public string _str_我还or还我;
         public DataGridView dgv_Main;
 
         private void InitializeComponent()
         {
-            dgv_Main = new DataGridView();
-            dgv_Main.Dock = DockStyle.Fill;
-            dgv_Main.Name = "dgv_Main";
-            dgv_Main.ReadOnly = true;
-            dgv_Main.AllowUserToAddRows = false;
-            dgv_Main.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            dgv_Main = new DataGridView { Dock = DockStyle.Fill, Name = "dgv_Main", ReadOnly = true, AllowUserToAddRows = false, SelectionMode = DataGridViewSelectionMode.FullRowSelect };
             panel_Main.Controls.Add(dgv_Main);
             Name = "FrmQ_欠款查询";
             Text = "欠款查询";
-            Load += new System.EventHandler(FrmQ_欠款查询_Load);
+            Load += FrmQ_欠款查询_Load;
         }
 
         public static string 欠款列(string str_我还or还我)
@@ -32,9 +25,7 @@ namespace WorkForms
             return str_我还or还我 == "我还钱\t" ? "我欠别人" : "别人欠我";
         }
 
-        /// <summary>
-        /// Per counterparty: what was owed (欠款), what was paid back (已还) and what is still open (余欠).
-        /// </summary>
+        /// <summary>Per counterparty: what was owed (欠款), what was paid back (已还) and what is still open (余欠).</summary>
         public void Refresh_dgv()
         {
             string col = 欠款列(_str_我还or还我);

@@ -22,9 +22,7 @@ namespace WorkForms
             InitializeComponent();
         }
 
-        /// <summary>
-        /// Runs the schema script (creates what is missing, keeps the data) and lists the tables it created.
-        /// </summary>
+        /// <summary>Runs the schema script (creates what is missing, keeps the data) and lists the tables it created.</summary>
         private void btn_升级_Click(object sender, EventArgs e)
         {
             List<string> before = get_表名();
@@ -42,8 +40,7 @@ namespace WorkForms
         private List<string> get_表名()
         {
             List<string> list = new List<string>();
-            DataSet ds = base_db.dbFunction.GetDataSet("SELECT name FROM sqlite_master WHERE type=@p0", "table");
-            foreach (DataRow row in ds.Tables[0].Rows)
+            foreach (DataRow row in base_db.dbFunction.GetDataSet("SELECT name FROM sqlite_master WHERE type=@p0", "table").Tables[0].Rows)
             {
                 list.Add(row[0].ToString());
             }

@@ -45,9 +45,8 @@ namespace WorkForms
 
         private void btn_选择文件_Click(object sender, EventArgs e)
         {
-            using (OpenFileDialog dlg = new OpenFileDialog())
+            using (OpenFileDialog dlg = new OpenFileDialog { Filter = "Excel 文件|*.xls;*.xlsx" })
             {
-                dlg.Filter = "Excel 文件|*.xls;*.xlsx";
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     txt_文件名.Text = dlg.FileName;
@@ -62,8 +61,8 @@ namespace WorkForms
         }
 
         /// <summary>
-        /// Reads the first sheet (first row: the column titles) into dgv_Main and checks each row:
-        /// a bad date or amount or an account not in t_YinHang marks the row with its reason.
+        /// Reads the first sheet (first row: the column titles) into dgv_Main; a row with a bad date or
+        /// amount or an unknown account gets its reason in 错误 and is not imported.
         /// </summary>
         private void Load_Excel()
         {
@@ -87,26 +86,18 @@ namespace WorkForms
                     int[] pos = null;
                     while (reader.Read())
                     {
-                        string[] v = new string[列名.Length];
-                        object[] raw = new object[列名.Length];
+                        object[] all = new object[reader.FieldCount];
+                        for (int j = 0; j < all.Length; j++)
+                        {
+                            all[j] = reader.GetValue(j);
+                        }
+                        object[] raw = pos == null ? all : Array.ConvertAll(pos, j => j < 0 ? null : all[j]);
+                        string[] v = Array.ConvertAll(raw, o => o is DateTime ? ((DateTime)o).ToString("yyyy-MM-dd") : Convert.ToString(o).Trim());
                         if (pos == null)
                         {
-                            List<string> head = new List<string>();
-                            for (int j = 0; j < reader.FieldCount; j++)
-                            {
-                                head.Add(Convert.ToString(reader.GetValue(j)).Trim());
-                            }
-                            pos = Array.ConvertAll(列名, c => head.IndexOf(c));
-                            continue;
+                            pos = Array.ConvertAll(列名, c => Array.IndexOf(v, c));
                         }
-                        bool empty = true;
-                        for (int i = 0; i < 列名.Length; i++)
-                        {
-                            raw[i] = pos[i] < 0 ? null : reader.GetValue(pos[i]);
-                            v[i] = raw[i] is DateTime ? ((DateTime)raw[i]).ToString("yyyy-MM-dd") : Convert.ToString(raw[i]).Trim();
-                            empty &= v[i] == "";
-                        }
-                        if (!empty)
+                        else if (string.Concat(v) != "")
                         {
                             Add_行(v, raw, 账户);
                         }
@@ -133,29 +124,13 @@ namespace WorkForms
         private void Add_行(string[] v, object[] raw, Dictionary<string, int> 账户)
         {
             List<string> err = new List<string>();
-            o_Piao_In p = new o_Piao_In();
-            DateTime d;
-            if (raw[0] is DateTime)
-            {
-                p.日期 = (DateTime)raw[0];
-            }
-            else if (raw[0] is double)
-            {
-                p.日期 = DateTime.FromOADate((double)raw[0]);
-            }
-            else if (DateTime.TryParse(v[0], out d))
-            {
-                p.日期 = d;
-            }
-            else
+            DateTime d = raw[0] is DateTime ? (DateTime)raw[0] : raw[0] is double ? DateTime.FromOADate((double)raw[0]) : DateTime.MinValue;
+            if (d == DateTime.MinValue && !DateTime.TryParse(v[0], out d))
             {
                 err.Add("日期不对");
             }
-            if (账户.ContainsKey(v[1]))
-            {
-                p.银行ID = 账户[v[1]];
-            }
-            else
+            int bank;
+            if (!账户.TryGetValue(v[1], out bank))
             {
                 err.Add("账户“" + v[1] + "”不存在");
             }
@@ -167,20 +142,11 @@ namespace WorkForms
                     err.Add(列名[5 + i] + "金额不对");
                 }
             }
-            p.分类 = v[2];
-            p.往来 = v[3];
-            p.摘要 = v[4];
-            p.收入 = money[0];
-            p.支出 = money[1];
-            p.备注 = v[7];
-            DataRow row = tb_数据.Rows.Add(v);
-            row["错误"] = string.Join("；", err.ToArray());
-            list_票.Add(err.Count == 0 ? p : null);
+            tb_数据.Rows.Add(v)["错误"] = string.Join("；", err.ToArray());
+            list_票.Add(err.Count > 0 ? null : new o_Piao_In { 日期 = d, 银行ID = bank, 分类 = v[2], 往来 = v[3], 摘要 = v[4], 收入 = money[0], 支出 = money[1], 备注 = v[7] });
         }
 
-        /// <summary>
-        /// Inserts the good rows as vouchers in one transaction, then the running balance.
-        /// </summary>
+        /// <summary>Inserts the good rows as vouchers in one transaction, then the running balance.</summary>
         private void btn_导入_Click(object sender, EventArgs e)
         {
             List<o_Piao_In> good = list_票.FindAll(p => p != null);
@@ -195,8 +161,7 @@ namespace WorkForms
             {
                 ok = ok && db.Insert(p);
             }
-            ok = ok && db.ReCalc余额();
-            if (!ok)
+            if (!(ok && db.ReCalc余额()))
             {
                 string msg = base_db.dbFunction.sErrMsg;
                 base_db.dbFunction.Rollback();
@@ -207,7 +172,7 @@ namespace WorkForms
             list_票.Clear();
             tb_数据.Rows.Clear();
             lb_状态.Text = "已导入 " + good.Count + " 行。";
-            MessageBox.Show("已导入 " + good.Count + " 行。", "导入流水账");
+            MessageBox.Show(lb_状态.Text, "导入流水账");
         }
     }
 }

@@ -29,9 +29,7 @@ namespace WorkForms
             show_程序日志列表();
         }
 
-        /// <summary>
-        /// The statements DBConnect recorded in SaveLog: start time, milliseconds, rows and the SQL.
-        /// </summary>
+        /// <summary>The statements DBConnect recorded in SaveLog: start time, milliseconds, rows and the SQL.</summary>
         public void show_日志列表()
         {
             listBox_显示日志列表.Items.Clear();
@@ -43,36 +41,26 @@ namespace WorkForms
             }
         }
 
-        /// <summary>
-        /// The program's log files (*.log) in global_Set.save_log_Path, newest first.
-        /// </summary>
+        /// <summary>The program's log files (*.log) in global_Set.save_log_Path, newest first.</summary>
         public void show_程序日志列表()
         {
             listBox_程序日志列表.Items.Clear();
-            if (string.IsNullOrEmpty(global_Set.save_log_Path) || !Directory.Exists(global_Set.save_log_Path))
+            if (Directory.Exists(global_Set.save_log_Path))
             {
-                return;
-            }
-            string[] files = Directory.GetFiles(global_Set.save_log_Path, "*.log");
-            Array.Sort(files);
-            Array.Reverse(files);
-            foreach (string f in files)
-            {
-                listBox_程序日志列表.Items.Add(Path.GetFileName(f));
+                string[] files = Array.ConvertAll(Directory.GetFiles(global_Set.save_log_Path, "*.log"), Path.GetFileName);
+                Array.Sort(files);
+                Array.Reverse(files);
+                listBox_程序日志列表.Items.AddRange(files);
             }
         }
 
-        /// <summary>
-        /// Shows the chosen log file.
-        /// </summary>
         public void show_程序日志()
         {
-            if (listBox_程序日志列表.SelectedItem == null)
+            if (listBox_程序日志列表.SelectedItem != null)
             {
-                return;
+                txt_日志内容.Text = File.ReadAllText(Path.Combine(global_Set.save_log_Path, listBox_程序日志列表.SelectedItem.ToString()))
+                    .Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
             }
-            txt_日志内容.Text = File.ReadAllText(Path.Combine(global_Set.save_log_Path, listBox_程序日志列表.SelectedItem.ToString()))
-                .Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
         }
 
         private void listBox_显示日志列表_Click(object sender, EventArgs e)
@@ -91,14 +79,8 @@ namespace WorkForms
         {
             listBox_显示日志列表.Visible = radio_SQL日志.Checked;
             listBox_程序日志列表.Visible = btn_读取程序日志.Enabled = !radio_SQL日志.Checked;
-            if (radio_SQL日志.Checked)
-            {
-                show_日志列表();
-            }
-            else
-            {
-                show_程序日志列表();
-            }
+            show_日志列表();
+            show_程序日志列表();
         }
 
         /// <summary>

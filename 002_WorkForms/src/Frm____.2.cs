@@ -29,24 +29,17 @@ namespace WorkForms
             Refresh_流水账();
         }
 
-        /// <summary>
-        /// Per goods the quantity in and out (by the 商品增减 of the voucher's category, 增 or 减) and the stock.
-        /// </summary>
+        /// <summary>Per goods the quantity in and out (by the 商品增减 of the voucher's category) and the stock.</summary>
         public void Refresh_库存()
         {
             dgv_Main.DataSource = new db_Zhang_In().Select库存(DateTime.MinValue, DateTime.MaxValue).Tables[0];
         }
 
-        /// <summary>
-        /// The goods lines of the vouchers dated in dateInterval's range, with the voucher's date, category and counterparty.
-        /// </summary>
+        /// <summary>The goods lines of the vouchers in dateInterval's range, with their date, category and counterparty.</summary>
         public void Refresh_流水账()
         {
             dgv_Main.DataSource = new db_Zhang_In().SelectByDate(dateInterval._BeginDate.Date, dateInterval._EndDate.Date.AddDays(1)).Tables[0];
-            foreach (string col in new string[] { "记录帐ID", "记录票ID" })
-            {
-                dgv_Main.Columns[col].Visible = false;
-            }
+            dgv_Main.Columns["记录帐ID"].Visible = dgv_Main.Columns["记录票ID"].Visible = false;
             dgv_Main.Columns["日期"].DefaultCellStyle.Format = "yyyy-MM-dd";
         }
     }

@@ -27,9 +27,7 @@ namespace WorkForms
             InitializeComponent();
         }
 
-        /// <summary>
-        /// dgv_Main: one row per voucher (Tag o_Piao_In), then one shaded row per goods line (Tag o_Zhang_In).
-        /// </summary>
+        /// <summary>dgv_Main: one row per voucher (Tag o_Piao_In), then one shaded row per goods line (Tag o_Zhang_In).</summary>
         private static readonly string[] 票列 = { "日期", "银行", "分类", "往来", "摘要", "收入", "支出", "余额", "别人欠我", "我欠别人", "备注" };
         private static readonly string[] 帐列 = { "商品", "单价", "数量", "金额", "说明" };
         private bool _is_刷新查询;
@@ -75,14 +73,8 @@ namespace WorkForms
             {
                 商品增减[o.分类名称] = o.商品增减;
             }
-            foreach (o_WangLai o in new db_WangLai().SelectObjs<o_WangLai>(null))
-            {
-                cb_往来.Items.Add(o.名称);
-            }
-            foreach (o_Goods o in new db_Goods().SelectObjs<o_Goods>(null))
-            {
-                lst_商品.Items.Add(o.品名);
-            }
+            cb_往来.Items.AddRange(Array.ConvertAll(new db_WangLai().SelectObjs<o_WangLai>(null), o => (object)o.名称));
+            lst_商品.Items.AddRange(Array.ConvertAll(new db_Goods().SelectObjs<o_Goods>(null), o => (object)o.品名));
             cb_银行.LoadData();
             cb_分类.LoadData();
             cb_摘要.LoadData();
@@ -144,9 +136,7 @@ namespace WorkForms
             return index;
         }
 
-        /// <summary>
-        /// A new voucher at the end, dated in the shown month, on the account of the last voucher.
-        /// </summary>
+        /// <summary>A new voucher at the end, dated in the shown month, on the account of the last voucher.</summary>
         private DataGridViewRow 新增票()
         {
             set_隐藏录入控件(true);
@@ -161,9 +151,7 @@ namespace WorkForms
             return row;
         }
 
-        /// <summary>
-        /// A new goods line after the current voucher's lines, or null without a voucher.
-        /// </summary>
+        /// <summary>A new goods line after the current voucher's lines, or null without a voucher.</summary>
         private DataGridViewRow 新增帐()
         {
             set_隐藏录入控件(true);
@@ -190,9 +178,7 @@ namespace WorkForms
             新增帐();
         }
 
-        /// <summary>
-        /// Removes the current row (a voucher with its lines); saved ones wait in deleted_票 / deleted_帐 for Save.
-        /// </summary>
+        /// <summary>Removes the current row (a voucher with its lines); saved ones wait in deleted_票 / deleted_帐.</summary>
         private void btn_删除_Click(object sender, EventArgs e)
         {
             set_隐藏录入控件(true);
@@ -218,9 +204,7 @@ namespace WorkForms
             while (p != null && index < dgv_Main.Rows.Count && dgv_Main.Rows[index].Tag is o_Zhang_In);
         }
 
-        /// <summary>
-        /// Keeps the current row's texts (key -1: "票" or "帐") for btn_粘贴.
-        /// </summary>
+        /// <summary>Keeps the current row's texts (key -1: "票" or "帐") for btn_粘贴.</summary>
         private void btn_复制_Click(object sender, EventArgs e)
         {
             set_隐藏录入控件(true);
@@ -287,9 +271,7 @@ namespace WorkForms
             }
         }
 
-        /// <summary>
-        /// Writes deletions, vouchers and goods lines (金额 = 单价 × 数量) in one transaction, then ReCalc余额.
-        /// </summary>
+        /// <summary>Writes deletions, vouchers and goods lines (金额 = 单价 × 数量) in one transaction, then ReCalc余额.</summary>
         public bool Save()
         {
             set_隐藏录入控件(true);
@@ -385,9 +367,7 @@ namespace WorkForms
             }
         }
 
-        /// <summary>
-        /// Hides the entry controls; with is_写回 the shown one's text goes into its cell first.
-        /// </summary>
+        /// <summary>Hides the entry controls; with is_写回 the shown one's text goes into its cell first.</summary>
         public void set_隐藏录入控件(bool is_写回)
         {
             Control ctl = ctl_录入;
@@ -416,9 +396,7 @@ namespace WorkForms
             }
         }
 
-        /// <summary>
-        /// Enter and Escape go to the entry control's KeyDown, not to the grid around it.
-        /// </summary>
+        /// <summary>Enter and Escape go to the entry control's KeyDown, not to the grid around it.</summary>
         private void 录入_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
             e.IsInputKey |= e.KeyCode == Keys.Enter || e.KeyCode == Keys.Escape;
@@ -437,9 +415,7 @@ namespace WorkForms
             }
         }
 
-        /// <summary>
-        /// Picking a goods writes it into the cell and moves on to its price.
-        /// </summary>
+        /// <summary>Picking a goods writes it into the cell and moves on to its price.</summary>
         private void lst_商品_Click(object sender, EventArgs e)
         {
             if (lst_商品.SelectedItem != null && cell_录入 != null)

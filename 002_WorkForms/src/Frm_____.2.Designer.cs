@@ -10,9 +10,7 @@ namespace WorkForms
         private FrmQ_欠款查询 frm_我还钱;
         private Button btn_付款;
 
-        /// <summary>
-        /// Both directions as two debt lists side by side; 付款 opens FrmD_付款 for the chosen row.
-        /// </summary>
+        /// <summary>Both directions as two debt lists side by side; 付款 opens FrmD_付款 for the chosen row.</summary>
         private void InitializeComponent()
         {
             frm_还我钱 = new FrmQ_欠款查询();
@@ -30,11 +28,8 @@ namespace WorkForms
                 panel_Main.Controls.Add(frm);
                 frm.Show();
             }
-            btn_付款 = new Button();
-            btn_付款.Name = "btn_付款";
-            btn_付款.Text = "付款";
-            btn_付款.Location = new Point(4, 4);
-            btn_付款.Click += new EventHandler(btn_付款_Click);
+            btn_付款 = new Button { Name = "btn_付款", Text = "付款", Location = new Point(4, 4) };
+            btn_付款.Click += btn_付款_Click;
             panel_Top.Controls.Add(btn_付款);
             btn_付款.BringToFront();
             ClientSize = new Size(800, 500);
@@ -50,9 +45,7 @@ namespace WorkForms
                 MessageBox.Show("请先选择一行欠款");
                 return;
             }
-            FrmD_付款 dlg = new FrmD_付款();
-            dlg._str_往来 = frm.dgv_Main.CurrentRow.Cells["往来"].Value.ToString();
-            dlg._str_我还or还我 = frm._str_我还or还我;
+            FrmD_付款 dlg = new FrmD_付款 { _str_往来 = frm.dgv_Main.CurrentRow.Cells["往来"].Value.ToString(), _str_我还or还我 = frm._str_我还or还我 };
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 frm_还我钱.Refresh_dgv();

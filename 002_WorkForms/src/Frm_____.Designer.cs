@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using Frame;
 
 namespace WorkForms
 {
@@ -14,39 +15,25 @@ namespace WorkForms
 
         private void InitializeComponent()
         {
-            this.txt_操作员ID = new TextBox();
-            this.txt_操作员名称 = new TextBox();
-            this.txt_旧密码 = new TextBox();
-            this.txt_新密码 = new TextBox();
-            this.txt_确认密码 = new TextBox();
-            this.btn_保存 = new Button();
-            TextBox[] boxes = { this.txt_操作员ID, this.txt_操作员名称, this.txt_旧密码, this.txt_新密码, this.txt_确认密码 };
             string[] names = { "操作员ID", "操作员名称", "旧密码", "新密码", "确认密码" };
             string[] texts = { "编号", "名称", "旧密码", "新密码", "再输一次新密码" };
+            TextBox[] boxes = new TextBox[5];
             for (int i = 0; i < boxes.Length; i++)
             {
-                Label lb = new Label();
-                lb.Location = new Point(20, 20 + i * 34);
-                lb.Size = new Size(110, 22);
-                lb.Text = texts[i];
-                boxes[i].Location = new Point(140, 18 + i * 34);
-                boxes[i].Name = "txt_" + names[i];
-                boxes[i].Size = new Size(200, 22);
-                boxes[i].UseSystemPasswordChar = i >= 2;
-                this.panel_Main.Controls.Add(lb);
-                this.panel_Main.Controls.Add(boxes[i]);
+                CommonX.Add(this.panel_Main, new Label(), "", texts[i], 20, 20 + i * 34, 110, 22);
+                boxes[i] = CommonX.Add(this.panel_Main, new TextBox { UseSystemPasswordChar = i >= 2, ReadOnly = i == 0 }, "txt_" + names[i], "", 140, 18 + i * 34, 200, 22);
             }
-            this.txt_操作员ID.ReadOnly = true;
-            this.btn_保存.Location = new Point(140, 196);
-            this.btn_保存.Name = "btn_保存";
-            this.btn_保存.Size = new Size(100, 28);
-            this.btn_保存.Text = "保存";
-            this.btn_保存.Click += new System.EventHandler(this.btn_保存_Click);
-            this.panel_Main.Controls.Add(this.btn_保存);
+            this.txt_操作员ID = boxes[0];
+            this.txt_操作员名称 = boxes[1];
+            this.txt_旧密码 = boxes[2];
+            this.txt_新密码 = boxes[3];
+            this.txt_确认密码 = boxes[4];
+            this.btn_保存 = CommonX.Add(this.panel_Main, new Button(), "btn_保存", "保存", 140, 196, 100, 28);
+            this.btn_保存.Click += this.btn_保存_Click;
             this.ClientSize = new Size(400, 290);
             this.Name = "Frm_资料管理";
             this.Text = "个人资料";
-            this.Load += new System.EventHandler(this.Frm_资料管理_Load);
+            this.Load += this.Frm_资料管理_Load;
         }
     }
 }

@@ -28,9 +28,7 @@ namespace WorkForms
             LoadForm();
         }
 
-        /// <summary>
-        /// Shows the logged-in operator's own row of t_Operator.
-        /// </summary>
+        /// <summary>Shows the logged-in operator's own row of t_Operator.</summary>
         public void LoadForm()
         {
             DataSet ds = base_db.dbFunction.GetDataSet("SELECT 操作员名称, 密码 FROM t_Operator WHERE 操作员ID=@p0", global_Set.sNowOperatorID);
@@ -51,19 +49,8 @@ namespace WorkForms
         /// </summary>
         private void btn_保存_Click(object sender, EventArgs e)
         {
-            string msg = null;
-            if (txt_旧密码.Text != s密码)
-            {
-                msg = "旧密码不对。";
-            }
-            else if (txt_新密码.Text != txt_确认密码.Text)
-            {
-                msg = "两次输入的新密码不一样。";
-            }
-            else if (txt_操作员名称.Text.Trim() == "")
-            {
-                msg = "名称不能为空。";
-            }
+            string msg = txt_旧密码.Text != s密码 ? "旧密码不对。" : txt_新密码.Text != txt_确认密码.Text ? "两次输入的新密码不一样。"
+                : txt_操作员名称.Text.Trim() == "" ? "名称不能为空。" : null;
             if (msg != null)
             {
                 MessageBox.Show(msg, "个人资料");
