@@ -50,20 +50,24 @@ namespace Tests
         public void PaymentLowersTheDebtAndMovesTheMoney()
         {
             this.Voucher("2026-01-05", "借出", "张三", 0, 100, 100);
+            Assert.True(this.piaoDb.Insert(new o_Piao_In { 银行ID = this.cash, 日期 = DateTime.Parse("2026-01-06"), 往来 = "李四", 收入 = 300, 我欠别人 = 300 }));
             Frm_欠款管理 frm = Open<Frm_欠款管理>();
-            DataGridView owedToMe = frm.Controls.Find("dgv_Main", true).Cast<DataGridView>().First(g => g.Rows.Count == 1);
-            Assert.Equal(100m, Convert.ToDecimal(owedToMe.Rows[0].Cells["余欠"].Value));
-            owedToMe.Focus();
-            TestUi.Answer(() => ((Button)frm.Controls.Find("btn_付款", true)[0]).PerformClick(), f =>
+            DataGridView[] grids = frm.Controls.Find("dgv_Main", true).Cast<DataGridView>().ToArray();
+            DataGridView owedToMe = grids.First(g => (string)g.Rows[0].Cells["往来"].Value == "张三"), owedByMe = grids.First(g => g != owedToMe);
+            foreach (var step in new[] { Tuple.Create(owedToMe, "30", 70m, "收入", 230m), Tuple.Create(owedByMe, "100", 200m, "支出", 130m) })
             {
-                ((FrmD_付款)f).txt_金额.Text = "30";
-                TestUi.Ok(f);
-            });
-            Assert.Equal(70m, Convert.ToDecimal(owedToMe.Rows[0].Cells["余欠"].Value));
-            Assert.Equal(30m, Convert.ToDecimal(owedToMe.Rows[0].Cells["已还"].Value));
-            DataSet last = base_db.dbFunction.GetDataSet("SELECT 收入, 余额 FROM t_Piao_In ORDER BY 记录票ID DESC LIMIT 1");
-            Assert.Equal(30m, Convert.ToDecimal(last.Tables[0].Rows[0]["收入"]));
-            Assert.Equal(-70m, Convert.ToDecimal(last.Tables[0].Rows[0]["余额"]));
+                Button pay = (Button)frm.Controls.Find(step.Item1 == owedToMe ? "btn_还我钱" : "btn_我还钱", true)[0];
+                TestUi.Answer(() => pay.PerformClick(), f =>
+                {
+                    ((FrmD_付款)f).txt_金额.Text = step.Item2;
+                    TestUi.Ok(f);
+                });
+                Assert.Equal(step.Item3, Convert.ToDecimal(step.Item1.Rows[0].Cells["余欠"].Value));
+                Assert.Equal(decimal.Parse(step.Item2), Convert.ToDecimal(step.Item1.Rows[0].Cells["已还"].Value));
+                DataSet last = base_db.dbFunction.GetDataSet("SELECT " + step.Item4 + ", 余额 FROM t_Piao_In ORDER BY 记录票ID DESC LIMIT 1");
+                Assert.Equal(decimal.Parse(step.Item2), Convert.ToDecimal(last.Tables[0].Rows[0][0]));
+                Assert.Equal(step.Item5, Convert.ToDecimal(last.Tables[0].Rows[0]["余额"]));
+            }
             frm.Close();
         }
 

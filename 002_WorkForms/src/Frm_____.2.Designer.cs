@@ -8,9 +8,11 @@ namespace WorkForms
     {
         private FrmQ_欠款查询 frm_还我钱;
         private FrmQ_欠款查询 frm_我还钱;
-        private Button btn_付款;
 
-        /// <summary>Both directions as two debt lists side by side; 付款 opens FrmD_付款 for the chosen row.</summary>
+        /// <summary>
+        /// Both directions as two debt lists side by side; the button of a list, or a double-click on its
+        /// row, opens FrmD_付款 for the row chosen in that list.
+        /// </summary>
         private void InitializeComponent()
         {
             frm_还我钱 = new FrmQ_欠款查询();
@@ -18,28 +20,28 @@ namespace WorkForms
             frm_我还钱._str_我还or还我 = "我还钱\t";
             frm_还我钱.Text = "别人欠我";
             frm_我还钱.Text = "我欠别人";
+            int x = 280;
             foreach (FrmQ_欠款查询 frm in new[] { frm_我还钱, frm_还我钱 })
             {
                 frm.TopLevel = false;
                 frm.FormBorderStyle = FormBorderStyle.None;
                 frm.Dock = DockStyle.Left;
                 frm.Width = 390;
-                frm.dgv_Main.CellDoubleClick += (s, e) => btn_付款.PerformClick();
+                frm.dgv_Main.CellDoubleClick += (s, e) => 付款(frm);
                 panel_Main.Controls.Add(frm);
                 frm.Show();
+                string text = frm._str_我还or还我.Trim();
+                Button btn = Frame.CommonX.Add(panel_Top, new Button(), "btn_" + text, text, x -= 80, 4, 75, 24);
+                btn.Click += (s, e) => 付款(frm);
+                btn.BringToFront();
             }
-            btn_付款 = new Button { Name = "btn_付款", Text = "付款", Location = new Point(4, 4) };
-            btn_付款.Click += btn_付款_Click;
-            panel_Top.Controls.Add(btn_付款);
-            btn_付款.BringToFront();
             ClientSize = new Size(800, 500);
             Name = "Frm_欠款管理";
             Text = "欠款管理";
         }
 
-        private void btn_付款_Click(object sender, EventArgs e)
+        private void 付款(FrmQ_欠款查询 frm)
         {
-            FrmQ_欠款查询 frm = frm_我还钱.ContainsFocus ? frm_我还钱 : frm_还我钱;
             if (frm.dgv_Main.CurrentRow == null)
             {
                 MessageBox.Show("请先选择一行欠款");
