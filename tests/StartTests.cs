@@ -16,7 +16,7 @@ namespace Tests
         private static readonly string RightXml = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documents", "Right.xml");
 
         /// <summary>
-        /// A database of the test's own: TestDb.Use builds the schema only for a file name new to the process.
+        /// A database file of the test's own, new to the process, so that program.isNewDatabase holds for the first run.
         /// </summary>
         private static void Use(string name)
         {
