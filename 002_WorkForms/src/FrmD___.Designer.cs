@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Frame;
@@ -64,15 +63,15 @@ namespace WorkForms
                 DialogResult = DialogResult.None;
                 return;
             }
-            DataSet accounts = base_db.dbFunction.GetDataSet("SELECT 银行ID FROM t_YinHang WHERE 银行名称 = @p0", cb_账户.Text);
-            if (accounts == null || accounts.Tables[0].Rows.Count == 0)
+            int account = new db_YinHang().Get银行ID(cb_账户.Text);
+            if (account == 0)
             {
                 MessageBox.Show("请选择账户");
                 DialogResult = DialogResult.None;
                 return;
             }
             DateTime day;
-            o_Piao_In piao = new o_Piao_In { 银行ID = Convert.ToInt32(accounts.Tables[0].Rows[0][0]), 日期 = DateTime.TryParse(txt_日期.Text, out day) ? day : DateTime.Today, 往来 = _str_往来, 摘要 = _str_我还or还我.Trim() };
+            o_Piao_In piao = new o_Piao_In { 银行ID = account, 日期 = DateTime.TryParse(txt_日期.Text, out day) ? day : DateTime.Today, 往来 = _str_往来, 摘要 = _str_我还or还我.Trim() };
             if (FrmQ_欠款查询.欠款列(_str_我还or还我) == "别人欠我")
             {
                 piao.收入 = amount;

@@ -156,7 +156,7 @@ namespace WorkForms
                 return;
             }
             db_Piao_In db = new db_Piao_In();
-            bool ok = db.BeginTrans();
+            bool ok = base_db.dbFunction.BeginTrans();
             foreach (o_Piao_In p in good)
             {
                 ok = ok && db.Insert(p);

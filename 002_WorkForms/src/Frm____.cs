@@ -277,7 +277,7 @@ namespace WorkForms
             set_隐藏录入控件(true);
             db_Piao_In db票 = new db_Piao_In();
             db_Zhang_In db帐 = new db_Zhang_In();
-            bool ok = db票.BeginTrans();
+            bool ok = base_db.dbFunction.BeginTrans();
             foreach (int id in deleted_票)
             {
                 ok = ok && db票.Delete(id);

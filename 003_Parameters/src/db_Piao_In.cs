@@ -18,14 +18,6 @@ namespace Parameters {
                 .Tables[0].Rows.Cast<DataRow>().Select(r => ToObj<o_Piao_In>(r)).ToArray();
         }
 
-        /// <summary>
-        /// Starts a transaction, kept until dbFunction.Commit or Rollback.
-        /// </summary>
-        public bool BeginTrans() {
-            int count = 0;
-            return dbFunction.RunSql("SELECT 1", true, true, ref count);
-        }
-
         public bool Delete(int 记录票ID) {
             int count = 0;
             return dbFunction.ExecuteSQL("DELETE FROM t_Zhang_In WHERE 记录票ID=@p0", ref count, 记录票ID)

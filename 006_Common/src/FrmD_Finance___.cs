@@ -2,7 +2,6 @@ using Common;
 using Frame;
 using Parameters;
 using System;
-using System.Data;
 using System.Windows.Forms;
 
 namespace Common
@@ -37,8 +36,7 @@ namespace Common
 
         private static int 账户ID(string name)
         {
-            DataSet ds = Frame.Database.base_db.dbFunction.GetDataSet("SELECT 银行ID FROM t_YinHang WHERE 银行名称 = @p0", name);
-            return ds == null || ds.Tables[0].Rows.Count == 0 ? 0 : Convert.ToInt32(ds.Tables[0].Rows[0][0]);
+            return new db_YinHang().Get银行ID(name);
         }
 
         public static decimal 账户余额(string name)
@@ -74,9 +72,20 @@ namespace Common
             }
             decimal money = decimal.Parse(this.txt_金额.Text);
             db_Piao_In db = new db_Piao_In();
-            db.Insert(new o_Piao_In { 银行ID = 账户ID(this.cbx_从账户.Text), 日期 = this.dtp_日期.Value.Date, 分类 = "流转", 摘要 = "转到" + this.cbx_到账户.Text, 支出 = money, 备注 = this.txt_备注.Text });
-            db.Insert(new o_Piao_In { 银行ID = 账户ID(this.cbx_到账户.Text), 日期 = this.dtp_日期.Value.Date, 分类 = "流转", 摘要 = "从" + this.cbx_从账户.Text + "转入", 收入 = money, 备注 = this.txt_备注.Text });
-            db.ReCalc余额();
+            Frame.Database.DBConnect dbc = Frame.Database.base_db.dbFunction;
+            if (dbc.BeginTrans()
+                && db.Insert(new o_Piao_In { 银行ID = 账户ID(this.cbx_从账户.Text), 日期 = this.dtp_日期.Value.Date, 分类 = "流转", 摘要 = "转到" + this.cbx_到账户.Text, 支出 = money, 备注 = this.txt_备注.Text })
+                && db.Insert(new o_Piao_In { 银行ID = 账户ID(this.cbx_到账户.Text), 日期 = this.dtp_日期.Value.Date, 分类 = "流转", 摘要 = "从" + this.cbx_从账户.Text + "转入", 收入 = money, 备注 = this.txt_备注.Text })
+                && db.ReCalc余额())
+            {
+                dbc.Commit();
+            }
+            else
+            {
+                dbc.Rollback();
+                MessageBox.Show("保存失败:" + dbc.sErrMsg);
+                this.DialogResult = DialogResult.None;
+            }
             刷新余额();
         }
 

@@ -79,6 +79,19 @@ namespace Frame.Database
             this.transaction = null;
         }
 
+        /// <summary>
+        /// Starts a transaction (when none is open) that the next statements join until Commit or Rollback.
+        /// </summary>
+        public bool BeginTrans()
+        {
+            if (!this.Open())
+            {
+                return false;
+            }
+            this.transaction = this.transaction ?? this.connection.BeginTransaction();
+            return true;
+        }
+
         public void Rollback()
         {
             this.transaction?.Rollback();
@@ -142,9 +155,9 @@ namespace Frame.Database
             DateTime start = DateTime.Now;
             try
             {
-                if (isBeginTrans && this.transaction == null)
+                if (isBeginTrans)
                 {
-                    this.transaction = this.connection.BeginTransaction();
+                    this.BeginTrans();
                 }
                 this.command = this.connection.CreateCommand();
                 this.command.CommandText = sql;
