@@ -53,7 +53,10 @@ namespace Frame
             MoveFocus(this, e, this.isAllowEnter, this.isAllowDown, this.isAllowUp);
         }
 
-        internal static void MoveFocus(Control box, KeyEventArgs e, bool allowEnter, bool allowDown, bool allowUp)
+        /// <summary>
+        /// Enter / Down move focus to the next control, Up to the previous one, where allowed (also MyDateBox, MyComboBox).
+        /// </summary>
+        public static void MoveFocus(Control box, KeyEventArgs e, bool allowEnter, bool allowDown, bool allowUp)
         {
             bool forward = (e.KeyCode == Keys.Enter && allowEnter) || (e.KeyCode == Keys.Down && allowDown);
             if ((forward || (e.KeyCode == Keys.Up && allowUp)) && box.Parent != null)

@@ -122,12 +122,7 @@ namespace Common
 
         private void Cb_Month_KeyDown(object sender, KeyEventArgs e)
         {
-            bool forward = (e.KeyCode == Keys.Enter && this.allowEnterValue) || (e.KeyCode == Keys.Down && this.allowDownValue);
-            if (forward || (e.KeyCode == Keys.Up && this.allowUpValue))
-            {
-                e.Handled = true;
-                this.FindForm().SelectNextControl(this, forward, true, true, true);
-            }
+            Frame.TextNumBox.MoveFocus(this, e, this.allowEnterValue, this.allowDownValue, this.allowUpValue);
         }
 
         public void refresh_data()
