@@ -156,9 +156,13 @@ namespace Tests
             q.MagicQuery查询事件 += (s, e) => events++;
             TestUi.Answer(() => q.btn_添加条件.PerformClick(), f => Fill(f, "收入", ">", "100", false));
             Assert.Equal("(收入 > 100)", q.getWhere());
+            TextBox value = Find<TextBox>(q.FindForm(), "txt_条件值");
+            value.Text = "";
+            TestUi.Type(value, "150.5");
+            Assert.Equal("(收入 > 150.5)", q.getWhere());
             TestUi.Answer(() => q.btn_添加条件.PerformClick(), f => Fill(f, "摘要", "包含", "工'", true));
             TestUi.Answer(() => q.btn_添加条件.PerformClick(), f => Fill(f, "支出合计", ">=", "5", false));
-            Assert.Equal("(收入 > 100 OR 摘要 LIKE '%工''%')", q.getWhere());
+            Assert.Equal("(收入 > 150.5 OR 摘要 LIKE '%工''%')", q.getWhere());
             Assert.Equal("(SUM(支出) >= 5)", q.getHaving());
             Assert.Equal(3, q.dgv_Using.Rows.Count);
             string boxes = TestUi.Answer(() => q.btn_添加条件.PerformClick(), f =>

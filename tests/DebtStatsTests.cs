@@ -51,6 +51,7 @@ namespace Tests
         {
             this.Voucher("2026-01-05", "借出", "张三", 0, 100, 100);
             Assert.True(this.piaoDb.Insert(new o_Piao_In { 银行ID = this.cash, 日期 = DateTime.Parse("2026-01-06"), 往来 = "李四", 收入 = 300, 我欠别人 = 300 }));
+            Assert.True(this.piaoDb.Insert(new o_Piao_In { 银行ID = this.cash, 日期 = DateTime.Parse("2026-01-07"), 往来 = "赵六", 别人欠我 = 50.5m }));
             Frm_欠款管理 frm = Open<Frm_欠款管理>();
             DataGridView[] grids = frm.Controls.Find("dgv_Main", true).Cast<DataGridView>().ToArray();
             DataGridView owedToMe = grids.First(g => (string)g.Rows[0].Cells["往来"].Value == "张三"), owedByMe = grids.First(g => g != owedToMe);
@@ -68,7 +69,9 @@ namespace Tests
                 Assert.Equal(decimal.Parse(step.Item2), Convert.ToDecimal(last.Tables[0].Rows[0][0]));
                 Assert.Equal(step.Item5, Convert.ToDecimal(last.Tables[0].Rows[0]["余额"]));
             }
-            frm.Close();
+            Assert.Equal(50.5m, Convert.ToDecimal(owedToMe.Rows[1].Cells["余欠"].Value)); // behind 张三's whole sums
+            ((Button)frm.Controls.Find("btn_Close", true).Single(b => b.Visible)).PerformClick(); // the embedded lists have none
+            Assert.True(frm.IsDisposed);
         }
 
         [Fact]
@@ -97,10 +100,10 @@ namespace Tests
         {
             this.Voucher("2026-01-05", "工资", "", 500, 0, 0);
             this.Voucher("2026-01-20", "餐饮", "", 0, 30, 0);
-            this.Voucher("2026-02-03", "餐饮", "", 0, 20, 0);
+            this.Voucher("2026-02-03", "餐饮", "", 0, 20.5m, 0);
             FrmQ_收支统计 frm = Open<FrmQ_收支统计>();
             DataGridView grid = Query(frm, "2026-01-01", "2026-02-28");
-            Assert.Equal(new[] { "2026-01 500 30", "2026-02 0 20" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + Convert.ToDecimal(r.Cells[1].Value) + " " + Convert.ToDecimal(r.Cells[2].Value)));
+            Assert.Equal(new[] { "2026-01 500 30", "2026-02 0 20.5" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + Convert.ToDecimal(r.Cells[1].Value) + " " + Convert.ToDecimal(r.Cells[2].Value)));
             Assert.Equal(0, Query(frm, "2025-01-01", "2025-12-31").Rows.Count);
             frm.Close();
         }
@@ -111,11 +114,13 @@ namespace Tests
             new db_FenLei().Insert(new o_FenLei { 分类名称 = "进货", 商品增减 = "增" });
             new db_FenLei().Insert(new o_FenLei { 分类名称 = "销售", 商品增减 = "减" });
             new db_Goods().Insert(new o_Goods { 品名 = "苹果" });
+            new db_Goods().Insert(new o_Goods { 品名 = "梨" });
+            this.Voucher("2026-01-06", "工资", "", 500, 0, 0);
             this.Voucher("2026-01-05", "进货", "", 0, 10, 0, "增", "苹果", 10);
-            this.Voucher("2026-02-05", "销售", "", 12, 0, 0, "减", "苹果", 4);
+            this.Voucher("2026-02-05", "销售", "", 12.5m, 0, 0, "减", "苹果", 4.5m);
             FrmQ_分类收支 frm = Open<FrmQ_分类收支>();
             ComboBox type = (ComboBox)frm.Controls.Find("cb_统计类型", true)[0];
-            string[] expected = { "销售 12", "进货 10", "苹果 10", "苹果 4", "苹果 6" };
+            string[] expected = { "工资 500;销售 12.5", "进货 10", "梨 0;苹果 10", "梨 0;苹果 4.5", "梨 0;苹果 5.5" }; // fractions behind whole sums
             for (int i = 0; i < expected.Length; i++)
             {
                 type.SelectedIndex = i;

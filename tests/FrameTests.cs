@@ -86,16 +86,7 @@ namespace Tests
 
         class NumBox : TextNumBox
         {
-            public string Type(string keys)
-            {
-                foreach (char ch in keys)
-                {
-                    var e = new KeyPressEventArgs(ch);
-                    OnKeyPress(e);
-                    if (!e.Handled) SelectedText = ch.ToString();
-                }
-                return Text;
-            }
+            public string Type(string keys) => TestUi.Type(this, keys);
             public void Key(Keys k) => OnKeyDown(new KeyEventArgs(k));
         }
 

@@ -53,6 +53,20 @@ namespace Tests
         }
 
         /// <summary>
+        /// Types keys into box as a user would: each goes through KeyPress and lands unless refused there.
+        /// </summary>
+        public static string Type(TextBox box, string keys)
+        {
+            foreach (char ch in keys)
+            {
+                var e = new KeyPressEventArgs(ch);
+                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(box, new object[] { e });
+                if (!e.Handled) box.SelectedText = ch.ToString();
+            }
+            return box.Text;
+        }
+
+        /// <summary>
         /// Presses OK on a message box (its first button) or the dialog's AcceptButton, else closes it.
         /// </summary>
         public static void Ok(Form form)

@@ -84,7 +84,7 @@ namespace WorkForms
         public DataTable Get收支()
         {
             string period = cb_类型.SelectedIndex == 1 ? "substr(日期, 1, 4)" : "substr(日期, 1, 7)";
-            DataSet ds = base_db.dbFunction.GetDataSet("SELECT " + period + " AS 期间, SUM(收入) AS 收入, SUM(支出) AS 支出 FROM t_Piao_In WHERE 日期 >= @p0 AND 日期 < @p1 GROUP BY 期间 ORDER BY 期间",
+            DataSet ds = base_db.dbFunction.GetDataSet("SELECT " + period + " AS 期间, TOTAL(收入) AS 收入, TOTAL(支出) AS 支出 FROM t_Piao_In WHERE 日期 >= @p0 AND 日期 < @p1 GROUP BY 期间 ORDER BY 期间",
                 dateInterval1._BeginDate.Date, dateInterval1._EndDate.Date.AddDays(1));
             return ds == null ? new DataTable() : ds.Tables[0];
         }

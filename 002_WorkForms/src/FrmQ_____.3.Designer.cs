@@ -53,7 +53,7 @@ namespace WorkForms
                 return goods.DefaultView.ToTable(false, "商品", new[] { "入库数量", "出库数量", "库存" }[cb_统计类型.SelectedIndex - 2]);
             }
             string col = cb_统计类型.SelectedIndex == 0 ? "收入" : "支出";
-            DataSet ds = base_db.dbFunction.GetDataSet("SELECT 分类, SUM(" + col + ") AS " + col + " FROM t_Piao_In WHERE 日期 >= @p0 AND 日期 < @p1 GROUP BY 分类 HAVING SUM("
+            DataSet ds = base_db.dbFunction.GetDataSet("SELECT 分类, TOTAL(" + col + ") AS " + col + " FROM t_Piao_In WHERE 日期 >= @p0 AND 日期 < @p1 GROUP BY 分类 HAVING TOTAL("
                 + col + ") <> 0 ORDER BY 分类", from, to);
             return ds == null ? new DataTable() : ds.Tables[0];
         }

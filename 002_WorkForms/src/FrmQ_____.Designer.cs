@@ -29,8 +29,8 @@ namespace WorkForms
         public void Refresh_dgv()
         {
             string col = 欠款列(_str_我还or还我);
-            DataSet ds = base_db.dbFunction.GetDataSet("SELECT 往来, SUM(CASE WHEN " + col + " > 0 THEN " + col + " ELSE 0 END) AS 欠款, -SUM(CASE WHEN "
-                + col + " < 0 THEN " + col + " ELSE 0 END) AS 已还, SUM(" + col + ") AS 余欠 FROM t_Piao_In WHERE " + col
+            DataSet ds = base_db.dbFunction.GetDataSet("SELECT 往来, TOTAL(CASE WHEN " + col + " > 0 THEN " + col + " ELSE 0 END) AS 欠款, -TOTAL(CASE WHEN "
+                + col + " < 0 THEN " + col + " ELSE 0 END) AS 已还, TOTAL(" + col + ") AS 余欠 FROM t_Piao_In WHERE " + col
                 + " <> 0 AND (@p0 = '' OR 往来 = @p0) GROUP BY 往来 ORDER BY 往来", _str_往来);
             dgv_Main.DataSource = ds == null ? null : ds.Tables[0];
         }

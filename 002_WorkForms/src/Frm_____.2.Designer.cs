@@ -27,6 +27,7 @@ namespace WorkForms
                 frm.FormBorderStyle = FormBorderStyle.None;
                 frm.Dock = DockStyle.Left;
                 frm.Width = 390;
+                frm.Controls.Find("panel_Close", true)[0].Visible = false; // the screen's own 关闭 closes both
                 frm.dgv_Main.CellDoubleClick += (s, e) => 付款(frm);
                 panel_Main.Controls.Add(frm);
                 frm.Show();
