@@ -23,9 +23,14 @@ namespace Tests
             Assert.True(Db.ExecuteSQL("create table t_X (a text)", ref n));
             Assert.True(Db.RunSql("insert into t_X values ('x')", true, false, ref n));
             Db.Commit();
-            Assert.True(Db.ExecuteSQL("insert into t_X values (@p0)", ref n, "y"));
-            Assert.Equal(2, Db.GetDataSet("select * from t_X where a <> @p0", "z").Tables[0].Rows.Count);
-            Assert.Equal(before + 4, CommFun.SqlExecuteCount);
+            var sql = new SqlBuilder { FromPart = "t_X" };
+            sql.AddField("a", "y");
+            Assert.True(Db.ExecuteSQL(sql.GetInsertSql(), ref n, sql.Values()));
+            sql.ClearAllFields();
+            sql.AddField("a", "w");
+            Assert.True(Db.ExecuteSQL(sql.GetUpdateSql("a = 'x'"), ref n, sql.Values()));
+            Assert.Equal(2, Db.GetDataSet("select * from t_X where a <> @p0", "x").Tables[0].Rows.Count);
+            Assert.Equal(before + 5, CommFun.SqlExecuteCount);
             var f = new Frm_调试信息("调试信息");
             f.Show();
             var g = Find<DataGridView>(f, "dgv_Sql");

@@ -27,7 +27,7 @@ namespace Parameters {
         public DataSet Select库存(DateTime from, DateTime to) {
             const string 日期 = " AND p.日期>=@p0 AND p.日期<@p1 THEN z.数量 ELSE 0 END)";
             const string 入 = "TOTAL(CASE WHEN f.商品增减 LIKE '增%'" + 日期, 出 = "TOTAL(CASE WHEN f.商品增减 LIKE '减%'" + 日期;
-            return dbFunction.GetDataSet("SELECT g.品名 AS 商品, IFNULL(" + 入 + ",0) AS 入库数量, IFNULL(" + 出 + ",0) AS 出库数量, IFNULL(" + 入 + "-" + 出 + ",0) AS 库存"
+            return dbFunction.GetDataSet("SELECT g.品名 AS 商品, " + 入 + " AS 入库数量, " + 出 + " AS 出库数量, " + 入 + "-" + 出 + " AS 库存"
                 + " FROM t_Goods g LEFT JOIN t_Zhang_In z ON z.商品=g.品名 LEFT JOIN t_Piao_In p ON p.记录票ID=z.记录票ID"
                 + " LEFT JOIN t_FenLei f ON f.分类名称=p.分类 GROUP BY g.商品ID, g.品名 ORDER BY g.品名", from, to);
         }

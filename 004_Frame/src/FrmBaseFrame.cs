@@ -29,10 +29,6 @@ namespace Frame
             this.InitializeComponent();
         }
 
-        /// <summary>
-        /// Close goes through the normal closing path, so FormClosing handlers in derived forms
-        /// still run.
-        /// </summary>
         protected void SetAll_双缓存()
         {
             this.SetDoubleBuffered(this);
@@ -47,6 +43,10 @@ namespace Frame
             }
         }
 
+        /// <summary>
+        /// Close goes through the normal closing path, so FormClosing handlers in derived forms
+        /// still run.
+        /// </summary>
         private void btn_Close_Click(object sender, EventArgs e)
         {
             base.Close();

@@ -20,10 +20,6 @@ namespace DevComponents.DotNetBar
 
     public class BalloonTip : ToolTip
     {
-        public BalloonTip()
-        {
-        }
-
         public BalloonTip(IContainer container) : base(container)
         {
         }
