@@ -24,12 +24,12 @@ namespace WorkForms
         }
 
         /// <summary>
-        /// The chart is redrawn before the grid data is refreshed.
+        /// The grid data is refreshed before the chart is redrawn.
         /// </summary>
         private void btn_查询_Click(object sender, EventArgs e)
         {   
-            ShowReport();
             Refresh_Dgv();
+            ShowReport();
         }
 
         private void ShowReport()

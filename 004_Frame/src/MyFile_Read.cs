@@ -19,6 +19,7 @@ namespace Frame
                 this.linesCount++;
             }
             // The file is reopened so later reads start again from the first line.
+            this.reader.Close();
             this.reader = new StreamReader(fileName, Encoding.Default);
             this.sFileName = fileName;
         }

@@ -187,9 +187,8 @@ namespace RightManage
 
         private void btnInput_Click(object sender, System.EventArgs e)
         {
-            mthInput();
-            // Set only after mthInput has run, so the flag is raised once input handling is done.
             m_NewAtx = true;
+            mthInput();
         }
 
         private void btnEdit_Click(object sender, System.EventArgs e)
