@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Frame;
-using MainExe.bin.Debug.Documents;
+using MainExe.Documents;
 using MainSpace;
 using Parameters;
 using Xunit;

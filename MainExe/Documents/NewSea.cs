@@ -11,7 +11,7 @@ using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
 
-namespace MainExe.bin.Debug.Documents
+namespace MainExe.Documents
 {
 	[Serializable]
 	[ToolboxItem(true), DesignerCategory("code"), HelpKeyword("vs.data.DataSet"), GeneratedCode("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
