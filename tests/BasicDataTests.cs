@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The basic-data screens (J7-J11) as the menu opens them, their add dialogs and the name rules.
+    /// The basic-data screens as the menu opens them, their add dialogs and the name rules.
     /// </summary>
     public class BasicDataTests
     {
