@@ -33,7 +33,7 @@ namespace WorkForms
             ClientSize = new Size(800, 560);
             Name = "FrmQ_收支统计";
             Text = "收支统计";
-            Load += FrmQ_费用曲线图_Load;
+            Load += FrmQ_收支统计_Load;
             btn_查询.Click += btn_查询_Click;
             chk_支出.CheckedChanged += chk_支出_CheckedChanged;
             cb_图形状.SelectedValueChanged += cb_图形状_SelectedValueChanged;

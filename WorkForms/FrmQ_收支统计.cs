@@ -18,7 +18,7 @@ namespace WorkForms
             InitializeComponent();
         }
 
-        private void FrmQ_费用曲线图_Load(object sender, EventArgs e)
+        private void FrmQ_收支统计_Load(object sender, EventArgs e)
         {
             InitWindowShow();
         }

@@ -32,7 +32,7 @@ namespace WorkForms
             this.ClientSize = new Size(800, 560);
             this.Name = "Frm_LoadExcel_流水账";
             this.Text = "导入流水账";
-            this.Load += this.Frm_LoadExcel_商品资料_Load;
+            this.Load += this.Frm_LoadExcel_流水账_Load;
         }
     }
 }

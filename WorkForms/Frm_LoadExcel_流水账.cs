@@ -33,7 +33,7 @@ namespace WorkForms
         /// Columns are set up in the designer; turning off auto-generation keeps bound data from
         /// adding extra columns.
         /// </summary>
-        private void Frm_LoadExcel_商品资料_Load(object sender, EventArgs e)
+        private void Frm_LoadExcel_流水账_Load(object sender, EventArgs e)
         {
             dgv_Main.AutoGenerateColumns = false;
         }
