@@ -13,7 +13,7 @@ namespace WorkForms
         private void InitializeComponent()
         {
             Panel panel_工具 = new Panel { Dock = DockStyle.Top, Height = 70 };
-            Panel tabControlPanel2 = new Panel { Dock = DockStyle.Fill, Name = "tabControlPanel2" };
+            Panel panel_表格 = new Panel { Dock = DockStyle.Fill, Name = "panel_表格" };
             this.txt_文件名 = CommonX.Add(panel_工具, new TextBox(), "txt_文件名", "", 12, 10, 420, 22);
             CommonX.Add(panel_工具, new Button(), "btn_选择文件", "选择文件...", 440, 8, 90, 26).Click += this.btn_选择文件_Click;
             CommonX.Add(panel_工具, new Button(), "btn_读取", "读取", 536, 8, 70, 26).Click += this.btn_读取_Click;
@@ -25,9 +25,9 @@ namespace WorkForms
                 this.dgv_Main.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = c, HeaderText = c, Name = "col_" + c, Width = 72 });
             }
             this.dgv_Main.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "错误", HeaderText = "错误", Name = "col_错误", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill, MinimumWidth = 150 });
-            tabControlPanel2.Controls.Add(this.dgv_Main);
-            tabControlPanel2.Click += this.tabControlPanel2_Click;
-            this.panel_Main.Controls.Add(tabControlPanel2);
+            panel_表格.Controls.Add(this.dgv_Main);
+            panel_表格.Click += this.panel_表格_Click;
+            this.panel_Main.Controls.Add(panel_表格);
             this.panel_Main.Controls.Add(panel_工具);
             this.ClientSize = new Size(800, 560);
             this.Name = "Frm_LoadExcel_流水账";

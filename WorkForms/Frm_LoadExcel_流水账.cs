@@ -38,7 +38,7 @@ namespace WorkForms
             dgv_Main.AutoGenerateColumns = false;
         }
 
-        private void tabControlPanel2_Click(object sender, EventArgs e)
+        private void panel_表格_Click(object sender, EventArgs e)
         {
 
         }
