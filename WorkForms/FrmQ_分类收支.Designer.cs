@@ -15,7 +15,7 @@ namespace WorkForms
         private ComboBox cb_统计类型;
         private ComboBox cb_图形状;
         private Button btn_查询;
-        private Panel grid_view;
+        private Panel panel_图表;
         private DataGridView dgv_Main;
 
         private void InitializeComponent()
@@ -24,11 +24,11 @@ namespace WorkForms
             cb_统计类型 = new ComboBox { Name = "cb_统计类型" };
             cb_图形状 = new ComboBox { Name = "cb_图形状" };
             btn_查询 = new Button();
-            grid_view = new Panel();
+            panel_图表 = new Panel();
             dgv_Main = new DataGridView();
             cb_统计类型.Items.AddRange(new object[] { "分类收入", "分类支出", "商品进货", "商品出货", "商品库存" });
             cb_图形状.Items.AddRange(new object[] { "柱形图", "折线图" });
-            FrmQ_收支统计.LayoutReport(panel_Main, dateInterval1, new Control[] { cb_统计类型, cb_图形状, btn_查询 }, grid_view, dgv_Main);
+            FrmQ_收支统计.LayoutReport(panel_Main, dateInterval1, new Control[] { cb_统计类型, cb_图形状, btn_查询 }, panel_图表, dgv_Main);
             cb_统计类型.SelectedIndex = cb_图形状.SelectedIndex = 0;
             ClientSize = new Size(800, 560);
             Name = "FrmQ_分类收支";
@@ -36,7 +36,7 @@ namespace WorkForms
             btn_查询.Click += btn_查询_Click;
             cb_统计类型.SelectedIndexChanged += cb_统计类型_SelectedIndexChanged;
             cb_图形状.SelectedValueChanged += cb_图形状_SelectedValueChanged;
-            grid_view.Paint += grid_view_Paint;
+            panel_图表.Paint += panel_图表_Paint;
             _IsInitOk = true;
         }
 
@@ -63,10 +63,10 @@ namespace WorkForms
             dgv_Main.DataSource = Get统计();
         }
 
-        private void grid_view_Paint(object sender, PaintEventArgs e)
+        private void panel_图表_Paint(object sender, PaintEventArgs e)
         {
             DataTable dt = Get统计();
-            FrmQ_收支统计.DrawChart(e.Graphics, grid_view.ClientRectangle, dt, new[] { dt.Columns[1].ColumnName }, cb_图形状.SelectedIndex == 1, 1);
+            FrmQ_收支统计.DrawChart(e.Graphics, panel_图表.ClientRectangle, dt, new[] { dt.Columns[1].ColumnName }, cb_图形状.SelectedIndex == 1, 1);
         }
     }
 }

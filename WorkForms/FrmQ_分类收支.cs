@@ -22,7 +22,7 @@ namespace WorkForms
         
         private void ShowReport()
         {
-            grid_view.Refresh();  
+            panel_图表.Refresh();  
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace WorkForms
         private ComboBox cb_单位;
         private CheckBox chk_支出;
         private Button btn_查询;
-        private Panel grid_view;
+        private Panel panel_图表;
         private DataGridView dgv_Main;
 
         private void InitializeComponent()
@@ -27,9 +27,9 @@ namespace WorkForms
             cb_单位 = new ComboBox { Name = "cb_单位" };
             chk_支出 = new CheckBox { Name = "chk_支出", Text = "支出", Checked = true };
             btn_查询 = new Button();
-            grid_view = new Panel();
+            panel_图表 = new Panel();
             dgv_Main = new DataGridView();
-            LayoutReport(panel_Main, dateInterval1, new Control[] { cb_图形状, cb_类型, cb_单位, chk_支出, btn_查询 }, grid_view, dgv_Main);
+            LayoutReport(panel_Main, dateInterval1, new Control[] { cb_图形状, cb_类型, cb_单位, chk_支出, btn_查询 }, panel_图表, dgv_Main);
             ClientSize = new Size(800, 560);
             Name = "FrmQ_收支统计";
             Text = "收支统计";
@@ -39,11 +39,11 @@ namespace WorkForms
             cb_图形状.SelectedValueChanged += cb_图形状_SelectedValueChanged;
             cb_类型.SelectedValueChanged += cb_类型_SelectedValueChanged;
             cb_单位.SelectedValueChanged += cb_单位_SelectedValueChanged;
-            grid_view.Paint += grid_view_Paint;
+            panel_图表.Paint += panel_图表_Paint;
         }
 
-        /// <summary>The statistics screens' layout: the range and a row of choices over the chart grid_view and the grid.</summary>
-        public static void LayoutReport(Control panel_Main, DateInterval dateInterval1, Control[] row, Panel grid_view, DataGridView dgv_Main)
+        /// <summary>The statistics screens' layout: the range and a row of choices over the chart panel_图表 and the grid.</summary>
+        public static void LayoutReport(Control panel_Main, DateInterval dateInterval1, Control[] row, Panel panel_图表, DataGridView dgv_Main)
         {
             Panel panel_条件 = new Panel { Dock = DockStyle.Top, Height = 64 };
             dateInterval1.Location = new Point(4, 4);
@@ -60,15 +60,15 @@ namespace WorkForms
             }
             row[row.Length - 1].Name = "btn_查询";
             row[row.Length - 1].Text = "查询";
-            grid_view.Dock = DockStyle.Fill;
-            grid_view.Name = "grid_view";
-            grid_view.BackColor = Color.White;
+            panel_图表.Dock = DockStyle.Fill;
+            panel_图表.Name = "panel_图表";
+            panel_图表.BackColor = Color.White;
             dgv_Main.Dock = DockStyle.Bottom;
             dgv_Main.Height = 160;
             dgv_Main.Name = "dgv_Main";
             dgv_Main.ReadOnly = true;
             dgv_Main.AllowUserToAddRows = false;
-            panel_Main.Controls.AddRange(new Control[] { grid_view, dgv_Main, panel_条件 });
+            panel_Main.Controls.AddRange(new Control[] { panel_图表, dgv_Main, panel_条件 });
         }
 
         private void InitWindowShow()
@@ -94,11 +94,11 @@ namespace WorkForms
             dgv_Main.DataSource = Get收支();
         }
 
-        private void grid_view_Paint(object sender, PaintEventArgs e)
+        private void panel_图表_Paint(object sender, PaintEventArgs e)
         {
             if (_IsInitOk)
             {
-                DrawChart(e.Graphics, grid_view.ClientRectangle, Get收支(), chk_支出.Checked ? new[] { "收入", "支出" } : new[] { "收入" },
+                DrawChart(e.Graphics, panel_图表.ClientRectangle, Get收支(), chk_支出.Checked ? new[] { "收入", "支出" } : new[] { "收入" },
                     cb_图形状.SelectedIndex == 1, new decimal[] { 1, 100, 1000, 10000 }[cb_单位.SelectedIndex]);
             }
         }

@@ -34,7 +34,7 @@ namespace WorkForms
 
         private void ShowReport()
         {
-            grid_view.Refresh(); 
+            panel_图表.Refresh(); 
         }
 
         /// <summary>
