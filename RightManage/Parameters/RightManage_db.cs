@@ -207,7 +207,7 @@ namespace RightManage
         /// </summary>
         private void xpEx_ItemDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
-            ((DevComponents.DotNetBar.PopupItemControl)btnEdit).PerformClick();
+            btnEdit.PerformClick();
         }
     }
 }
