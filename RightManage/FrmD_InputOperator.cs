@@ -14,7 +14,7 @@ namespace RightManage
         public int _intOperatorID;
         private string m_strChName;
         /// <summary>Row of the operator's role in m_dtRole and cb_Role, -1 for none.</summary>
-        private int int_存在本机使用数组下标;
+        private int int_角色下标;
         private DataTable m_dtRole;
      
         public FrmD_InputOperator()
@@ -23,7 +23,7 @@ namespace RightManage
             _strOperatorType = "";
             m_strChName = "操作员";
             // -1 means no array index has been chosen yet; any real index is 0 or more.
-            int_存在本机使用数组下标 = -1;
+            int_角色下标 = -1;
             //
             // Required for Windows Form Designer support
             //
@@ -47,11 +47,11 @@ namespace RightManage
             {
                 if (r["角色ID"] + "" == role)
                 {
-                    int_存在本机使用数组下标 = cb_Role.Items.Count;
+                    int_角色下标 = cb_Role.Items.Count;
                 }
                 cb_Role.Items.Add(r["角色名称"] + "");
             }
-            cb_Role.SelectedIndex = int_存在本机使用数组下标;
+            cb_Role.SelectedIndex = int_角色下标;
         }
 
         /// <summary>Refuses a name another operator holds; else writes t_Operator and the operator's t_OperatorRole row.</summary>
@@ -74,11 +74,11 @@ namespace RightManage
             {
                 new db_Operator().Update(op);
             }
-            int_存在本机使用数组下标 = cb_Role.SelectedIndex;
+            int_角色下标 = cb_Role.SelectedIndex;
             new db_OperatorRole().DeleteByCond("操作员ID = " + _intOperatorID);
-            if (int_存在本机使用数组下标 >= 0)
+            if (int_角色下标 >= 0)
             {
-                new db_OperatorRole().Insert(new { 操作员ID = _intOperatorID, 角色ID = Convert.ToInt32(m_dtRole.Rows[int_存在本机使用数组下标]["角色ID"]) });
+                new db_OperatorRole().Insert(new { 操作员ID = _intOperatorID, 角色ID = Convert.ToInt32(m_dtRole.Rows[int_角色下标]["角色ID"]) });
             }
         }
     }
