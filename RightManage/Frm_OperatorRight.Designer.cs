@@ -21,8 +21,8 @@ namespace RightManage
             top.Items.AddRange(new ToolStripItem[] { new ToolStripLabel("操作员"), tcb_Operator,
                 this.btn_Add = new ToolStripButton("添加权限", null, this.btn_Add_Click),
                 this.btn_Remove = new ToolStripButton("删除权限", null, this.btn_Remove_Click),
-                this.btn_RightReturn = new ToolStripButton("返回", null, this.mtbrRightAction_ReturnClick) });
-            bottom.Items.Add(this.btn_AgencyReturn = new ToolStripButton("返回", null, this.mtbrAgency_ReturnClick));
+                this.btn_RightReturn = new ToolStripButton("返回", null, this.btn_RightReturn_Click) });
+            bottom.Items.Add(this.btn_AgencyReturn = new ToolStripButton("返回", null, this.btn_AgencyReturn_Click));
             this.panel_Main.Controls.AddRange(new Control[] { this.lv_Right = new ListView { Dock = DockStyle.Fill, View = View.List }, top, bottom });
             this.Load += this.Frm_OperatorRight_Load;
         }

@@ -26,12 +26,12 @@ namespace RightManage
         /// The return buttons on both toolbars share mthReturn, so returning behaves the same from
         /// either, and one change affects both.
         /// </summary>
-        private void mtbrRightAction_ReturnClick(object sender, System.EventArgs e)
+        private void btn_RightReturn_Click(object sender, System.EventArgs e)
         {
             mthReturn();
         }
 
-        private void mtbrAgency_ReturnClick(object sender, System.EventArgs e)
+        private void btn_AgencyReturn_Click(object sender, System.EventArgs e)
         {
             mthReturn();
         }
