@@ -187,7 +187,7 @@ namespace RightManage
 
         private void btnInput_Click(object sender, System.EventArgs e)
         {
-            m_NewAtx = true;
+            m_IsNew = true;
             mthInput();
         }
 
@@ -205,7 +205,7 @@ namespace RightManage
         /// Double-clicking a row triggers the Edit button, so it follows the same path as
         /// btnEdit_Click.
         /// </summary>
-        private void xpEx_ItemDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
+        private void dgvOperator_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             btnEdit.PerformClick();
         }
