@@ -16,26 +16,26 @@ namespace MainExe
 		[STAThread]
 		private static void Main(string[] args)
 		{
-			bool flag = false;
+			bool isLog = false;
 			// Only the first argument is checked, case-insensitively; "/log" shows numbered debug
 			// message boxes.
 			if (args.Length > 0 && args[0].ToLower() == "/log")
 			{
-				flag = true;
+				isLog = true;
 			}
-			if (flag)
+			if (isLog)
 			{
 				MessageBox.Show("1 start...");
 			}
 			Program.Face_WriteInfo("1/6 正在初始化主界面,请稍侯...");
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			if (flag)
+			if (isLog)
 			{
 				MessageBox.Show("2 before new form");
 			}
-			MainForm mainForm = new MainForm(flag, "1.02");
-			if (flag)
+			MainForm mainForm = new MainForm(isLog, "1.02");
+			if (isLog)
 			{
 				MessageBox.Show("3 after new form");
 			}
@@ -50,7 +50,7 @@ namespace MainExe
 			{
 				mainForm.isDebug = false;
 				mainForm.FirstRun_欢迎界面();
-				if (flag)
+				if (isLog)
 				{
 					MessageBox.Show("4 before login");
 				}
