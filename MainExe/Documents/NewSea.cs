@@ -672,9 +672,9 @@ namespace MainExe.Documents
 		{
 			this.BeginInit();
 			this.InitClass();
-			CollectionChangeEventHandler value = new CollectionChangeEventHandler(this.SchemaChanged);
-			base.Tables.CollectionChanged += value;
-			base.Relations.CollectionChanged += value;
+			CollectionChangeEventHandler schemaChangedHandler = new CollectionChangeEventHandler(this.SchemaChanged);
+			base.Tables.CollectionChanged += schemaChangedHandler;
+			base.Relations.CollectionChanged += schemaChangedHandler;
 			this.EndInit();
 		}
 
@@ -684,17 +684,17 @@ namespace MainExe.Documents
 			if (base.IsBinarySerialized(info, context))
 			{
 				this.InitVars(false);
-				CollectionChangeEventHandler value = new CollectionChangeEventHandler(this.SchemaChanged);
-				this.Tables.CollectionChanged += value;
-				this.Relations.CollectionChanged += value;
+				CollectionChangeEventHandler schemaChangedHandler = new CollectionChangeEventHandler(this.SchemaChanged);
+				this.Tables.CollectionChanged += schemaChangedHandler;
+				this.Relations.CollectionChanged += schemaChangedHandler;
 			}
 			else
 			{
-				string @string = (string)info.GetValue("XmlSchema", typeof(string));
+				string strSchema = (string)info.GetValue("XmlSchema", typeof(string));
 				if (base.DetermineSchemaSerializationMode(info, context) == SchemaSerializationMode.IncludeSchema)
 				{
 					DataSet dataSet = new DataSet();
-					dataSet.ReadXmlSchema(new XmlTextReader(new StringReader(@string)));
+					dataSet.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
 					if (dataSet.Tables["Right"] != null)
 					{
 						base.Tables.Add(new NewSea.RightDataTable(dataSet.Tables["Right"]));
@@ -710,12 +710,12 @@ namespace MainExe.Documents
 				}
 				else
 				{
-					this.ReadXmlSchema(new XmlTextReader(new StringReader(@string)));
+					this.ReadXmlSchema(new XmlTextReader(new StringReader(strSchema)));
 				}
 				this.GetSerializationData(info, context);
-				CollectionChangeEventHandler value = new CollectionChangeEventHandler(this.SchemaChanged);
-				base.Tables.CollectionChanged += value;
-				this.Relations.CollectionChanged += value;
+				CollectionChangeEventHandler schemaChangedHandler = new CollectionChangeEventHandler(this.SchemaChanged);
+				base.Tables.CollectionChanged += schemaChangedHandler;
+				this.Relations.CollectionChanged += schemaChangedHandler;
 			}
 		}
 
