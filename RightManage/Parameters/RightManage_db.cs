@@ -26,13 +26,13 @@ namespace Parameters
  
                 
         /// <summary>
-        /// Deletes the grants (t_OperatorRight, t_RoleRight) strRight names; true when one was.
+        /// Deletes the grants (t_OperatorRight, t_RoleRight) strCondition names; true when one was.
         /// </summary>
-        public bool DeleteByCond(string strRight) 
+        public bool DeleteByCond(string strCondition) 
         {
             int n1 = 0, n2 = 0;
-            dbFunction.ExecuteSQL("DELETE FROM t_OperatorRight WHERE " + strRight, ref n1);
-            dbFunction.ExecuteSQL("DELETE FROM t_RoleRight WHERE " + strRight, ref n2);
+            dbFunction.ExecuteSQL("DELETE FROM t_OperatorRight WHERE " + strCondition, ref n1);
+            dbFunction.ExecuteSQL("DELETE FROM t_RoleRight WHERE " + strCondition, ref n2);
             return n1 + n2 > 0;
         }		
 
@@ -103,15 +103,15 @@ namespace Parameters
         /// <summary>
         /// 返回特定角色的权限
         /// </summary>
-        /// <param name="strCond">查询条件</param>
+        /// <param name="strOperatorID">操作员ID</param>
         /// <param name="strFilter">过滤条件</param>
         /// <returns>数据集</returns>
-        public DataSet SelectOperatorRightByCond( string strCond, string strFilter)
+        public DataSet SelectOperatorRightByCond( string strOperatorID, string strFilter)
         {
    
             // Defaults the third argument to false; SelectAllByOperator_强制读取 is the path that
             // passes true.
-            return this.SelectOperatorRightByCond(strCond, strFilter, false);
+            return this.SelectOperatorRightByCond(strOperatorID, strFilter, false);
         }
         #endregion
 
