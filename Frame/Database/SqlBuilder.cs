@@ -19,8 +19,8 @@ namespace Frame.Database
             this.errorMsg = "";
             this.fromPart = "";
             this.iFieldCount = 0;
-            this.sFieldNameArray = new string[100];
-            this.sFieldValueArray = new string[100];
+            this.sFieldNameArray = new string[MaxField];
+            this.sFieldValueArray = new string[MaxField];
         }
 
         public string FromPart
