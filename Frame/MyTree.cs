@@ -43,25 +43,25 @@ namespace Frame
             foreach (DataRow row in table.Rows)
             {
                 NodeRelation r;
-                r.Chilid = System.Convert.ToInt32(row[idField]);
-                r.Parant = row[parentField] == System.DBNull.Value ? 0 : System.Convert.ToInt32(row[parentField]);
-                this.nodeTable[r.Chilid] = new TreeNode(row[textField].ToString()) { Tag = row };
+                r.Child = System.Convert.ToInt32(row[idField]);
+                r.Parent = row[parentField] == System.DBNull.Value ? 0 : System.Convert.ToInt32(row[parentField]);
+                this.nodeTable[r.Child] = new TreeNode(row[textField].ToString()) { Tag = row };
                 relations.Add(r);
             }
             foreach (NodeRelation r in relations)
             {
-                TreeNode parent = this.nodeTable[r.Parant] as TreeNode;
-                (parent == null || r.Parant == r.Chilid ? this.Nodes : parent.Nodes).Add((TreeNode)this.nodeTable[r.Chilid]);
+                TreeNode parent = this.nodeTable[r.Parent] as TreeNode;
+                (parent == null || r.Parent == r.Child ? this.Nodes : parent.Nodes).Add((TreeNode)this.nodeTable[r.Child]);
             }
         }
 
         /// <summary>
-        /// Pairs a Parant key with a Chilid key.
+        /// Pairs a Parent key with a Child key.
         /// </summary>
         private struct NodeRelation
         {
-            public int Parant;
-            public int Chilid;
+            public int Parent;
+            public int Child;
         }
     }
 }
