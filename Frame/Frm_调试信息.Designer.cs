@@ -16,10 +16,10 @@ namespace Frame
                 cols[i].HeaderText = cols[i].Name = names[i];
             }
             this.dgv_Sql.Columns.AddRange(cols);
-            this.txt_1 = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both };
-            this.dgv_Sql.SelectionChanged += (s, e) => this.txt_1.Text = this.dgv_Sql.CurrentRow == null ? "" : (string)this.dgv_Sql.CurrentRow.Tag;
+            this.txt_调用位置 = new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both };
+            this.dgv_Sql.SelectionChanged += (s, e) => this.txt_调用位置.Text = this.dgv_Sql.CurrentRow == null ? "" : (string)this.dgv_Sql.CurrentRow.Tag;
             this.tabPage1 = new TabPage("SQL") { Controls = { this.dgv_Sql } };
-            this.tabPage2 = new TabPage("调用位置") { Controls = { this.txt_1 } };
+            this.tabPage2 = new TabPage("调用位置") { Controls = { this.txt_调用位置 } };
             this.tabPage2.Click += new EventHandler(this.tabPage2_Click);
             this.tabControl1 = new TabControl { Dock = DockStyle.Fill, Controls = { this.tabPage1, this.tabPage2 } };
             this.panel1 = new Panel { Dock = DockStyle.Bottom, Height = 36 };

@@ -27,7 +27,7 @@ namespace Frame
         private TabControl tabControl1;
         private TabPage tabPage1;
         private TabPage tabPage2;
-        private TextBox txt_1;
+        private TextBox txt_调用位置;
         private TextBox txt_2;
 
         /// <summary>
