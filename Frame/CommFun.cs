@@ -13,9 +13,9 @@ namespace Frame
         }
 
         /// <summary>
-        /// The amount in capital money words (壹佰零伍元叁角整); b leaves off the closing 整.
+        /// The amount in capital money words (壹佰零伍元叁角整); noZheng leaves off the closing 整.
         /// </summary>
-        public static string ToChineseMoney(decimal money, bool b)
+        public static string ToChineseMoney(decimal money, bool noZheng)
         {
             const string digits = "零壹贰叁肆伍陆柒捌玖";
             string[] units = { "", "拾", "佰", "仟" };
@@ -59,7 +59,7 @@ namespace Frame
             {
                 s += "零";
             }
-            s += fen > 0 ? digits[fen] + "分" : (b ? "" : "整");
+            s += fen > 0 ? digits[fen] + "分" : (noZheng ? "" : "整");
             return (money < 0 && cents > 0 ? "负" : "") + s;
         }
     }
