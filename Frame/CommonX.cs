@@ -83,7 +83,7 @@ namespace Frame
             public ushort wHour;
             public ushort wMinute;
             public ushort wSecond;
-            public ushort wMiliseconds;
+            public ushort wMilliseconds;
         }
     }
 }
