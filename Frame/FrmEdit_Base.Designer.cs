@@ -21,7 +21,7 @@ namespace Frame
             }
         }
 
-        private ButtonX btn_NewOne;
+        private ButtonX btn_Next;
         private ButtonX btn_Exit;
 
         private void InitializeComponent()
@@ -32,10 +32,10 @@ namespace Frame
             this.panel_Button = new Panel { Dock = DockStyle.Bottom, Name = "panel_Button", Height = 36 };
             this.panel_搜索 = new Panel { Dock = DockStyle.Top, Name = "panel_搜索", Height = 34 };
             this.panel_cb = new Panel { Dock = DockStyle.Left, Name = "panel_cb", Width = 150, Visible = false };
-            ButtonX[] buttons = { this.btn_AddNew = new ButtonX(), this.btn_Edit = new ButtonX(), this.btn_Save = new ButtonX(), this.btn_Delete = new ButtonX(), this.btn_Cancel = new ButtonX(), this.btn_NewOne = new ButtonX(), this.btn_Exit = new ButtonX() };
-            string[] names = { "AddNew", "Edit", "Save", "Delete", "Cancel", "NewOne", "Exit" };
+            ButtonX[] buttons = { this.btn_AddNew = new ButtonX(), this.btn_Edit = new ButtonX(), this.btn_Save = new ButtonX(), this.btn_Delete = new ButtonX(), this.btn_Cancel = new ButtonX(), this.btn_Next = new ButtonX(), this.btn_Exit = new ButtonX() };
+            string[] names = { "AddNew", "Edit", "Save", "Delete", "Cancel", "Next", "Exit" };
             string[] texts = { "新增", "修改", "保存", "删除", "取消", "下一条", "退出" };
-            EventHandler[] handlers = { this.btn_AddNew_Click, this.btn_Edit_Click, this.btn_Save_Click, this.btn_Delete_Click, this.btn_Cancel_Click, this.btn_NewOne_Click, this.btn_Exit_Click };
+            EventHandler[] handlers = { this.btn_AddNew_Click, this.btn_Edit_Click, this.btn_Save_Click, this.btn_Delete_Click, this.btn_Cancel_Click, this.btn_Next_Click, this.btn_Exit_Click };
             for (int i = 0; i < buttons.Length; i++)
             {
                 CommonX.Add(this.panel_Button, buttons[i], "btn_" + names[i], texts[i], 8 + i * 80, 6, 75, 24).Click += handlers[i];

@@ -70,7 +70,7 @@ namespace Frame
         /// Passes the next index even when the current record is the last, so MoveTo must handle an
         /// index one past the end.
         /// </summary>
-        private void btn_NewOne_Click(object sender, EventArgs e)
+        private void btn_Next_Click(object sender, EventArgs e)
         {
             this.MoveTo(this.iNowPoint_base + 1);
         }
@@ -163,7 +163,7 @@ namespace Frame
         {
             this.lb_State.Text = state;
             bool browsing = state == "浏览";
-            this.btn_AddNew.Enabled = this.btn_Edit.Enabled = this.btn_Delete.Enabled = this.btn_NewOne.Enabled = browsing;
+            this.btn_AddNew.Enabled = this.btn_Edit.Enabled = this.btn_Delete.Enabled = this.btn_Next.Enabled = browsing;
             this.btn_Save.Enabled = this.btn_Cancel.Enabled = !browsing;
         }
 

@@ -171,7 +171,7 @@ namespace Tests
             Assert.Equal(1, f.Count);
             Press(f, "btn_Cancel");
             Assert.Equal("", f.Add("B", "x", "2"));
-            Press(f, "btn_NewOne");
+            Press(f, "btn_Next");
             Assert.Equal("B2", f.Boxes[0].Text + f.Count);
             Assert.Equal("", f.Add("B", "x", "3", "btn_Edit"));
             Assert.Equal("3", f.Boxes[2].Text);
