@@ -25,7 +25,7 @@ namespace MainSpace
 			{
 				this.ReadSettings();
 				program.Startup();
-				this.isIniOk = base_db.dbFunction.DbConnect1 != null;
+				this.isIniOk = base_db.dbFunction.Connection != null;
 				if (this.isIniOk && program.isNewDatabase)
 				{
 					this.FirstRun_建立管理员();

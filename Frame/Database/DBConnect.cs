@@ -9,7 +9,7 @@ namespace Frame.Database
 
     public partial class DBConnect
     {
-        public IDbConnection DbConnect1;
+        public IDbConnection Connection;
         public ConnectMsg conMsg;
         private IDbConnection connection;
         private IDbCommand command;
@@ -19,7 +19,7 @@ namespace Frame.Database
 
         public DBConnect()
         {
-            this.DbConnect1 = null;
+            this.Connection = null;
             this.conMsg = null;
             this.command = null;
             this.transaction = null;
@@ -63,7 +63,7 @@ namespace Frame.Database
             {
                 this.connection = new SqliteConnection(global_Set.ConnectString);
                 this.connection.Open();
-                this.DbConnect1 = this.connection;
+                this.Connection = this.connection;
                 return true;
             }
             catch (Exception ex)
@@ -75,7 +75,7 @@ namespace Frame.Database
         public void Close()
         {
             this.connection?.Close();
-            this.connection = this.DbConnect1 = null;
+            this.connection = this.Connection = null;
             this.transaction = null;
         }
 
