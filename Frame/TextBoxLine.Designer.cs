@@ -8,7 +8,7 @@ namespace Frame
         private void InitializeComponent()
         {
             this.lineColor = Color.Black;
-            this.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.BorderStyle = BorderStyle.None;
             this.ParentChanged += (s, e) =>
             {
                 if (this.Parent != null)

@@ -28,6 +28,7 @@ namespace DevComponents.DotNetBar
     public class ElementStyle
     {
         public Color BorderBottomColor = Color.Empty;
+        public string Class = "";
     }
 
     public class LabelX : Label
@@ -52,14 +53,9 @@ namespace DevComponents.DotNetBar.Controls
 {
     using System.Windows.Forms;
 
-    public class BorderStyle
-    {
-        public string Class = "";
-    }
-
     public class TextBoxX : TextBox
     {
-        public BorderStyle Border { get; } = new BorderStyle();
+        public ElementStyle Border { get; } = new ElementStyle();
     }
 
     public class ComboBoxEx : ComboBox
