@@ -10,12 +10,12 @@ namespace RightManage
     using Parameters;
  
     /// <summary>
-    /// 权限类别输入窗口
+    /// 角色输入窗口
     /// </summary>
     public partial class Frm_Role : FrmEdit_Base
     {
         /// <summary>
-        /// 权限类别输入窗口的构造函数
+        /// 角色输入窗口的构造函数
         /// </summary >
         public Frm_Role()
         {
@@ -88,12 +88,12 @@ namespace Parameters
     using Frame.Database;
 
     /// <summary>
-    /// 操作员信息数据库操作声明类
+    /// 角色信息数据库操作声明类
     /// </summary>
     public class db_Role : base_db
     {
         /// <summary>
-        /// 操作员信息数据库操作声明类的构造函数
+        /// 角色信息数据库操作声明类的构造函数
         /// </summary>
         public db_Role()
         {

@@ -68,7 +68,7 @@ namespace Parameters
         /// <summary>
         /// 获取操作员已经拥有的权限中，菜单类型的数据
         /// </summary>
-        /// <param name="strOperatorID">操作员啊ID</param>
+        /// <param name="strOperatorID">操作员ID</param>
         /// <returns>数据集</returns>
         public DataSet SelectAllMenu(string strOperatorID)
         {
@@ -101,7 +101,7 @@ namespace Parameters
         }
 
         /// <summary>
-        /// 返回特定角色的权限
+        /// 返回特定操作员的权限
         /// </summary>
         /// <param name="strOperatorID">操作员ID</param>
         /// <param name="strFilter">过滤条件</param>
