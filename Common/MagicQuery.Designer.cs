@@ -16,7 +16,7 @@ namespace Common
             this.Panel_Conds = new Panel { AutoScroll = true, Dock = DockStyle.Fill, Name = "Panel_Conds", ContextMenuStrip = this.contextMenuStrip1 };
             this.btn_添加条件 = new ButtonX().At("btn_添加条件", 4, 4, 72, 24, "添加条件");
             this.btn_添加条件.Click += this.btn_添加条件_Click;
-            this.btn_查询 = new ButtonX { Visible = this.m_show_checkbox }.At("btn_查询", 4, 32, 72, 24, "查询");
+            this.btn_查询 = new ButtonX { Visible = this.m_show_queryButton }.At("btn_查询", 4, 32, 72, 24, "查询");
             this.btn_查询.Click += this.btn_查询_Click;
             this.panel_Right = new Panel { Dock = DockStyle.Right, Name = "panel_Right", Width = 80 };
             this.panel_Right.Controls.AddRange(new Control[] { this.btn_添加条件, this.btn_查询 });

@@ -34,14 +34,14 @@ namespace Common
 
             // The query button defaults to shown; is显示查询按钮 reads this flag and has no setter, so
             // the value set here is the only one visible to callers.
-            m_show_checkbox = true;
+            m_show_queryButton = true;
 
             InitializeComponent();       
             // Starts in the vertical layout; is横向 can be changed after construction.
             is横向 = false;    
             // The add-condition window is created once per control and reused on every click, so
             // its state carries over between openings.
-            mingCiWindow = new Frm_添加条件();
+            addCondWindow = new Frm_添加条件();
 
         
         }
@@ -68,7 +68,7 @@ namespace Common
         [Description("是否显示查询按钮")]
         public bool is显示查询按钮
         {
-            get { return m_show_checkbox; }
+            get { return m_show_queryButton; }
         }
 
         /// <summary>
@@ -87,8 +87,8 @@ namespace Common
         [Browsable(false)]
         public columnMsg[] columnMsgs
         {
-            get { return mingCiWindow.Columns; }
-            set { mingCiWindow.Columns = value; }
+            get { return addCondWindow.Columns; }
+            set { addCondWindow.Columns = value; }
         }
 
 
@@ -97,7 +97,7 @@ namespace Common
 
         #region 方法
 
-        bool m_show_checkbox;
+        bool m_show_queryButton;
 
         /// <summary>
         /// 返回where的条件
@@ -162,7 +162,7 @@ namespace Common
             MagicQuery产生响应();
         }
 
-        Frm_添加条件 mingCiWindow;
+        Frm_添加条件 addCondWindow;
         System.Collections.Generic.List<MagicCond> conds = new System.Collections.Generic.List<MagicCond>();
 
 
@@ -172,15 +172,15 @@ namespace Common
         #region 界面事件处理
         private void btn_添加条件_Click(object sender, EventArgs e)
         {
-            if (mingCiWindow.ShowDialog() != DialogResult.OK)
+            if (addCondWindow.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
             MagicCond cond = new MagicCond();
-            cond.columnMsg = mingCiWindow.选中列;
-            cond.cb_符号.SelectedIndex = cond.cb_符号.FindStringExact(mingCiWindow.符号);
-            cond.txt_条件值.Text = mingCiWindow.条件值;
-            cond.is_OR = mingCiWindow.is_OR;
+            cond.columnMsg = addCondWindow.选中列;
+            cond.cb_符号.SelectedIndex = cond.cb_符号.FindStringExact(addCondWindow.符号);
+            cond.txt_条件值.Text = addCondWindow.条件值;
+            cond.is_OR = addCondWindow.is_OR;
             cond.Dock = is横向 ? DockStyle.Left : DockStyle.Top;
             cond.ContextMenuStrip = contextMenuStrip1;
             cond.panel_Fill.ContextMenuStrip = contextMenuStrip1;
