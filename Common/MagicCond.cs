@@ -24,7 +24,7 @@ namespace Common
         public MyComboBox cb_符号;
         public LabelX lb_列名;
         private Label lb_Tip;
-        private Label label1;
+        private Label lb_关系;
         public Panel panel_Fill;
 
         public MagicCond()
@@ -60,13 +60,13 @@ namespace Common
             internal set
             {
                 this.isOr = value;
-                this.label1.Text = value ? "或者" : "并且";
+                this.lb_关系.Text = value ? "或者" : "并且";
             }
         }
 
         public event EventHandler CondChanged;
 
-        private void label1_Click(object sender, EventArgs e)
+        private void lb_关系_Click(object sender, EventArgs e)
         {
             this.is_OR = !this.isOr;
             this.CondChanged?.Invoke(this, e);
