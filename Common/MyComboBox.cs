@@ -25,7 +25,7 @@ namespace Common
             this.InitializeComponent();
             // KeyDown is wired here in code, so every instance gets the key handling without any
             // designer setup.
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Month_KeyDown); 
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MyComboBox_KeyDown); 
         }
 
         public bool allowDown
@@ -120,7 +120,7 @@ namespace Common
             }
         }
 
-        private void Cb_Month_KeyDown(object sender, KeyEventArgs e)
+        private void MyComboBox_KeyDown(object sender, KeyEventArgs e)
         {
             Frame.TextNumBox.MoveFocus(this, e, this.allowEnterValue, this.allowDownValue, this.allowUpValue);
         }
