@@ -19,7 +19,7 @@ namespace Common
         /// </summary>
         public FrmD_BuildCondition()
         {
-            this.sType = "";
+            this.sOperator = "";
             this.sName = "";
             this.sCode = "";
             this.sText = "";
@@ -28,7 +28,7 @@ namespace Common
         }
 
         string[] _对应的填写的表列_ = new string[0];
-        public string sType, sName, sCode, sText;
+        public string sOperator, sName, sCode, sText;
         public bool isEnable;
 
         public void Init()
@@ -52,10 +52,10 @@ namespace Common
         private void btn_Ok_Click(object sender, System.EventArgs e)
         {
             this.sName = this.cb_列名.Text;
-            this.sType = this.cb_符号.Text;
+            this.sOperator = this.cb_符号.Text;
             this.sText = this.txt_值.Text;
             decimal d;
-            this.sCode = MagicQuery.Clip(this.sName, this.sType, this.sText, decimal.TryParse(this.sText, out d));
+            this.sCode = MagicQuery.Clip(this.sName, this.sOperator, this.sText, decimal.TryParse(this.sText, out d));
         }
 
     }
