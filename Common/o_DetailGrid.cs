@@ -11,11 +11,11 @@ namespace Common
 
         string str_报表某控件一个SQL;
         DataTable dt明细类的DataTable;
-        Dictionary<string, string> d分类 = new Dictionary<string, string>();
+        Dictionary<string, string> d列标题 = new Dictionary<string, string>();
         string[] strs控件;
         string[] args;
         string[] str_传入不显示的列标题;
-        bool b是否显示;
+        bool b清空后重新添加列;
 
         /// <summary>
         /// With the parameterless constructor this stays at the enum's zero value, Type_未设置
@@ -40,11 +40,11 @@ namespace Common
             // consumers which of the two to read.
             m_Type = DataSourceType.Type_传入SQL语句;
             str_报表某控件一个SQL = detail_strSQL;
-            d分类 = cates;
+            d列标题 = cates;
             strs控件 = labs;
             this.args = args;
             str_传入不显示的列标题 = exceptCateHeader;
-            b是否显示 = firstRemove;
+            b清空后重新添加列 = firstRemove;
         }
 
         public o_DetailGrid(DataTable detail_dt, Dictionary<string, string> cates, string[] labs, string[] exceptCateHeader, string[] args, bool firstRemove)
@@ -52,17 +52,17 @@ namespace Common
             // Only ReportDataTable is set here; ReportSQL stays null.
             m_Type = DataSourceType.Type_传入DataTable;
             dt明细类的DataTable = detail_dt;
-            d分类 = cates;
+            d列标题 = cates;
             strs控件 = labs;
             this.args = args;
             str_传入不显示的列标题 = exceptCateHeader;
-            b是否显示 = firstRemove;
+            b清空后重新添加列 = firstRemove;
         }
 
         // 属性
         public string ReportSQL { get { return str_报表某控件一个SQL; } }
         public DataTable ReportDataTable { get { return dt明细类的DataTable; } }
-        public Dictionary<string, string> ColumnTexts { get { return d分类; } }
+        public Dictionary<string, string> ColumnTexts { get { return d列标题; } }
         public string[] HideColumnList { get { return str_传入不显示的列标题; } }
         public string[] ShowColumnList { get { return strs控件; } }
         /// <summary>
@@ -74,7 +74,7 @@ namespace Common
         /// When true, the consumer is expected to clear all grid columns before adding them again,
         /// per this property's name.
         /// </summary>
-        public bool Is_将所有列清空后重新添加列 { get { return b是否显示; } }
+        public bool Is_将所有列清空后重新添加列 { get { return b清空后重新添加列; } }
 
         public DataSourceType DataSourceType { get { return m_Type; } }
     }
