@@ -105,7 +105,7 @@ namespace Common
         public void LoadData()
         {
             string[] sql = { "", "SELECT 摘要 FROM t_ZhaiYao", "SELECT 银行名称 FROM t_YinHang ORDER BY 排序", "SELECT 分类名称 FROM t_FenLei" };
-            if ((int)this.contentType < 1 || (int)this.contentType > 3)
+            if (this.contentType < EnumContentType.SmallDoc || this.contentType > EnumContentType.分类)
             {
                 return;
             }
