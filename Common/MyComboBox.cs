@@ -25,7 +25,7 @@ namespace Common
             this.InitializeComponent();
             // KeyDown is wired here in code, so every instance gets the key handling without any
             // designer setup.
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Cb_Month_KeyDown); 
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.MyComboBox_KeyDown); 
         }
 
         public bool allowDown
@@ -105,7 +105,7 @@ namespace Common
         public void LoadData()
         {
             string[] sql = { "", "SELECT 摘要 FROM t_ZhaiYao", "SELECT 银行名称 FROM t_YinHang ORDER BY 排序", "SELECT 分类名称 FROM t_FenLei" };
-            if ((int)this.contentType < 1 || (int)this.contentType > 3)
+            if (this.contentType < EnumContentType.SmallDoc || this.contentType > EnumContentType.分类)
             {
                 return;
             }
@@ -120,7 +120,7 @@ namespace Common
             }
         }
 
-        private void Cb_Month_KeyDown(object sender, KeyEventArgs e)
+        private void MyComboBox_KeyDown(object sender, KeyEventArgs e)
         {
             Frame.TextNumBox.MoveFocus(this, e, this.allowEnterValue, this.allowDownValue, this.allowUpValue);
         }
