@@ -14,8 +14,8 @@ namespace Common
             this.lb_In = new Label().At("lb_In", 0, 0, 18, 16, "至");
             this.btn_Select = new ButtonX().At("btn_Select", 0, 0, 48, 23, "选择");
             this.btn_Select.Click += this.btn_Select_Click;
-            this.lb_PreMonth = new ButtonX().At("lb_PreMonth", 0, 0, 48, 23, "上月");
-            this.lb_PreMonth.Click += this.lb_PreMonth_Click;
+            this.btn_PreMonth = new ButtonX().At("btn_PreMonth", 0, 0, 48, 23, "上月");
+            this.btn_PreMonth.Click += this.btn_PreMonth_Click;
             EventHandler click = this.toolStripMenuItem_Click;
             this.toolStripMenuItem1 = new ToolStripMenuItem("今天", null, click);
             this.toolStripMenuItem2 = new ToolStripMenuItem("本月", null, click);
@@ -29,7 +29,7 @@ namespace Common
             this.contextMenu = new ContextMenuStrip(this.components) { Name = "contextMenu" };
             this.contextMenu.Items.AddRange(new ToolStripItem[] { this.toolStripMenuItem1, this.toolStripMenuItem2, this.toolStripMenuItem3, this.toolStripSeparator1,
                 this.toolStripMenuItem4, this.toolStripMenuItem5, this.toolStripSeparator2, this.toolStripMenuItem6, this.toolStripMenuItem7 });
-            this.Controls.AddRange(new Control[] { this.dtp_FromTime, this.lb_In, this.dtp_ToTime, this.btn_Select, this.lb_PreMonth });
+            this.Controls.AddRange(new Control[] { this.dtp_FromTime, this.lb_In, this.dtp_ToTime, this.btn_Select, this.btn_PreMonth });
             this.Name = "DateInterval";
             this.SetHorizontal(true);
         }

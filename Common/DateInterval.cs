@@ -25,7 +25,7 @@ namespace Common
         private ToolStripSeparator toolStripSeparator2;
         private DateTimeInput dtp_ToTime;
         private DateTimeInput dtp_FromTime;
-        private ButtonX lb_PreMonth;
+        private ButtonX btn_PreMonth;
         private ValueChangeHanlder valueChangedHandler;
         private DateTime beginDate = DateTime.Now;
         private DateTime endDate = DateTime.Now;
@@ -105,7 +105,7 @@ namespace Common
             this.lb_In.Location = horizontal ? new Point(102, 6) : new Point(0, 34);
             this.dtp_ToTime.Location = horizontal ? new Point(120, 2) : new Point(18, 30);
             this.btn_Select.Location = horizontal ? new Point(224, 1) : new Point(122, 1);
-            this.lb_PreMonth.Location = horizontal ? new Point(274, 1) : new Point(122, 29);
+            this.btn_PreMonth.Location = horizontal ? new Point(274, 1) : new Point(122, 29);
             this.Size = horizontal ? new Size(324, 28) : new Size(172, 56);
         }
 
@@ -117,7 +117,7 @@ namespace Common
         }
 
 
-        private void lb_PreMonth_Click(object sender, EventArgs e)
+        private void btn_PreMonth_Click(object sender, EventArgs e)
         {
             // The previous-month button only forwards to ShowPreviousMonth.
             this.ShowPreviousMonth();

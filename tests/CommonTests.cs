@@ -99,7 +99,7 @@ namespace Tests
             int changes = 0;
             di.ValueChanged += (s, e) => changes++;
             di._CurrentDate = new DateTime(2026, 1, 15);
-            ((Button)di.Controls["lb_PreMonth"]).PerformClick();
+            ((Button)di.Controls["btn_PreMonth"]).PerformClick();
             Assert.Equal("2025-12-01 00:00:00", di._strBeginDate);
             Assert.Equal("2025-12-31 23:59:59", di._strEndDate);
             Assert.True(changes > 0);
